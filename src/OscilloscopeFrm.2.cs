@@ -1,0 +1,807 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Text;
+using System.IO;
+using System.IO.Ports;
+using System.Threading;
+using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
+using ZedGraph;
+
+namespace ServoPro
+{
+    public partial class OscilloscopeFrm : DockContent
+    {
+        // 准备菜单
+        private void MyContextMenuBuilder(ZedGraphControl sender, ContextMenuStrip menuStrip,
+                                          Point mousePt, ZedGraphControl.ContextMenuObjectState objState)
+        {
+            ToolStripMenuItem menuItem = new ToolStripMenuItem();
+            menuItem.Name = "Cursor1";
+            menuItem.Text = "Place Cursor1";
+            menuItem.Click += new System.EventHandler(PlaceCursor1);
+            menuStrip.Items.Add(menuItem);
+
+            menuItem = new ToolStripMenuItem();
+            menuItem.Name = "Cursor2";
+            menuItem.Text = "Place Cursor2";
+            menuItem.Click += new System.EventHandler(PlaceCursor2);
+            menuStrip.Items.Add(menuItem);
+
+            menuItem = new ToolStripMenuItem();
+            menuItem.Name = "Clear Cursors";
+            menuItem.Text = "Clear Cursors";
+            menuItem.Click += new System.EventHandler(ClearCursors);
+            menuStrip.Items.Add(menuItem);
+
+            menuItem = new ToolStripMenuItem();
+            menuItem.Name = "Hide All Curves";
+            menuItem.Text = "Hide All Curves";
+            menuItem.Click += new System.EventHandler(HideAll);
+            menuStrip.Items.Add(menuItem);
+
+            // 获取鼠标位置处的X坐标值。如果返回数值为空，说明坐标不在绘制区域内
+            GraphPane graphPane = sender.MasterPane.FindChartRect(mousePt);
+            if (graphPane != null)
+            {
+                double x, y;
+                graphPane.ReverseTransform(mousePt, out x, out y);
+                CursorX = x;
+            }
+        }
+
+        // 移动光标1
+        private void PlaceCursor1(object sender, System.EventArgs args)
+        {
+            double[] x = new double[2];
+            double[] y = new double[2];
+            x[0] = CursorX;
+            x[1] = CursorX;
+
+            y[0] = MyPane.YAxisList[0].Scale.Min;
+            y[1] = MyPane.YAxisList[0].Scale.Max;
+
+            // Converts the clicked time back to a sample index: x is in time units, each sample
+            // spans PWMPeriod * SamplePeriod. With PWMPeriod 0.1 and SamplePeriod 2, x = 5.0 gives
+            // index 25. The cast truncates toward zero, so a cursor between samples snaps to the
+            // earlier one.
+            Cursor1XIndex = (int)(CursorX / PWMPeriod / SamplePeriod);
+            // Assigning a value outside the trackbar's Minimum..Maximum throws, so a click beyond
+            // the plotted samples can fail here.
+            trbCursor1.Value = Cursor1XIndex;
+
+            // Assigning each scale bound to itself sets it explicitly, which stops the axis from
+            // auto-rescaling to fit the new cursor line on AxisChange.
+            MyPane.YAxisList[0].Scale.Min = MyPane.YAxisList[0].Scale.Min;
+            MyPane.YAxisList[0].Scale.Max = MyPane.YAxisList[0].Scale.Max;
+
+            // Slot 10 holds cursor 1's vertical line and slot 11 holds cursor 2's. The old curve
+            // is removed before a new one is added so only one line per cursor stays in the pane.
+            if (ChlCurve[10] != null)
+            {
+                MyPane.CurveList.Remove(ChlCurve[10]);
+            }
+            // The line runs from the current Y axis minimum to its maximum, so it spans the
+            // visible plot but keeps its length if the axis is later rescaled.
+            ChlCurve[10] = MyPane.AddCurve("光标1", x, y, Cursor1Color, SymbolType.None);
+            ChlCurve[10].YAxisIndex = 0;
+            ChlCurve[10].IsVisible = true;
+            ChlCurve[10].Line.Width = 1.5f;
+            zedGraphControl1.AxisChange();
+            zedGraphControl1.Invalidate();
+
+            // Called last, so the measurement reads the index just stored.
+            Measure();
+        }
+
+        // 移动光标2
+        private void PlaceCursor2(object sender, System.EventArgs args)
+        {
+            double[] x = new double[2];
+            double[] y = new double[2];
+            x[0] = CursorX;
+            x[1] = CursorX;
+
+            y[0] = MyPane.YAxisList[0].Scale.Min;
+            y[1] = MyPane.YAxisList[0].Scale.Max;
+
+            // Same time-to-index conversion as cursor 1: truncated toward zero, and the trackbar
+            // throws if the result is out of its range.
+            Cursor2XIndex = (int)(CursorX / PWMPeriod / SamplePeriod);
+            trbCursor2.Value = Cursor2XIndex;
+
+            MyPane.YAxisList[0].Scale.Min = MyPane.YAxisList[0].Scale.Min;
+            MyPane.YAxisList[0].Scale.Max = MyPane.YAxisList[0].Scale.Max;
+
+            if (ChlCurve[11] != null)
+            {
+                MyPane.CurveList.Remove(ChlCurve[11]);
+            }
+            ChlCurve[11] = MyPane.AddCurve("光标2", x, y, Cursor2Color, SymbolType.None);
+            ChlCurve[11].YAxisIndex = 0;
+            ChlCurve[11].IsVisible = true;
+            ChlCurve[11].Line.Width = 1.5f;
+            zedGraphControl1.AxisChange();
+            zedGraphControl1.Invalidate();
+
+            Measure();
+        }
+
+        // 光标位置微调
+        private void trbCursor1_Scroll(object sender, EventArgs e)
+        {
+            double[] x = new double[2];
+            double[] y = new double[2];
+            Cursor1XIndex = trbCursor1.Value;
+            // The inverse of the conversion in PlaceCursor1, so a trackbar step moves the cursor
+            // by exactly one sample.
+            x[0] = Cursor1XIndex * PWMPeriod * SamplePeriod;
+            x[1] = x[0];
+            y[0] = MyPane.YAxisList[0].Scale.Min;
+            y[1] = MyPane.YAxisList[0].Scale.Max;
+
+            // The self-assignment holds the axis at its present bounds so the replaced cursor line
+            // does not rescale it.
+            MyPane.YAxisList[0].Scale.Min = MyPane.YAxisList[0].Scale.Min;
+            MyPane.YAxisList[0].Scale.Max = MyPane.YAxisList[0].Scale.Max;
+
+            if (ChlCurve[10] != null)
+            {
+                MyPane.CurveList.Remove(ChlCurve[10]);
+            }
+            ChlCurve[10] = MyPane.AddCurve("光标1", x, y, Cursor1Color, SymbolType.None);
+            ChlCurve[10].YAxisIndex = 0;
+            ChlCurve[10].IsVisible = true;
+            ChlCurve[10].Line.Width = 1.5f;
+            zedGraphControl1.AxisChange();
+            zedGraphControl1.Invalidate();
+
+            Measure();
+        }
+
+        private void trbCursor2_Scroll(object sender, EventArgs e)
+        {
+            double[] x = new double[2];
+            double[] y = new double[2];
+            Cursor2XIndex = trbCursor2.Value;
+            // Index-to-time conversion, the same as for cursor 1.
+            x[0] = Cursor2XIndex * PWMPeriod * SamplePeriod;
+            x[1] = x[0];
+            y[0] = MyPane.YAxisList[0].Scale.Min;
+            y[1] = MyPane.YAxisList[0].Scale.Max;
+
+            MyPane.YAxisList[0].Scale.Min = MyPane.YAxisList[0].Scale.Min;
+            MyPane.YAxisList[0].Scale.Max = MyPane.YAxisList[0].Scale.Max;
+
+            if (ChlCurve[11] != null)
+            {
+                MyPane.CurveList.Remove(ChlCurve[11]);
+            }
+            ChlCurve[11] = MyPane.AddCurve("光标2", x, y, Cursor2Color, SymbolType.None);
+            ChlCurve[11].YAxisIndex = 0;
+            ChlCurve[11].IsVisible = true;
+            ChlCurve[11].Line.Width = 1.5f;
+
+            zedGraphControl1.AxisChange();
+            zedGraphControl1.Invalidate();
+
+            Measure();
+        }
+
+        // 清除双光标
+        private void ClearCursors(object sender, System.EventArgs args)
+        {
+            // The list entries are removed but ChlCurve[10] and [11] keep their references, so the
+            // next placement tries to remove them again.
+            if (ChlCurve[10] != null)
+            {
+                MyPane.CurveList.Remove(ChlCurve[10]);
+            }
+            if (ChlCurve[11] != null)
+            {
+                MyPane.CurveList.Remove(ChlCurve[11]);
+            }
+
+            // The trackbars and stored indices go back to 0, so the spectrum window gets 0..0 as
+            // the cursor span until a cursor is placed again.
+            trbCursor1.Value = 0;
+            trbCursor2.Value = 0;
+            Cursor1XIndex = 0;
+            Cursor2XIndex = 0;
+
+            zedGraphControl1.AxisChange();
+            zedGraphControl1.Invalidate();
+
+            ClearMeasurement();
+        }
+
+        #region 参数设置
+        // 驱动器1参数设置
+        void btnDriver1Set_Click(object sender, EventArgs e)
+        {
+            if (!MainFrm.IsConnect)
+            {
+                MessageBox.Show("未连接驱动器，\n请连接后重试！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            // 驱动器1
+            int TrigWay = cmbDriver1TrigWay.SelectedIndex;
+            // int.Parse throws FormatException on empty or non-numeric text, and nothing here
+            // catches it.
+            int TrigValue = int.Parse(txtDriver1TrigValue.Text);
+            int TrigTime = int.Parse(txtDriver1TrigTime.Text);
+            int TrigChl = cmbDriver1TrigChl.SelectedIndex;
+
+            // The sample period is changed before any write to the drive. If the write fails,
+            // later time axes still use the new value.
+            SamplePeriod = int.Parse(txtSampleTime.Text);
+            // Time between plotted points; the start button uses it to build the X values, and the
+            // spectrum window uses 1000 divided by it as its rate.
+            PointBetweenPointTime = SamplePeriod * PWMPeriod;
+
+            if (SetTriggerSettings(0, SamplePeriod, TrigWay, TrigValue, TrigTime, TrigChl))
+            {
+                MessageBox.Show("触发参数设置成功！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            else
+            {
+                MessageBox.Show("触发参数设置失败！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+
+            // 保存离线设置
+            SaveSetting();
+
+            // Rows 1 to 4 of the measurement grid belong to drive 1's channels. Row 0 and the
+            // drive-2 rows 5 to 8 are left as they are.
+            for (int i = 1; i < 5; i++)
+            {
+                dgvMeasure[0, i].Value = "通道" + i + " " + ChlName[i].Text;
+            }
+        }
+
+        // 驱动器2参数设置
+        void btnDriver2Set_Click(object sender, EventArgs e)
+        {
+            if (!MainFrm.IsConnect)
+            {
+                MessageBox.Show("未连接驱动器，\n请连接后重试！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            // 驱动器2
+            int TrigWay = cmbDriver2TrigWay.SelectedIndex;
+            int TrigValue = int.Parse(txtDriver2TrigValue.Text);
+            int TrigTime = int.Parse(txtDriver2TrigTime.Text);
+            int TrigChl = cmbDriver2TrigChl.SelectedIndex;
+
+            SamplePeriod = int.Parse(txtSampleTime.Text);
+            PointBetweenPointTime = SamplePeriod * PWMPeriod;
+
+            if (SetTriggerSettings(1, SamplePeriod, TrigWay, TrigValue, TrigTime, TrigChl))
+            {
+                MessageBox.Show("触发参数设置成功！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            else
+            {
+                MessageBox.Show("触发参数设置失败！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+
+            // 保存离线设置
+            SaveSetting();
+
+            // Rows 5 to 8 are drive 2's channels. Note that ChlName[8] is read here, one past the
+            // four drive-2 names used elsewhere.
+            for (int i = 5; i < 9; i++)
+            {
+                dgvMeasure[0, i].Value = ChlName[i].Text;
+            }
+        }
+        #endregion
+
+        // 向驱动器发送触发参数
+        private bool SetTriggerSettings(int DriverIDIndex, int SamplePrd, int TrgWay, int TrgValue, int TrgTime, int TrgChl)
+        {
+            // The unit in a channel name is whatever text sits between "(" and ")".
+            string[] SymbolsEnglish = { "(", ")" };
+
+            // The unit slots are cleared first so a channel with no match in the dictionary keeps
+            // no unit from an earlier call.
+            for (int i = 0; i < 4; i++)
+            {
+                Cunal_Uint[i] = null;
+            }
+
+            for (int i = 0; i < 4; i++)
+            {
+                int SingleChlValue = 0;
+
+                // 采样通道设置
+                foreach (KeyValuePair<int, string> kvp in DicChlSelName)
+                {
+                    // Matches the selected channel of this drive, at offset DriverIDIndex * 4,
+                    // against the dictionary to get the register code. If nothing matches, code 0
+                    // is written.
+                    if (kvp.Value == ChlName[i + DriverIDIndex * 4].Text)
+                    {
+                        SingleChlValue = kvp.Key;
+                        // The unit is taken from ChlName[i], drive 1's names, even when
+                        // DriverIDIndex is 1.
+                        int index1 = ChlName[i].Text.IndexOf(SymbolsEnglish[0]);
+                        int index2 = ChlName[i].Text.IndexOf(SymbolsEnglish[1]);
+                        // Both indexes are equal only when both are -1, meaning the name has no
+                        // brackets.
+                        if (index1 == index2)
+                        {
+                            Cunal_Uint[i] = null;
+                        }
+                        else
+                        {
+                            Cunal_Uint[i] = ChlName[i].Text.Substring(index1 + 1, index2 - index1 - 1);
+                        }
+                    }
+                }
+                
+                // One register per channel. The first failed write stops everything, so the
+                // registers after it keep their earlier values.
+                if (!(SerialComm.WriteSingleRegister(DriverID[DriverIDIndex], NameSetAddr[i], SingleChlValue, MainFrm.SerialPortUse)))
+                {
+                    MessageBox.Show("采样通道名称失败！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return false;
+                }
+            }
+
+            // 采样周期设置
+            if (!(SerialComm.WriteSingleRegister(DriverID[DriverIDIndex], SampleTimeAddr, SamplePrd, MainFrm.SerialPortUse)))
+            {
+                MessageBox.Show("采样时间设置失败！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
+            // 触发时间设置
+            if (!(SerialComm.WriteSingleRegister(DriverID[DriverIDIndex], TriggerTimeAddr, TrgTime, MainFrm.SerialPortUse)))
+            {
+                MessageBox.Show("预触发时间设置失败！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
+            // 触发通道设置
+            if (!(SerialComm.WriteSingleRegister(DriverID[DriverIDIndex], TriggerChlAddr, TrgChl, MainFrm.SerialPortUse)))
+            {
+                MessageBox.Show("采样通道设置失败！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
+            // 触发方式设置
+            if (!(SerialComm.WriteSingleRegister(DriverID[DriverIDIndex], TriggerWayAddr, TrgWay, MainFrm.SerialPortUse)))
+            {
+                MessageBox.Show("触发边沿设置失败！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
+            // 触发电平设置
+            if (!(SerialComm.WriteSingleRegister(DriverID[DriverIDIndex], SampleValueAddr, TrgValue, MainFrm.SerialPortUse)))
+            {
+                MessageBox.Show("触发电平值设置失败！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
+            return true;
+        }
+
+        // 设置驱动器个数
+        void tslSetting_Click(object sender, EventArgs e)
+        {
+            // The dialog is modal, so Driver_Cnt is read only after UpdateSource has run from
+            // OKClick.
+            OscSetting oscSetting = new OscSetting();
+
+            // 订阅OscSetting中定义的OKClick事件
+            oscSetting.OKClick += new OscSetting.ChangeText(UpdateSource);
+
+            oscSetting.ShowDialog();
+
+            if (Driver_Cnt == 2)
+            {
+                EnalbeDrive2(true);
+
+                // With two drives, each calculation combo lists all eight channels. The selection
+                // is reset to channel 1 because Items.Clear drops it.
+                for (int i = 0; i < 4; i++)
+                {
+                    ChlCacu[i].Items.Clear();
+
+                    ChlCacu[i].Items.Add("通道1");
+                    ChlCacu[i].Items.Add("通道2");
+                    ChlCacu[i].Items.Add("通道3");
+                    ChlCacu[i].Items.Add("通道4");
+                    ChlCacu[i].Items.Add("通道5");
+                    ChlCacu[i].Items.Add("通道6");
+                    ChlCacu[i].Items.Add("通道7");
+                    ChlCacu[i].Items.Add("通道8");
+                    ChlCacu[i].SelectedIndex = 0;
+                }
+
+                // 显示通道
+                for (int i = 5; i < 9; i++)
+                {
+                    dgvMeasure.Rows[i].Visible = true;
+                }
+            }
+            else
+            {
+                EnalbeDrive2(false);
+
+                // With one drive, only the first four channels are offered, so a stored selection
+                // above 4 cannot remain.
+                for (int i = 0; i < 4; i++)
+                {
+                    ChlCacu[i].Items.Clear();
+
+                    ChlCacu[i].Items.Add("通道1");
+                    ChlCacu[i].Items.Add("通道2");
+                    ChlCacu[i].Items.Add("通道3");
+                    ChlCacu[i].Items.Add("通道4");
+                    ChlCacu[i].SelectedIndex = 0;
+                }
+                // 隐藏通道
+                for (int i = 5; i < 9; i++)
+                {
+                    dgvMeasure.Rows[i].Visible = false;
+                }
+            }
+        }
+
+        // 刷新控件状态
+        private void SetControlInit()
+        {
+            // Channels 0 to 7 are the sampled curves and are shown. Slots 8 and 9 start hidden.
+            for (int i = 0; i < 8; i++)
+            {
+                ChlShow[i].Checked = true;
+            }
+            ChlShow[8].Checked = false;
+            ChlShow[9].Checked = false;
+        }
+
+        // 开始采样
+        private void tlsStart_Click(object sender, EventArgs e)
+        {
+            if (!MainFrm.IsConnect)
+            {
+                MessageBox.Show("未连接驱动器，\n请连接后重试！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            // The X values are rebuilt from the current point spacing before the curves are built,
+            // so a changed sample period takes effect on the next run.
+            for (int i = 0; i < TotalPoints; i++)
+            {
+                ChlXData[i] = i * PointBetweenPointTime;
+            }
+
+            BuildCurve();
+            ClearMeasurement();
+
+            for (int i = 0; i < 10; i++)
+            {
+                ChlList[i].Clear();
+            }
+            // All ten channels are zeroed, so channels a drive fails to return plot as flat lines
+            // instead of old data.
+            for (int i = 0; i < 10; i++)
+            {
+                for (int j = 0; j < TotalPoints; j++)
+                {
+                    ChlYData[i][j] = 0;
+                    ChlYDisplayData[i][j] = 0;
+                }
+            }
+
+            // 刷新控件状态
+            SetControlInit();
+
+            // 触发1
+            if (!SerialComm.WriteSingleRegister(DriverID[0], TriggerAddr, 1, MainFrm.SerialPortUse))
+            {
+                if (MessageBox.Show("设置驱动器1触发失败！\n是否继续？", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning)
+                    == DialogResult.No)
+                {
+                    return;
+                }
+            }
+
+            // 触发2
+            if (Driver_Cnt == 2)
+            {
+                if (!SerialComm.WriteSingleRegister(DriverID[1], TriggerAddr, 1, MainFrm.SerialPortUse))
+                {
+                    if (MessageBox.Show("设置驱动器2触发失败！\n是否继续？", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning)
+                        == DialogResult.No)
+                    {
+                        return;
+                    }
+                }
+            }
+
+            // Start is disabled until RequestThreadOver turns it back on, so only one polling
+            // thread runs at a time.
+            tlsStart.Enabled = false;
+            tlsStop.Enabled = true;
+
+            RequestStatusThrd = new Thread(new ThreadStart(RequireStatusThread));
+            RequestStatusThrd.Start();
+        }
+
+        // 停止采样
+        private void tlsStop_Click(object sender, EventArgs e)
+        {
+            if (RequestStatusThrd != null)
+            {
+                // Thread.Abort stops the polling loop wherever it is, which can be in the middle
+                // of a serial transaction.
+                RequestStatusThrd.Abort();
+            }
+
+            if (ShowStatus != null)
+            {
+                ShowStatus.Close();
+            }
+
+            tlsStart.Enabled = true;
+            tlsStop.Enabled = false;
+        }
+
+        // 保存显示数据
+        private void tlsSave_Click(object sender, EventArgs e)
+        {
+            string SaveWaveformPath = Application.StartupPath + "\\Waveform";
+            if (!System.IO.Directory.Exists(SaveWaveformPath))
+            {
+                System.IO.Directory.CreateDirectory(SaveWaveformPath);
+            }
+            // The default folder is set only the first time. After that, the folder last chosen is
+            // kept.
+            if (saveFileDialog1.InitialDirectory == "")
+            {
+                saveFileDialog1.InitialDirectory = SaveWaveformPath;
+            }
+
+            saveFileDialog1.FileName = DateTime.Now.ToString("yyyyMMdd_HHmmss") + "_" + MainFrm.ProductType + "_Waveform.csv";
+            saveFileDialog1.Filter = "波形文件(*.csv)|*.csv";
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                saveFileDialog1.InitialDirectory = Path.GetDirectoryName(saveFileDialog1.FileName);
+
+                // 显示保存进度
+                ProgressFrm PrgFrm = new ProgressFrm("数据保存中......");
+                PrgFrm.Show();
+
+                // 文件存储需要的附加信息，便于解析
+                SwFile = new StreamWriter(saveFileDialog1.FileName, true, Encoding.Default);              //写文件，true表示写在文件原内容后面，false表示覆盖原内容，此处若路径中无此文件现在则会创建
+                SwFile.WriteLine("日期," + DateTime.Now.ToString("yyyyMMdd_HHmmss"));                     // 保存日期
+                SwFile.WriteLine("产品型号," + MainFrm.ProductType);                                      // 保存产品类型
+                SwFile.WriteLine("驱动器个数," + Driver_Cnt);                                            // 保存驱动器个数
+                SwFile.WriteLine("总点数," + TotalPoints);                                               // 保存当次波形总点数
+                // The header lines, in order, are: date, product type, drive count, point count,
+                // point spacing. Then come four trigger lines, a name line, and the data rows. A
+                // reader that parses these files depends on this exact order.
+                SwFile.WriteLine("采样周期," + (SamplePeriod * PWMPeriod));                              // 保存当次波形点间时间
+
+                string WriteLineString1 = string.Empty;                                                 // 驱动器1或驱动器1_2的触发方式
+                string WriteLineString2 = string.Empty;                                                 // 驱动器1或驱动器1_2的触发电平
+                string WriteLineString3 = string.Empty;                                                 // 驱动器1或驱动器1_2的触发时间
+                string WriteLineString4 = string.Empty;                                                 // 驱动器1或驱动器1_2的触发通道
+                if (Driver_Cnt == 2)
+                {
+                    WriteLineString1 = cmbDriver1TrigWay.Text + "," + cmbDriver2TrigWay.Text;
+                    WriteLineString2 = txtDriver1TrigValue.Text + "," + txtDriver2TrigValue.Text;
+                    WriteLineString3 = txtDriver1TrigTime.Text + "," + txtDriver2TrigTime.Text;
+                    WriteLineString4 = cmbDriver1TrigChl.Text + "," + cmbDriver2TrigChl.Text;
+                }
+                else
+                {
+                    // With one drive, the label text fills the first column so every trigger line
+                    // still has two fields.
+                    WriteLineString1 = label77.Text + "," + cmbDriver1TrigWay.Text;
+                    WriteLineString2 = label120.Text + "," + txtDriver1TrigValue.Text;
+                    WriteLineString3 = label121.Text + "," + txtDriver1TrigTime.Text;
+                    WriteLineString4 = label76.Text + "," + cmbDriver1TrigChl.Text;
+                }
+                SwFile.WriteLine(WriteLineString1);                                                     // 保存触发方式
+                SwFile.WriteLine(WriteLineString2);                                                     // 保存触发电平
+                SwFile.WriteLine(WriteLineString3);                                                     // 保存触发时间
+                SwFile.WriteLine(WriteLineString4);                                                     // 保存触发通道
+
+                // 通道显示个数
+                int CurrentChlCount = 4;
+                if (Driver_Cnt == 2)
+                {
+                    CurrentChlCount = 8;
+                }
+                else
+                {
+                    CurrentChlCount = 4;
+                }
+
+                // 保存通道名
+                string WriteChlNameString = string.Empty;
+                for (int i = 0; i < CurrentChlCount; i++)
+                {
+                    WriteChlNameString = WriteChlNameString + ChlName[i].Text + ",";
+                }
+                WriteChlNameString = WriteChlNameString.TrimEnd(',');
+                SwFile.WriteLine(WriteChlNameString);
+
+                // One row per sample index, with columns in channel order. These are raw ChlYData
+                // values, not the scaled display data.
+                for (int j = 0; j < TotalPoints; j++)
+                {
+                    string WriteLineString = string.Empty;
+                    for (int i = 0; i < CurrentChlCount; i++)
+                    {
+                        WriteLineString += ChlYData[i][j] + ",";
+                    }
+                    WriteLineString = WriteLineString.TrimEnd(',');
+                    SwFile.WriteLine(WriteLineString);
+                }
+                // If a write throws, Close is never reached and the file stays open, since no
+                // using or finally block protects it.
+                SwFile.Close();
+                PrgFrm.Close();
+
+                MessageBox.Show("保存完毕！", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        // 打开文件
+        private void tlsOpen_Click(object sender, EventArgs e)
+        {
+            string OpenWaveformPath = Application.StartupPath + "\\Waveform";
+            if (openFileDialog1.InitialDirectory == "")
+            {
+                openFileDialog1.InitialDirectory = OpenWaveformPath;
+            }
+
+            openFileDialog1.Filter = "波形文件(*.csv)|*.csv";
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                // The folder is remembered so the next dialog opens where the last file was
+                // picked.
+                openFileDialog1.InitialDirectory = Path.GetDirectoryName(openFileDialog1.FileName);
+                PlayOscFrm PlayFrm = new PlayOscFrm(openFileDialog1.FileName);
+                PlayFrm.Show();
+            }
+        }
+
+        // 频谱
+        private void tlsFFT_Click(object sender, EventArgs e)
+        {
+            int ChlCount;
+            if (Driver_Cnt == 2)
+            {
+                ChlCount = 8;
+            }
+            else
+            {
+                ChlCount = 4;
+            }
+
+            FFTFrm ff;
+
+            // 依据用户权限决定是否询问截取光标内片段
+            if (MainFrm.UserPrivilege >= 3)
+            {
+                // A rate of 1000 / spacing assumes the spacing is in milliseconds: a spacing of
+                // 0.5 gives 2000. A spacing of 0 gives infinity.
+                ff = new FFTFrm(1000d / PointBetweenPointTime, ChlCount, ChlYData, Cursor1XIndex, Cursor2XIndex, false);
+            }
+            else
+            {
+                if (MessageBox.Show("是否采用光标内片段进行分析?", "片段截取",
+                                    MessageBoxButtons.YesNo, MessageBoxIcon.Question)
+                                    == DialogResult.Yes)
+                {
+                    ff = new FFTFrm(1000d / PointBetweenPointTime, ChlCount, ChlYData, Cursor1XIndex, Cursor2XIndex, true);
+
+                }
+                else
+                {
+                    ff = new FFTFrm(1000d / PointBetweenPointTime, ChlCount, ChlYData, Cursor1XIndex, Cursor2XIndex, false);
+                }
+            }
+
+            ff.Show();
+        }
+
+        // 全屏或还原
+        void tlsFull_Click(object sender, EventArgs e)
+        {
+            if (tabControl1.Visible == true)
+            {
+                tabControl1.Visible = false;
+                tlsFull.Text = "图形还原";
+
+                // 绘图区自动调整到最大
+                zedGraphControl1.Height = Height - toolStrip1.Height;
+
+                // 调整标注
+                zedGraphControl1.GraphPane.XAxis.Title.FontSpec.Size *= 0.75f;
+                zedGraphControl1.GraphPane.XAxis.Scale.FontSpec.Size *= 0.75f;
+
+                foreach (YAxis yAxis in zedGraphControl1.GraphPane.YAxisList)
+                {
+                    yAxis.Scale.FontSpec.Size *= 0.6f;
+                    yAxis.Title.FontSpec.Size *= 0.6f;
+                }
+
+                foreach (Y2Axis yAxis in zedGraphControl1.GraphPane.Y2AxisList)
+                {
+                    yAxis.Scale.FontSpec.Size *= 0.6f;
+                    yAxis.Title.FontSpec.Size *= 0.6f;
+                }
+
+                this.zedGraphControl1.AxisChange();
+                this.zedGraphControl1.Invalidate();
+            }
+            else
+            {
+                tabControl1.Visible = true;
+                tlsFull.Text = "图形全屏";
+
+                // 绘图区自动调整到原来高度
+                zedGraphControl1.Height = Height - toolStrip1.Height - tabControl1.Height;
+
+                // 调整标注
+                zedGraphControl1.GraphPane.XAxis.Title.FontSpec.Size /= 0.75f;
+                zedGraphControl1.GraphPane.XAxis.Scale.FontSpec.Size /= 0.75f;
+
+                foreach (YAxis yAxis in zedGraphControl1.GraphPane.YAxisList)
+                {
+                    yAxis.Scale.FontSpec.Size /= 0.6f;
+                    yAxis.Title.FontSpec.Size /= 0.6f;
+                }
+
+                foreach (Y2Axis yAxis in zedGraphControl1.GraphPane.Y2AxisList)
+                {
+                    yAxis.Scale.FontSpec.Size /= 0.6f;
+                    yAxis.Title.FontSpec.Size /= 0.6f;
+                }
+
+                this.zedGraphControl1.AxisChange();
+                this.zedGraphControl1.Invalidate();
+                zedGraphControl1.AxisChange();
+                zedGraphControl1.Invalidate();
+            }
+        }
+
+        // 修改坐标轴刻度
+        private void tlsResetY_Click(object sender, EventArgs e)
+        {
+            ChangeYFrm yFrm = new ChangeYFrm(Driver_Cnt);
+            if (yFrm.ShowDialog() == DialogResult.OK)
+            {
+                int ChlIndex = yFrm.ChannelIndex;
+
+                // 偶数
+                if ((ChlIndex % 2) == 0)
+                {
+                    int AxisIndex = ChlIndex / 2;
+
+                    MyPane.YAxisList[AxisIndex].Scale.Max = yFrm.ChannelMax;
+                    MyPane.YAxisList[AxisIndex].Scale.Min = yFrm.ChannelMin;
+                }
+                else
+                {
+                    int AxisIndex = (ChlIndex - 1) / 2;
+                    MyPane.Y2AxisList[AxisIndex].Scale.Max = yFrm.ChannelMax;
+                    MyPane.Y2AxisList[AxisIndex].Scale.Min = yFrm.ChannelMin;
+                }
+
+                // The limits are also stored per channel so code that rebuilds the curves can
+                // reapply them.
+                YMax[ChlIndex] = yFrm.ChannelMax;
+                YMin[ChlIndex] = yFrm.ChannelMin;
+
+                this.zedGraphControl1.AxisChange();
+                this.zedGraphControl1.Invalidate();
+            }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+using MathNet.Numerics.IntegralTransforms;
+using System.Numerics;
+
+namespace ServoPro.TestFrm
+{
+    /// <summary>
+    /// Holds one angle test: raw speed and torque samples, their variance, and the spectrum
+    /// magnitudes.
+    /// </summary>
+    internal struct AngleReslut
+    {
+        public double Variance;
+        public List<short> Speed;
+        public List<short> Torque;
+        public List<double> FFTResult;
+
+    }
+}

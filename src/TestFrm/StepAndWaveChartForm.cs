@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using System.Drawing;
+using ZedGraph;
+
+namespace ServoPro.TestFrm
+{
+    public partial class StepAndWaveChartForm : Form
+    {
+        Result Result;
+        string TestItem;
+        public StepAndWaveChartForm(Result result,string testitem)
+        {
+            InitializeComponent();
+            Result = result;
+            TestItem = testitem;
+        }
+
+        private void WaveAnalysis_Load(object sender, EventArgs e)
+        {
+            this.Text = Result.File;
+            this.chartControl1.Focus();
+            CreateGraph();
+        }
+
+        /// <summary>
+        /// 主要用于绘制图表曲线
+        /// </summary>
+        private void CreateGraph()
+        {
+            GraphPane myPane = chartControl1.GraphPane;
+            if (TestItem == "阶跃测试")
+            {
+                myPane.CurveList[0].IsVisible = true;
+                myPane.CurveList[1].IsVisible = false;
+            }
+            else
+            {
+                myPane.CurveList[0].IsVisible = false;
+                myPane.CurveList[1].IsVisible = true;
+            }
+            // The visibility flags set above are lost when the list is cleared. Those lines only
+            // require that at least two curves exist beforehand, or indexing throws.
+            myPane.CurveList.Clear();
+            List<double> x1 = new List<double>();
+            List<double> x11 = new List<double>();
+            List<double> x2 = new List<double>();
+            List<double> k = new List<double>();
+            // ActuallyData is indexed by the CommandData index, so it must have at least as many
+            // samples as CommandData.
+            for (int i=0;i<Result.CommandData.Count;i++)
+            {
+                if (TestItem == "阶跃测试")
+                {
+                    x1.Add((double)Result.CommandData[i]);
+                }
+                else 
+                {
+                    x11.Add((double)Result.CommandData[i]);
+                }
+                x2.Add((double)Result.ActuallyData[i]);
+                k.Add((double)i);
+            }
+            // Only one of x1 and x11 is filled, so one of the two command curves is always empty.
+            // Red shows a step and green shows a sine.
+            myPane.CurveList.Add(myPane.AddCurve("指令值", k.ToArray(), x1.ToArray(), Color.Red));
+            myPane.CurveList.Add(myPane.AddCurve("指令值", k.ToArray(), x11.ToArray(), Color.Green));
+            myPane.CurveList.Add(myPane.AddCurve("实际值", k.ToArray(), x2.ToArray(), Color.Blue));
+
+            if (TestItem == "阶跃测试")
+            {
+                // The step view scales the Y axis to the actual data with a 5% margin. For
+                // example, a range of 0 to 100 gives -5 to 105.
+                myPane.YAxis.Scale.Max = Result.ActuallyData.Max() + (Result.ActuallyData.Max() - Result.ActuallyData.Min()) * 0.05;
+                myPane.YAxis.Scale.Min = Result.ActuallyData.Min() - (Result.ActuallyData.Max() - Result.ActuallyData.Min()) * 0.05;
+                // The view starts 20 samples before StartTimePoint, clamped at zero. For example,
+                // 15 gives 0 and 50 gives 30.
+                if (Result.StartTimePoint - 20 > 0)
+                {
+                    myPane.XAxis.Scale.Min = Result.StartTimePoint - 20;
+                }
+                else
+                {
+                    myPane.XAxis.Scale.Min = 0;
+                }
+                myPane.XAxis.Scale.Max = Result.CommandData.Count;
+               
+            }
+            else
+            {
+                // The sine view scales the Y axis to the command range, with a margin of 5% of the
+                // actual data range.
+                myPane.YAxis.Scale.Max = Result.CommandData.Max() + (Result.ActuallyData.Max() - Result.ActuallyData.Min()) * 0.05;
+                myPane.YAxis.Scale.Min = Result.CommandData.Min() - (Result.ActuallyData.Max() - Result.ActuallyData.Min()) * 0.05;
+                myPane.XAxis.Scale.Max = Result.CommandData.Count;
+                myPane.XAxis.Scale.Min = 0;
+                myPane.XAxis.Title.Text = "衰减比:" + Result.Scale + "   相位角差" + Result.Phase;
+                myPane.XAxis.Title.IsVisible = true;
+            }
+        }
+    }
+}
