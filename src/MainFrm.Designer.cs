@@ -291,7 +291,7 @@ namespace ServoPro
             dockPaneStripToolWindowGradient1.InactiveTabGradient = tabGradient7;
             dockPaneStripSkin1.ToolWindowGradient = dockPaneStripToolWindowGradient1;
             dockPanelSkin1.DockPaneStripSkin = dockPaneStripSkin1;
-            this.dockPanel1.Skin = dockPanelSkin1;
+            this.dockPanel1.Theme = new ServoPro.DockTheme.PlainTheme();
             this.dockPanel1.TabIndex = 2;
             // 
             // toolStrip1

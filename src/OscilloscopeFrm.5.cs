@@ -181,20 +181,6 @@ namespace ServoPro
                 }
             }
         }
-
-        /// <summary>
-        /// 释放所有资源
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            // Owned components are released only on an explicit dispose. The base class is always
-            // called, so the form's own handles are freed either way.
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
         #endregion
     }
 }

@@ -546,6 +546,15 @@ namespace ServoPro
         {
             
         }
+        /// <summary>
+        /// 鼠标悬停在曲线点上时显示的提示文字
+        /// </summary>
+        private string MyPointValueHandler(ZedGraphControl sender, GraphPane pane, CurveItem curve, int iPt)
+        {
+            PointPair pt = curve[iPt];
+            return curve.Label.Text + "\r\nX: " + pt.X.ToString("f3") + "\r\nY: " + pt.Y.ToString("f3");
+        }
+
         private void MyContextMenuBuilder(ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt, ZedGraphControl.ContextMenuObjectState objState)
         {
             ToolStripMenuItem Cursor1Item = new ToolStripMenuItem();

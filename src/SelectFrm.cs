@@ -26,7 +26,7 @@ namespace ServoPro
             #region 获取产品型号目录
             //获取产品型号路径
 
-            string FileDi = Application.StartupPath + "\\Type";
+            string FileDi = Path.Combine(Application.StartupPath, "Type");
             if (Directory.Exists(FileDi) == false)
             {
                 MessageBox.Show("不存在产品目录！", "Error",

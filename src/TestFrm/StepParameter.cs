@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Xml;
 using ServoPro.Properties;
-using ZedGraph;
 
 namespace ServoPro.TestFrm
 {

@@ -11,7 +11,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.Xml;
-using ZedGraph;
 using MathNet.Numerics;
 using MathNet.Numerics.Statistics;
 using MathNet.Numerics.IntegralTransforms;

@@ -1,0 +1,143 @@
+// Stand-in for a DockPanelSuite theme (the theme packages are not served; DockPanelSuite 3.1.1 shows no content
+// without one). Plain: panes show their contents, a strip of titles switches between them, a caption names the
+// active one. Written from DockPanelSuite's public API. Dragging panes to new dock positions is not offered.
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
+
+namespace ServoPro.DockTheme
+{
+    public class PlainTheme : ThemeBase
+    {
+        public PlainTheme()
+        {
+            var factory = new Factory();
+            Extender.DockPaneStripFactory = factory;
+            Extender.DockPaneCaptionFactory = factory;
+            Extender.AutoHideStripFactory = factory;
+            Extender.AutoHideWindowFactory = factory;
+            Extender.DockWindowFactory = factory;
+            Extender.DockPaneSplitterControlFactory = factory;
+            Extender.WindowSplitterControlFactory = factory;
+        }
+
+        class Factory : DockPanelExtender.IDockPaneStripFactory, DockPanelExtender.IDockPaneCaptionFactory,
+            DockPanelExtender.IAutoHideStripFactory, DockPanelExtender.IAutoHideWindowFactory, DockPanelExtender.IDockWindowFactory,
+            DockPanelExtender.IDockPaneSplitterControlFactory, DockPanelExtender.IWindowSplitterControlFactory
+        {
+            public DockPaneStripBase CreateDockPaneStrip(DockPane pane) { return new Strip(pane); }
+            public DockPaneCaptionBase CreateDockPaneCaption(DockPane pane) { return new Caption(pane); }
+            public AutoHideStripBase CreateAutoHideStrip(DockPanel panel) { return new HideStrip(panel); }
+            public DockPanel.AutoHideWindowControl CreateAutoHideWindow(DockPanel panel) { return new DockPanel.AutoHideWindowControl(panel); }
+            public DockWindow CreateDockWindow(DockPanel dockPanel, DockState dockState) { return new Window(dockPanel, dockState); }
+            public DockPane.SplitterControlBase CreateSplitterControl(DockPane pane) { return new DockPane.SplitterControlBase(pane); }
+            public SplitterBase CreateSplitterControl(ISplitterHost host) { return new Splitter(); }
+        }
+
+        class Window : DockWindow
+        {
+            public Window(DockPanel dockPanel, DockState dockState) : base(dockPanel, dockState) { }
+        }
+
+        class Splitter : SplitterBase
+        {
+            protected override int SplitterSize { get { return 4; } }
+        }
+
+        /// <summary>Titles of the pane's contents side by side; a click makes one active.</summary>
+        class Strip : DockPaneStripBase
+        {
+            const int Height = 22;
+
+            public Strip(DockPane pane) : base(pane) { }
+
+            protected override int MeasureHeight() { return Height; }
+
+            protected override void EnsureTabVisible(IDockContent content) { }
+
+            protected override int HitTest(Point point)
+            {
+                for (int i = 0; i < Tabs.Count; i++)
+                {
+                    if (GetTabBounds(Tabs[i]).Contains(point))
+                        return i;
+                }
+                return -1;
+            }
+
+            public override GraphicsPath GetOutline(int index)
+            {
+                var path = new GraphicsPath();
+                Rectangle bounds = index >= 0 && index < Tabs.Count ? GetTabBounds(Tabs[index]) : ClientRectangle;
+                path.AddRectangle(RectangleToScreen(bounds));
+                return path;
+            }
+
+            protected override Rectangle GetTabBounds(Tab tab)
+            {
+                int left = 0;
+                for (int i = 0; i < Tabs.Count; i++)
+                {
+                    int width = TextRenderer.MeasureText(Tabs[i].Content.DockHandler.TabText ?? "", Font).Width + 16;
+                    if (Tabs[i] == tab)
+                        return new Rectangle(left, 0, width, Height);
+                    left += width;
+                }
+                return Rectangle.Empty;
+            }
+
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                base.OnMouseDown(e);
+                int index = HitTest(e.Location);
+                if (index >= 0)
+                    DockPane.ActiveContent = Tabs[index].Content;
+            }
+
+            protected override void OnRefreshChanges() { Invalidate(); }
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                e.Graphics.Clear(SystemColors.Control);
+                foreach (Tab tab in Tabs)
+                {
+                    Rectangle bounds = GetTabBounds(tab);
+                    bool active = DockPane.ActiveContent == tab.Content;
+                    e.Graphics.FillRectangle(active ? SystemBrushes.Window : SystemBrushes.ControlLight, bounds);
+                    e.Graphics.DrawRectangle(SystemPens.ControlDark, bounds.X, bounds.Y, bounds.Width - 1, bounds.Height - 1);
+                    TextRenderer.DrawText(e.Graphics, tab.Content.DockHandler.TabText, Font, bounds, SystemColors.ControlText);
+                }
+            }
+        }
+
+        /// <summary>The active content's title.</summary>
+        class Caption : DockPaneCaptionBase
+        {
+            public Caption(DockPane pane) : base(pane) { }
+
+            protected override int MeasureHeight() { return 18; }
+
+            protected override void OnRefreshChanges() { Invalidate(); }
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                e.Graphics.Clear(SystemColors.ActiveCaption);
+                string text = DockPane.ActiveContent == null ? "" : DockPane.ActiveContent.DockHandler.TabText;
+                TextRenderer.DrawText(e.Graphics, text, Font, ClientRectangle, SystemColors.ActiveCaptionText, TextFormatFlags.VerticalCenter);
+            }
+        }
+
+        class HideStrip : AutoHideStripBase
+        {
+            public HideStrip(DockPanel panel) : base(panel) { }
+
+            protected override int MeasureHeight() { return 22; }
+
+            protected override IDockContent HitTest(Point point) { return null; }
+
+            protected override Rectangle GetTabBounds(Tab tab) { return Rectangle.Empty; }
+        }
+    }
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Xml;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ServoPro.Tests
+{
+    /// <summary>
+    /// Starts the simulated drive (stubs/drive/drive.py) on a pty for stations 1 and 2, and opens the program's
+    /// serial port on it, as MainFrm's connect does.
+    /// </summary>
+    public sealed class Drive : IDisposable
+    {
+        public const string PortName = "/dev/ttyUSB9";
+        public static readonly string Repo = FindRepo();
+        public static readonly string Product = Path.Combine(Repo, "src", "Type", "SV-Demo");
+        Process process;
+        public SerialPort Port;
+
+        public Drive()
+        {
+            Start();
+            Port = new SerialPort(PortName, 9600, Parity.Odd);
+            Port.Open();
+            var xml = new XmlDocument();
+            xml.Load(Path.Combine(Product, "ConfigServo.xml"));
+            MainFrm.Root = xml.SelectSingleNode("TelratecServo");
+            MainFrm.ProductType = "SV-Demo";
+            MainFrm.SlaveId.Clear();
+            MainFrm.SlaveId.Add(1);
+            MainFrm.SerialPortUse = Port;
+            MainFrm.IsConnect = true;
+        }
+
+        public void Start()
+        {
+            var info = new ProcessStartInfo("python3", string.Format("\"{0}\" {1} \"{2}\" --stations 1,2",
+                Path.Combine(Repo, "stubs", "drive", "drive.py"), PortName, Path.Combine(Product, "ConfigServo.xml")))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            process = Process.Start(info);
+            process.StandardOutput.ReadLine();
+        }
+
+        /// <summary>The drive stops answering.</summary>
+        public void Stop()
+        {
+            if (process != null && !process.HasExited)
+            {
+                process.Kill();
+                process.WaitForExit();
+            }
+        }
+
+        public void Dispose()
+        {
+            Port.Close();
+            Stop();
+        }
+
+        static string FindRepo()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs", "drive", "drive.py")))
+                dir = Path.GetDirectoryName(dir);
+            return dir;
+        }
+    }
+}
