@@ -369,9 +369,9 @@ namespace ServoPro
         {
             // The name column takes the remaining width. The 15 pixels leave room for the vertical
             // scrollbar and borders.
-            dgvData.Columns["ColumnName"].Width = dgvData.Width - dgvData.Columns["ColumnValue"].Width - dgvData.Columns["ColumnUnit"].Width
+            dgvData.Columns["ColumnName"].Width = Math.Max(dgvData.Columns["ColumnName"].MinimumWidth, dgvData.Width - dgvData.Columns["ColumnValue"].Width - dgvData.Columns["ColumnUnit"].Width
                 - dgvData.Columns["ColumnMin"].Width - dgvData.Columns["ColumnMax"].Width - dgvData.Columns["ColumnDefault"].Width
-                - dgvData.Columns["ColumnIndex"].Width - dgvData.Columns["ColumnFormat"].Width - 15;
+                - dgvData.Columns["ColumnIndex"].Width - dgvData.Columns["ColumnFormat"].Width - 15);
         }
 
         private void dgvData_CellMouseEnter(object sender, DataGridViewCellEventArgs e)

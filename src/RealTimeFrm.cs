@@ -190,19 +190,19 @@ namespace ServoPro
         {//控件大小改变事件
             // The name column takes the remaining width. The 10 pixels leave room for the border
             // and scrollbar.
-            dgvIOInput.Columns["ColumnName"].Width = dgvIOInput.Width - dgvIOInput.Columns["ColumnValue"].Width - dgvIOInput.Columns["ColumnPin"].Width - 10;
+            dgvIOInput.Columns["ColumnName"].Width = Math.Max(dgvIOInput.Columns["ColumnName"].MinimumWidth, dgvIOInput.Width - dgvIOInput.Columns["ColumnValue"].Width - dgvIOInput.Columns["ColumnPin"].Width - 10);
         }
         private void dgvOut_Resize(object sender, EventArgs e)
         {//控件大小改变事件
-            dgvOut.Columns["ColumnNameOut"].Width = dgvOut.Width - dgvOut.Columns["ColumnValueOut"].Width - dgvOut.Columns["ColumnPinOut"].Width - 10;
+            dgvOut.Columns["ColumnNameOut"].Width = Math.Max(dgvOut.Columns["ColumnNameOut"].MinimumWidth, dgvOut.Width - dgvOut.Columns["ColumnValueOut"].Width - dgvOut.Columns["ColumnPinOut"].Width - 10);
         }
         private void dgvDriver_Resize(object sender, EventArgs e)
         {//控件大小改变事件
-            dgvDriver.Columns["ColumnNameDriver"].Width = dgvDriver.Width - dgvDriver.Columns["ColumnValueDriver"].Width - dgvDriver.Columns["ColumnUnitDriver"].Width - 10;
+            dgvDriver.Columns["ColumnNameDriver"].Width = Math.Max(dgvDriver.Columns["ColumnNameDriver"].MinimumWidth, dgvDriver.Width - dgvDriver.Columns["ColumnValueDriver"].Width - dgvDriver.Columns["ColumnUnitDriver"].Width - 10);
         }
         private void dgvWarning_Resize(object sender, EventArgs e)
         {//控件大小改变事件
-            dgvWarning.Columns["ColumnNameWarning"].Width = dgvWarning.Width - dgvWarning.Columns["ColumnValueWarning"].Width - 10;
+            dgvWarning.Columns["ColumnNameWarning"].Width = Math.Max(dgvWarning.Columns["ColumnNameWarning"].MinimumWidth, dgvWarning.Width - dgvWarning.Columns["ColumnValueWarning"].Width - 10);
         }
 
         /// <summary>

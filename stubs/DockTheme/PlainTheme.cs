@@ -1,6 +1,8 @@
 // Stand-in for a DockPanelSuite theme (the theme packages are not served; DockPanelSuite 3.1.1 shows no content
 // without one). Plain: panes show their contents, a strip of titles switches between them, a caption names the
 // active one. Written from DockPanelSuite's public API. Dragging panes to new dock positions is not offered.
+// A docked content gets its Activated event when it is shown or the focus enters it, and Deactivate when the focus
+// leaves it, as docked forms do on Windows (Mono raises neither for a form that is not top-level).
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -21,19 +23,57 @@ namespace ServoPro.DockTheme
             Extender.DockWindowFactory = factory;
             Extender.DockPaneSplitterControlFactory = factory;
             Extender.WindowSplitterControlFactory = factory;
+            Extender.DockOutlineFactory = factory;
+            Extender.DockIndicatorFactory = factory;
+            Extender.PaneIndicatorFactory = factory;
+            Extender.PanelIndicatorFactory = factory;
         }
 
         class Factory : DockPanelExtender.IDockPaneStripFactory, DockPanelExtender.IDockPaneCaptionFactory,
             DockPanelExtender.IAutoHideStripFactory, DockPanelExtender.IAutoHideWindowFactory, DockPanelExtender.IDockWindowFactory,
-            DockPanelExtender.IDockPaneSplitterControlFactory, DockPanelExtender.IWindowSplitterControlFactory
+            DockPanelExtender.IDockPaneSplitterControlFactory, DockPanelExtender.IWindowSplitterControlFactory,
+            DockPanelExtender.IDockOutlineFactory, DockPanelExtender.IDockIndicatorFactory,
+            DockPanelExtender.IPaneIndicatorFactory, DockPanelExtender.IPanelIndicatorFactory
         {
+            public DockOutlineBase CreateDockOutline() { return new Outline(); }
+            public DockPanel.DockDragHandler.DockIndicator CreateDockIndicator(DockPanel.DockDragHandler handler) { return new DockPanel.DockDragHandler.DockIndicator(handler); }
+            public DockPanel.IPaneIndicator CreatePaneIndicator(ThemeBase theme) { return new Indicator(); }
+            public DockPanel.IPanelIndicator CreatePanelIndicator(DockStyle style, ThemeBase theme) { return new Indicator(); }
             public DockPaneStripBase CreateDockPaneStrip(DockPane pane) { return new Strip(pane); }
             public DockPaneCaptionBase CreateDockPaneCaption(DockPane pane) { return new Caption(pane); }
-            public AutoHideStripBase CreateAutoHideStrip(DockPanel panel) { return new HideStrip(panel); }
+            public AutoHideStripBase CreateAutoHideStrip(DockPanel panel)
+            {
+                // a content shown, or entered by the focus, is activated; one the focus leaves is deactivated
+                panel.ContentAdded += (sender, e) =>
+                {
+                    IDockContent content = e.Content;
+                    content.DockHandler.Form.Enter += (s, a) => content.OnActivated(a);
+                    content.DockHandler.Form.Leave += (s, a) => content.OnDeactivate(a);
+                    content.OnActivated(EventArgs.Empty);
+                };
+                return new HideStrip(panel);
+            }
             public DockPanel.AutoHideWindowControl CreateAutoHideWindow(DockPanel panel) { return new DockPanel.AutoHideWindowControl(panel); }
             public DockWindow CreateDockWindow(DockPanel dockPanel, DockState dockState) { return new Window(dockPanel, dockState); }
             public DockPane.SplitterControlBase CreateSplitterControl(DockPane pane) { return new DockPane.SplitterControlBase(pane); }
             public SplitterBase CreateSplitterControl(ISplitterHost host) { return new Splitter(); }
+        }
+
+        /// <summary>Drag targets are not offered: the outline and indicators show nothing and hit nothing.</summary>
+        class Outline : DockOutlineBase
+        {
+            protected override void OnShow() { }
+
+            protected override void OnClose() { }
+        }
+
+        class Indicator : Control, DockPanel.IPaneIndicator, DockPanel.IPanelIndicator
+        {
+            public DockStyle HitTest(Point pt) { return DockStyle.None; }
+
+            public DockStyle Status { get; set; }
+
+            public GraphicsPath DisplayingGraphicsPath { get { return new GraphicsPath(); } }
         }
 
         class Window : DockWindow
