@@ -24,6 +24,8 @@ namespace ServoPro
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.tmrShow = new System.Windows.Forms.Timer(this.components);
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.tlsClear = new System.Windows.Forms.ToolStripButton();
             this.dgvComm = new System.Windows.Forms.DataGridView();
@@ -84,6 +86,11 @@ namespace ServoPro
             this.ColumnData.HeaderText = "数据";
             this.ColumnData.Name = "ColumnData";
             // 
+            // tmrShow
+            // 
+            this.tmrShow.Interval = 100;
+            this.tmrShow.Tick += new System.EventHandler(this.tmrShow_Tick);
+            // 
             // CommDataFrm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -104,6 +111,7 @@ namespace ServoPro
 
         #endregion
 
+        private System.Windows.Forms.Timer tmrShow;
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripButton tlsClear;
         private System.Windows.Forms.DataGridView dgvComm;

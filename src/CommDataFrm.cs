@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 
@@ -11,6 +12,8 @@ namespace ServoPro
     {
         //最多保留的行数
         const int MaxRows = 500;
+        //收发线程记录的帧，由定时器显示
+        ConcurrentQueue<string[]> Frames = new ConcurrentQueue<string[]>();
 
         public CommDataFrm()
         {
@@ -20,6 +23,7 @@ namespace ServoPro
         private void CommDataFrm_Load(object sender, EventArgs e)
         {
             SerialComm.FrameLogged += SerialComm_FrameLogged;
+            tmrShow.Start();
         }
 
         private void CommDataFrm_FormClosed(object sender, FormClosedEventArgs e)
@@ -29,15 +33,21 @@ namespace ServoPro
 
         private void SerialComm_FrameLogged(bool IsSend, byte[] Frame)
         {
-            string Time = DateTime.Now.ToString("HH:mm:ss.fff");
-            string Data = BitConverter.ToString(Frame).Replace("-", " ");
-            BeginInvoke(new Action(() =>
+            Frames.Enqueue(new[] { DateTime.Now.ToString("HH:mm:ss.fff"), IsSend ? "TX" : "RX", BitConverter.ToString(Frame).Replace("-", " ") });
+        }
+
+        private void tmrShow_Tick(object sender, EventArgs e)
+        {
+            string[] Row;
+            int index = -1;
+            while (Frames.TryDequeue(out Row))
             {
                 if (dgvComm.Rows.Count >= MaxRows)
                     dgvComm.Rows.RemoveAt(0);
-                int index = dgvComm.Rows.Add(Time, IsSend ? "TX" : "RX", Data);
+                index = dgvComm.Rows.Add(Row);
+            }
+            if (index >= 0)
                 dgvComm.FirstDisplayedScrollingRowIndex = index;
-            }));
         }
 
         private void tlsClear_Click(object sender, EventArgs e)

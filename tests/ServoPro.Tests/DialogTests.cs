@@ -1,0 +1,59 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ServoPro.Tests
+{
+    public class DialogTests : IClassFixture<Drive>
+    {
+        readonly Drive drive;
+
+        public DialogTests(Drive drive)
+        {
+            this.drive = drive;
+            MainFrm.UserPrivilege = 3;
+        }
+
+        [Fact]
+        public void JogHeldTurnsTheMotorAndReleaseStopsIt()
+        {
+            var jog = Ui.Run(() => { var f = new JOGFrm(); f.Show(); return f; });
+            Ui.Run(() => Ui.Field<NumericUpDown>(jog, "numSpeed").Value = 250);
+            Ui.Run(() => Ui.Call(jog, "btnReverse_MouseDown", null, null));
+            Ui.Run(() => Ui.Call(jog, "tmrRefresh_Tick", null, null));
+            Assert.Equal("-250", Ui.Run(() => Ui.Field<TextBox>(jog, "txtActSpeed").Text));
+            Ui.Run(() => Ui.Call(jog, "btnJog_MouseUp", null, null));
+            Ui.Run(() => Ui.Call(jog, "tmrRefresh_Tick", null, null));
+            Assert.Equal("0", Ui.Run(() => Ui.Field<TextBox>(jog, "txtActSpeed").Text));
+            Ui.Run(() => jog.Close());
+        }
+
+        [Fact]
+        public void LoginChecksThePasswordOfTheLevel()
+        {
+            var login = Ui.Run(() => { var f = new LoginFrm(); f.Show(); return f; });
+            Ui.Run(() => { Ui.Field<TextBox>(login, "txtPassword").Text = "222222"; Ui.Field<Button>(login, "btnOK").PerformClick(); });
+            Ui.Wait(300);
+            Assert.Equal("3", login.Privilege);
+            Assert.Contains("密码错误！", Ui.Messages);
+            Ui.Run(() => { Ui.Field<TextBox>(login, "txtPassword").Text = "111111"; Ui.Field<Button>(login, "btnOK").PerformClick(); });
+            Assert.Equal("1", login.Privilege);
+        }
+
+        [Fact]
+        public void ConnectRefusesAnInvalidStationAndSetsTheStations()
+        {
+            var connect = Ui.Run(() => { var f = new ConnectFrm(); f.Show(); return f; });
+            string shown = null;
+            connect.ConnectClick += s => shown = s;
+            Ui.Run(() => { Ui.Field<TextBox>(connect, "txtStation").Text = "1,300"; Ui.Field<Button>(connect, "btnOK").PerformClick(); });
+            Ui.Wait(300);
+            Assert.Null(shown);
+            Assert.Contains(Ui.Messages, m => m.StartsWith("站号无效"));
+            Ui.Run(() => { Ui.Field<TextBox>(connect, "txtStation").Text = "1,2"; Ui.Field<Button>(connect, "btnOK").PerformClick(); });
+            Assert.Equal(new byte[] { 1, 2 }, MainFrm.SlaveId.ToArray());
+            Assert.Equal("auto", connect.ConnectWay);
+            MainFrm.SlaveId.RemoveAt(1);
+        }
+    }
+}
