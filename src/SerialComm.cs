@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
+using System.Linq;
 using System.Threading;
 
 namespace ServoPro
@@ -113,7 +114,7 @@ namespace ServoPro
                         return null;
                     Array.Resize(ref reply, got);
                     FrameLogged?.Invoke(false, reply);
-                    CRC16(SubArray(reply, got - 2), out checkH, out checkL);
+                    CRC16(reply.Take(got - 2).ToArray(), out checkH, out checkL);
                     if (got != length || reply[0] != slave || reply[1] != function || reply[got - 2] != checkH || reply[got - 1] != checkL)
                         return null;
                     return reply;
@@ -123,13 +124,6 @@ namespace ServoPro
                     return null;
                 }
             }
-        }
-
-        static byte[] SubArray(byte[] data, int count)
-        {
-            byte[] result = new byte[count];
-            Array.Copy(data, result, count);
-            return result;
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -72,7 +73,8 @@ namespace ServoPro.Tests
 
         static void CloseMessageBoxes()
         {
-            foreach (Form form in new List<Form>(Application.OpenForms.Count > 0 ? Forms() : new Form[0]))
+            // a copy: closing a form changes OpenForms
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (form.GetType().Name != "MessageBoxForm")
                     continue;
@@ -81,14 +83,6 @@ namespace ServoPro.Tests
                     Messages.Add(text == null ? form.Text : (string)text.GetValue(form));
                 form.Close();
             }
-        }
-
-        static IEnumerable<Form> Forms()
-        {
-            var forms = new List<Form>();
-            foreach (Form form in Application.OpenForms)
-                forms.Add(form);
-            return forms;
         }
     }
 }
