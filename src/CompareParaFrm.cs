@@ -76,16 +76,16 @@ namespace ServoPro
         {
             // The name column takes whatever width is left after the other visible columns. The 15
             // leaves room for the vertical scrollbar.
-            dgvDataL.Columns["ColumnNameL"].Width = dgvDataL.Width - dgvDataL.Columns["ColumnValueL"].Width -
+            dgvDataL.Columns["ColumnNameL"].Width = Math.Max(dgvDataL.Columns["ColumnNameL"].MinimumWidth, dgvDataL.Width - dgvDataL.Columns["ColumnValueL"].Width -
                 dgvDataL.Columns["ColumnUnitL"].Width - dgvDataL.Columns["ColumnMinL"].Width - dgvDataL.Columns["ColumnMaxL"].Width -
-                dgvDataL.Columns["ColumnDefaultL"].Width - dgvDataL.Columns["ColumnIndexL"].Width - 15;
+                dgvDataL.Columns["ColumnDefaultL"].Width - dgvDataL.Columns["ColumnIndexL"].Width - 15);
         }
 
         private void dgvDataR_Resize(object sender, EventArgs e)
         {
-            dgvDataR.Columns["ColumnNameR"].Width = dgvDataR.Width - dgvDataR.Columns["ColumnValueR"].Width -
+            dgvDataR.Columns["ColumnNameR"].Width = Math.Max(dgvDataR.Columns["ColumnNameR"].MinimumWidth, dgvDataR.Width - dgvDataR.Columns["ColumnValueR"].Width -
                 dgvDataR.Columns["ColumnUnitR"].Width - dgvDataR.Columns["ColumnMinR"].Width - dgvDataR.Columns["ColumnMaxR"].Width -
-                dgvDataR.Columns["ColumnDefaultR"].Width - dgvDataR.Columns["ColumnIndexR"].Width - 15;
+                dgvDataR.Columns["ColumnDefaultR"].Width - dgvDataR.Columns["ColumnIndexR"].Width - 15);
         }
 
         /// <summary>

@@ -222,6 +222,7 @@ namespace ServoPro
             this.ColumnValue.DefaultCellStyle = dataGridViewCellStyle1;
             this.ColumnValue.HeaderText = "数值";
             this.ColumnValue.Name = "ColumnValue";
+            this.ColumnValue.ContextMenuStrip = this.contextMenuStrip2;
             this.ColumnValue.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // ColumnUnit

@@ -96,7 +96,7 @@ namespace ServoPro
         {
             if (openFileDialog1.InitialDirectory == "")
             {
-                openFileDialog1.InitialDirectory = Application.StartupPath + "\\Parameters";
+                openFileDialog1.InitialDirectory = Path.Combine(Application.StartupPath, "Parameters");
             }
             openFileDialog1.Filter = "参数文件(*.csv)|*.csv";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
@@ -149,7 +149,7 @@ namespace ServoPro
             //重新获取参数
             tlsExport.PerformClick();
 
-            string DirFloder = Application.StartupPath + "\\Parameters";
+            string DirFloder = Path.Combine(Application.StartupPath, "Parameters");
             if (!Directory.Exists(DirFloder))
             {
                 Directory.CreateDirectory(DirFloder);

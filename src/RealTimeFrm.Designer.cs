@@ -153,6 +153,7 @@ namespace ServoPro
             this.dgvIOInput.Size = new System.Drawing.Size(339, 309);
             this.dgvIOInput.TabIndex = 0;
             this.dgvIOInput.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvIOInput_CellContentClick);
+            this.dgvIOInput.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvIOInput_CellMouseDown);
             this.dgvIOInput.Resize += new System.EventHandler(this.dgvIOInput_Resize);
             // 
             // ColumnName
@@ -286,6 +287,7 @@ namespace ServoPro
             this.dgvOut.Size = new System.Drawing.Size(339, 356);
             this.dgvOut.TabIndex = 0;
             this.dgvOut.Resize += new System.EventHandler(this.dgvOut_Resize);
+            this.dgvOut.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvOut_CellMouseDown);
             // 
             // ColumnNameOut
             // 
@@ -501,6 +503,7 @@ namespace ServoPro
             this.dgvWarning.Size = new System.Drawing.Size(371, 694);
             this.dgvWarning.TabIndex = 1;
             this.dgvWarning.Resize += new System.EventHandler(this.dgvWarning_Resize);
+            this.dgvWarning.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvWarning_CellMouseDown);
             // 
             // ColumnNameWarning
             // 

@@ -616,6 +616,7 @@ namespace ServoPro
                     dgvIOInput.CurrentCell = dgvIOInput["ColumnValue", e.RowIndex];
                 }
 
+                SelectDgv = dgvIOInput;
                 this.contextMenuStrip1.Show(Control.MousePosition.X, Control.MousePosition.Y);
             }
         }
@@ -634,6 +635,7 @@ namespace ServoPro
                     dgvDriver.CurrentCell = dgvDriver["ColumnValueDriver", e.RowIndex];
                 }
 
+                SelectDgv = dgvDriver;
                 this.contextMenuStrip1.Show(Control.MousePosition.X, Control.MousePosition.Y);
             }
         }
@@ -652,6 +654,7 @@ namespace ServoPro
                     dgvOut.CurrentCell = dgvOut["ColumnValueOut", e.RowIndex];
                 }
 
+                SelectDgv = dgvOut;
                 this.contextMenuStrip1.Show(Control.MousePosition.X, Control.MousePosition.Y);
             }
         }
@@ -671,6 +674,7 @@ namespace ServoPro
                     dgvWarning.CurrentCell = dgvWarning["ColumnValueWarning", e.RowIndex];
                 }
 
+                SelectDgv = dgvWarning;
                 this.contextMenuStrip1.Show(Control.MousePosition.X, Control.MousePosition.Y);
             }
         }
@@ -681,7 +685,8 @@ namespace ServoPro
         private void contextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             ContextMenuStrip NameContextMenuSip = (ContextMenuStrip)sender;
-            SelectDgv = (DataGridView)NameContextMenuSip.SourceControl;
+            // Under Mono the menu has no SourceControl: the table set by the right click stays.
+            SelectDgv = (DataGridView)NameContextMenuSip.SourceControl ?? SelectDgv;
 
         }
 

@@ -8,13 +8,15 @@ using System.Windows.Forms;
 namespace ServoPro.Tests
 {
     /// <summary>
-    /// Runs test code on one UI thread with a message loop, as the program does, and answers every message box
-    /// with its default button, keeping its text in Messages.
+    /// Runs test code on one UI thread with a message loop, as the program does. Every message box is answered
+    /// with its first button (OK, Yes), its text kept in Messages; a file dialog is answered with NextFile
+    /// (cancelled when it is null).
     /// </summary>
     public static class Ui
     {
         static Form host;
         public static readonly List<string> Messages = new List<string>();
+        public static string NextFile;
 
         static Ui()
         {
@@ -47,6 +49,26 @@ namespace ServoPro.Tests
             return (T)host.Invoke(func);
         }
 
+        static WeifenLuo.WinFormsUI.Docking.DockPanel panel;
+
+        /// <summary>Shows a docked form in a dock panel with the program's theme, as MainFrm does.</summary>
+        public static T Dock<T>(Func<T> create) where T : WeifenLuo.WinFormsUI.Docking.DockContent
+        {
+            return Run(() =>
+            {
+                if (panel == null)
+                {
+                    var main = new Form { Size = new System.Drawing.Size(1200, 800), IsMdiContainer = true };
+                    panel = new WeifenLuo.WinFormsUI.Docking.DockPanel { Dock = DockStyle.Fill, Theme = new DockTheme.PlainTheme() };
+                    main.Controls.Add(panel);
+                    main.Show();
+                }
+                T content = create();
+                content.Show(panel);
+                return content;
+            });
+        }
+
         /// <summary>Lets the UI thread work for a while (timers run while it handles its events).</summary>
         public static void Wait(int milliseconds)
         {
@@ -61,14 +83,30 @@ namespace ServoPro.Tests
             });
         }
 
+        const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        /// <summary>A field of the object, private ones of its base classes too.</summary>
         public static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner);
+            for (Type type = owner.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, Members);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+            }
         }
 
         public static void Call(object owner, string name, params object[] args)
         {
-            owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+            for (Type type = owner.GetType(); ; type = type.BaseType)
+            {
+                MethodInfo method = type.GetMethod(name, Members | BindingFlags.DeclaredOnly);
+                if (method != null)
+                {
+                    method.Invoke(owner, args);
+                    return;
+                }
+            }
         }
 
         static void CloseMessageBoxes()
@@ -76,12 +114,27 @@ namespace ServoPro.Tests
             // a copy: closing a form changes OpenForms
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
+                if (form.GetType().Name == "DialogForm")
+                {
+                    var dialog = Field<CommonDialog>(form, "owner") as FileDialog;
+                    if (dialog == null || NextFile == null)
+                    {
+                        form.Close();
+                        continue;
+                    }
+                    Field<ComboBox>(dialog, "fileNameComboBox").Text = NextFile;
+                    NextFile = null;
+                    Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
+                }
                 if (form.GetType().Name != "MessageBoxForm")
                     continue;
-                var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 lock (Messages)
-                    Messages.Add(text == null ? form.Text : (string)text.GetValue(form));
-                form.Close();
+                    Messages.Add(Field<string>(form, "msgbox_text"));
+                Button first = Field<Button[]>(form, "buttons").FirstOrDefault(b => b != null);
+                if (first != null)
+                    first.PerformClick();
+                else
+                    form.Close();
             }
         }
     }

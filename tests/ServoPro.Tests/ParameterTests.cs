@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ServoPro.Tests
+{
+    public class ParameterTests : IClassFixture<Drive>
+    {
+        readonly Drive drive;
+
+        public ParameterTests(Drive drive)
+        {
+            this.drive = drive;
+            MainFrm.UserPrivilege = 3;
+            MainFrm.IsConnect = true;
+        }
+
+        static int Row(DataGridView grid, string no)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == no).Index;
+        }
+
+        static string Value(DataGridView grid, string no, string column)
+        {
+            return Ui.Run(() => Convert.ToString(grid[column, Row(grid, no)].Value));
+        }
+
+        static void WaitFor(string message)
+        {
+            for (int i = 0; i < 100 && !Ui.Messages.Contains(message); i++)
+                Ui.Wait(100);
+            Assert.Contains(message, Ui.Messages);
+            Ui.Messages.Remove(message);
+        }
+
+        int Read32(int addr)
+        {
+            int value = 0;
+            Assert.True(SerialComm.ReadRegister32(1, addr, ref value, drive.Port));
+            return value;
+        }
+
+        [Fact]
+        public void ExportShowsTheDriveAndAnEditedValueReachesIt()
+        {
+            var para = Ui.Run(() => { var f = new ParametersFrm(); f.Show(); return f; });
+            var grid = Ui.Field<DataGridView>(para, "dgvData");
+            Assert.True(SerialComm.WriteRegister32(1, 230, 262144, drive.Port));
+            Ui.Run(() => Ui.Call(para, "tlsExport_Click", null, EventArgs.Empty));
+            Assert.Equal("262144", Value(grid, "P2-00", "ColumnValue"));
+            Assert.Equal("-5000", Value(grid, "P2-02", "ColumnValue"));
+            Assert.Equal("40", Value(grid, "P1-00", "ColumnValue"));
+
+            // a 32-bit signed row and a 16-bit row with a ratio
+            Edit(para, grid, "P2-02", "-777");
+            Assert.Equal(-777, Read32(232));
+            Edit(para, grid, "P1-00", "55");
+            short[] data = new short[1];
+            Assert.True(SerialComm.ReadRegister(1, 220, 1, ref data, drive.Port));
+            Assert.Equal(550, data[0]);
+
+            // out of range: refused with its message, nothing written
+            Edit(para, grid, "P0-01", "9");
+            Assert.Contains(Ui.Messages, m => m.EndsWith("行数据不合法！"));
+            Assert.True(SerialComm.ReadRegister(1, 201, 1, ref data, drive.Port));
+            Assert.Equal(0, data[0]);
+            Ui.Run(() => para.Close());
+        }
+
+        static void Edit(ParametersFrm para, DataGridView grid, string no, string value)
+        {
+            Ui.Run(() =>
+            {
+                int row = Row(grid, no);
+                grid["ColumnValue", row].Value = value;
+                Ui.Call(para, "dgvData_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnValue"].Index, row));
+            });
+        }
+
+        [Fact]
+        public void SavedFileOpensImportsAndCompares()
+        {
+            var para = Ui.Run(() => { var f = new ParametersFrm(); f.Show(); return f; });
+            var grid = Ui.Field<DataGridView>(para, "dgvData");
+            string file = Path.Combine(Path.GetTempPath(), "servopro_para_test.csv");
+            File.Delete(file);
+            Ui.NextFile = file;
+            Ui.Run(() => Ui.Call(para, "tlsSave_Click", null, EventArgs.Empty));
+            WaitFor("保存完毕！");
+            string[] lines = File.ReadAllLines(file);
+            Assert.Equal("SV-Demo", lines[1]);
+            Assert.Equal(Ui.Run(() => grid.Rows.Count), lines.Length - 3);
+
+            var open = Ui.Run(() => { var f = new OpenParaFrm(file); f.Show(); return f; });
+            var openGrid = Ui.Field<DataGridView>(open, "dgvData");
+            Assert.Equal(Value(grid, "P2-00", "ColumnValue"), Value(openGrid, "P2-00", "ColumnValueO"));
+
+            // 导入到: every row is written to the drive
+            Ui.Run(() => openGrid["ColumnValueO", Row(openGrid, "P2-02")].Value = "4321");
+            Ui.Run(() => Ui.Call(open, "tlsImport_Click", null, EventArgs.Empty));
+            WaitFor("下发完毕！");
+            Assert.Equal(4321, Read32(232));
+
+            // compare marks exactly the cell that differs
+            string other = Path.Combine(Path.GetTempPath(), "servopro_para_test2.csv");
+            File.WriteAllLines(other, lines.Select(l => l.StartsWith("P1-01,") ? string.Join(",", l.Split(',').Select((f, i) => i == 2 ? "21" : f)) : l));
+            var compare = Ui.Run(() => { var f = new CompareParaFrm(file, other); f.Show(); return f; });
+            var left = Ui.Field<DataGridView>(compare, "dgvDataL");
+            var marked = Ui.Run(() => left.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                .Where(c => c.Style.BackColor == System.Drawing.Color.Yellow).Select(c => (string)left[0, c.RowIndex].Value + ":" + c.ColumnIndex).ToList());
+            Assert.Equal(new[] { "P1-01:2" }, marked);
+            Ui.Run(() => { compare.Close(); open.Close(); para.Close(); });
+        }
+    }
+}
