@@ -266,7 +266,7 @@ namespace ServoPro
             // drive-2 rows 5 to 8 are left as they are.
             for (int i = 1; i < 5; i++)
             {
-                dgvMeasure[0, i].Value = "通道" + i + " " + ChlName[i].Text;
+                dgvMeasure[0, i].Value = "通道" + i + " " + ChlName[i - 1].Text;
             }
         }
 
@@ -300,11 +300,10 @@ namespace ServoPro
             // 保存离线设置
             SaveSetting();
 
-            // Rows 5 to 8 are drive 2's channels. Note that ChlName[8] is read here, one past the
-            // four drive-2 names used elsewhere.
+            // Rows 5 to 8 are drive 2's channels, named by ChlName[4] to ChlName[7].
             for (int i = 5; i < 9; i++)
             {
-                dgvMeasure[0, i].Value = ChlName[i].Text;
+                dgvMeasure[0, i].Value = ChlName[i - 1].Text;
             }
         }
         #endregion
@@ -335,10 +334,10 @@ namespace ServoPro
                     if (kvp.Value == ChlName[i + DriverIDIndex * 4].Text)
                     {
                         SingleChlValue = kvp.Key;
-                        // The unit is taken from ChlName[i], drive 1's names, even when
-                        // DriverIDIndex is 1.
-                        int index1 = ChlName[i].Text.IndexOf(SymbolsEnglish[0]);
-                        int index2 = ChlName[i].Text.IndexOf(SymbolsEnglish[1]);
+                        // The unit is taken from this drive's name of the channel.
+                        string ChannelName = ChlName[i + DriverIDIndex * 4].Text;
+                        int index1 = ChannelName.IndexOf(SymbolsEnglish[0]);
+                        int index2 = ChannelName.IndexOf(SymbolsEnglish[1]);
                         // Both indexes are equal only when both are -1, meaning the name has no
                         // brackets.
                         if (index1 == index2)
@@ -347,7 +346,7 @@ namespace ServoPro
                         }
                         else
                         {
-                            Cunal_Uint[i] = ChlName[i].Text.Substring(index1 + 1, index2 - index1 - 1);
+                            Cunal_Uint[i] = ChannelName.Substring(index1 + 1, index2 - index1 - 1);
                         }
                     }
                 }
@@ -560,7 +559,7 @@ namespace ServoPro
         // 保存显示数据
         private void tlsSave_Click(object sender, EventArgs e)
         {
-            string SaveWaveformPath = Application.StartupPath + "\\Waveform";
+            string SaveWaveformPath = Path.Combine(Application.StartupPath, "Waveform");
             if (!System.IO.Directory.Exists(SaveWaveformPath))
             {
                 System.IO.Directory.CreateDirectory(SaveWaveformPath);
@@ -583,7 +582,7 @@ namespace ServoPro
                 PrgFrm.Show();
 
                 // 文件存储需要的附加信息，便于解析
-                SwFile = new StreamWriter(saveFileDialog1.FileName, true, Encoding.Default);              //写文件，true表示写在文件原内容后面，false表示覆盖原内容，此处若路径中无此文件现在则会创建
+                SwFile = new StreamWriter(saveFileDialog1.FileName, false, Encoding.Default);             //写文件，覆盖原内容，若路径中无此文件则会创建
                 SwFile.WriteLine("日期," + DateTime.Now.ToString("yyyyMMdd_HHmmss"));                     // 保存日期
                 SwFile.WriteLine("产品型号," + MainFrm.ProductType);                                      // 保存产品类型
                 SwFile.WriteLine("驱动器个数," + Driver_Cnt);                                            // 保存驱动器个数
@@ -662,7 +661,7 @@ namespace ServoPro
         // 打开文件
         private void tlsOpen_Click(object sender, EventArgs e)
         {
-            string OpenWaveformPath = Application.StartupPath + "\\Waveform";
+            string OpenWaveformPath = Path.Combine(Application.StartupPath, "Waveform");
             if (openFileDialog1.InitialDirectory == "")
             {
                 openFileDialog1.InitialDirectory = OpenWaveformPath;

@@ -69,7 +69,7 @@ namespace ServoPro
         private readonly Color Chl10Color = Color.Cyan;
         private readonly Color Cursor1Color = Color.Black;
         private readonly Color Cursor2Color = Color.Tomato;
-        string[] Cunal_Uint = new string[4];
+        string[] Cunal_Uint = new string[8];
         List<double> MaxAxis = new List<double>();
         List<double> MaxAxis2 = new List<double>();
         List<double> AvgList = new List<double>();
@@ -112,17 +112,18 @@ namespace ServoPro
                 return;
             }
             string strKeys1 = ",";
-            // Header lines 2 to 4 may be "label,value" or a bare value. Only the text after the
-            // first comma is parsed, so "Points,2000" and "2000" both give 2000.
+            // Header lines 2 to 4 (drive count, points, period) may be "label,value" or a bare
+            // value. Only the text after the first comma is parsed, so "Points,2000" and "2000"
+            // both give 2000.
             int xIndex1 = FileLines[2].IndexOf(strKeys1);
             int len1 = FileLines[2].Length;
             if (xIndex1 != -1)
             {
-                TotalPoints = Int32.Parse(FileLines[2].Substring(xIndex1 + 1, len1 - xIndex1 - 1));
+                Driver_Cnt = Int32.Parse(FileLines[2].Substring(xIndex1 + 1, len1 - xIndex1 - 1));
             }
             else
             {
-                TotalPoints = Int32.Parse(FileLines[2]);
+                Driver_Cnt = Int32.Parse(FileLines[2]);
             }
             xIndex1 = FileLines[3].IndexOf(strKeys1);
             len1 = FileLines[3].Length;
@@ -233,12 +234,15 @@ namespace ServoPro
                     Cunal_Uint[i] = ChlName[i].Text.Substring((indexBeforeStr + 1), (indexAfterStr - indexBeforeStr - 1));
                 }
             }
-            txtDriver1TrigChl.Text = dirver_TrigChl[0];
-            txtDriver1TrigTime.Text = dirver_TrigTime[0];
-            txtDriver1TrigValue.Text = dirver_TrigValue[0];
-            txtDriver1TrigWay.Text = dirver_TrigWay[0];
-            // Driver_Cnt is a static 1, so the second-driver fields, channels 5 to 8 and their
-            // axes stay hidden unless that value is 2.
+            // Drive 1's trigger setting is the first of the last Driver_Cnt fields: one drive's
+            // lines are "label,value" (a realtime file's are empty), two drives' "drive 1,drive 2".
+            int Driver1Field = dirver_TrigWay.Length - Driver_Cnt;
+            txtDriver1TrigChl.Text = dirver_TrigChl[Driver1Field];
+            txtDriver1TrigTime.Text = dirver_TrigTime[Driver1Field];
+            txtDriver1TrigValue.Text = dirver_TrigValue[Driver1Field];
+            txtDriver1TrigWay.Text = dirver_TrigWay[Driver1Field];
+            // Driver_Cnt comes from the file's drive count; the second-driver fields, channels 5
+            // to 8 and their axes stay hidden unless it is 2.
             if (Driver_Cnt == 2)
             {
                 txtDriver2TrigChl.Text = dirver_TrigChl[1];
@@ -785,16 +789,15 @@ namespace ServoPro
                             maxVal = ChlYDisplayData[ChlIndex][j];
                         }
                         total += ChlYDisplayData[ChlIndex][j];
-                        totalAbs += Math.Abs(ChlYDisplayData[ChlIndex][j]);
+                        totalAbs += ChlYDisplayData[ChlIndex][j] * ChlYDisplayData[ChlIndex][j];
                     }
                     dgvMeasure[4, ChlIndex + 1].Value = maxVal.ToString("f2");
                     dgvMeasure[5, ChlIndex + 1].Value = minVal.ToString("f2");
                     // Averages divide by the inclusive sample count. For example, indexes 10 to 14
                     // give 5 samples. Equal cursor indexes give 1 sample and never divide by zero.
                     dgvMeasure[6, ChlIndex + 1].Value = (total / (end - start + 1)).ToString("f2");
-                    // The last column is the mean of absolute values. For example, samples 2, -2
-                    // and 2 give 2 here and 0.67 as the plain average.
-                    dgvMeasure[7, ChlIndex + 1].Value = (totalAbs / (end - start + 1)).ToString("f2");
+                    // The last column is the root mean square (有效值), as the oscilloscope shows it.
+                    dgvMeasure[7, ChlIndex + 1].Value = Math.Sqrt(totalAbs / (end - start + 1)).ToString("f2");
                 }
                 else
                 {

@@ -907,7 +907,7 @@ namespace ServoPro
 
         private void tlsSave_Click(object sender, System.EventArgs e)
         {
-            String filePath = Application.StartupPath + "\\Waveform";
+            String filePath = Path.Combine(Application.StartupPath, "Waveform");
             if (!Directory.Exists(filePath))
             {
                 Directory.CreateDirectory(filePath);
@@ -925,9 +925,8 @@ namespace ServoPro
                 saveFileDialog1.InitialDirectory = Path.GetDirectoryName(saveFileDialog1.FileName);
                 ProgressFrm pro = new ProgressFrm("数据保存中......");
                 pro.Show();
-                // The append flag is true, so choosing an existing file adds a second block to it
-                // rather than replacing it.
-                this.SwFile = new StreamWriter(saveFileDialog1.FileName, true, Encoding.Default);
+                // An existing file is replaced.
+                this.SwFile = new StreamWriter(saveFileDialog1.FileName, false, Encoding.Default);
                 // CSV layout: five key,value header lines, four empty lines, one line of channel
                 // names, then TotalPoints data rows with four columns each. Encoding.Default is
                 // the system ANSI code page.
@@ -973,7 +972,7 @@ namespace ServoPro
         }
         private void tlsOpen_Click(object sender, System.EventArgs e)
         {
-            String filePath = Application.StartupPath + "\\Waveform";
+            String filePath = Path.Combine(Application.StartupPath, "Waveform");
 
             if (openFileDialog1.InitialDirectory == "")
             {
@@ -1893,10 +1892,8 @@ namespace ServoPro
                             max = ChlYData[i].ElementAtOrDefault(j);
                         }
                         ave = ave + ChlYData[i].ElementAtOrDefault(j);
-                        // The "effective value" column is the mean of absolute values over the
-                        // range, not a root mean square. For samples -2, 2 and 4 it is 8 / 3 =
-                        // 2.67.
-                        effectiveValue = effectiveValue + Math.Abs(ChlYData[i].ElementAtOrDefault(j));
+                        // The "effective value" column is the root mean square over the range.
+                        effectiveValue = effectiveValue + ChlYData[i].ElementAtOrDefault(j) * ChlYData[i].ElementAtOrDefault(j);
                     }
                     dgvMeasure[4, 0].Value = "-";
                     dgvMeasure[5, 0].Value = "-";
@@ -1906,7 +1903,7 @@ namespace ServoPro
                     // The average uses the same inclusive count as the loop. Two cursors on the
                     // same sample give a count of 1.
                     dgvMeasure[6, ChlIndex + 1].Value = (ave / (end - start + 1)).ToString("f2");
-                    dgvMeasure[7, ChlIndex + 1].Value = (effectiveValue / (end - start + 1)).ToString("f2");
+                    dgvMeasure[7, ChlIndex + 1].Value = Math.Sqrt(effectiveValue / (end - start + 1)).ToString("f2");
                 }
                 else
                 {

@@ -38,7 +38,7 @@ namespace ServoPro
         {
             for (int i = 0; i < MainFrm.SlaveId.Count; i++)
             {
-                string Temp = "驱动器" + (i + 1).ToString();
+                string Temp = "驱动器" + (i + 1).ToString() + "     站号" + MainFrm.SlaveId[i].ToString();
                 cmbDataOrigin.Items.Add(Temp);
             }
             // Add must supply at least four items and SlaveId must hold one entry before load, or

@@ -96,16 +96,13 @@ namespace ServoPro.Tests
             }
         }
 
-        public static void Call(object owner, string name, params object[] args)
+        public static object Call(object owner, string name, params object[] args)
         {
             for (Type type = owner.GetType(); ; type = type.BaseType)
             {
                 MethodInfo method = type.GetMethod(name, Members | BindingFlags.DeclaredOnly);
                 if (method != null)
-                {
-                    method.Invoke(owner, args);
-                    return;
-                }
+                    return method.Invoke(owner, args);
             }
         }
 
@@ -124,7 +121,8 @@ namespace ServoPro.Tests
                     }
                     Field<ComboBox>(dialog, "fileNameComboBox").Text = NextFile;
                     NextFile = null;
-                    Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
+                    // after this tick: the dialog may ask (overwrite?) in a message box of its own
+                    form.BeginInvoke(new Action(() => Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty)));
                 }
                 if (form.GetType().Name != "MessageBoxForm")
                     continue;
