@@ -366,6 +366,8 @@ namespace ServoPro
             // toolTip1
             // 
             this.toolTip1.AutomaticDelay = 0;
+            // Mono's tooltip timer refuses an interval of 0 once a tip is shown
+            this.toolTip1.AutoPopDelay = 5000;
             this.toolTip1.ShowAlways = true;
             // 
             // contextMenuStrip2

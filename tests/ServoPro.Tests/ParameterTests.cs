@@ -82,6 +82,7 @@ namespace ServoPro.Tests
         [Fact]
         public void SavedFileOpensImportsAndCompares()
         {
+            lock (Ui.Messages) Ui.Messages.Clear();
             var para = Ui.Run(() => { var f = new ParametersFrm(); f.Show(); return f; });
             var grid = Ui.Field<DataGridView>(para, "dgvData");
             string file = Path.Combine(Path.GetTempPath(), "servopro_para_test.csv");

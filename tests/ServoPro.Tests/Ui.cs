@@ -49,20 +49,18 @@ namespace ServoPro.Tests
             return (T)host.Invoke(func);
         }
 
-        static WeifenLuo.WinFormsUI.Docking.DockPanel panel;
-
-        /// <summary>Shows a docked form in a dock panel with the program's theme, as MainFrm does.</summary>
+        /// <summary>
+        /// Shows a docked form in a dock panel with the program's theme, as MainFrm does. Each gets a panel of its
+        /// own: Mono's X11 driver can wait for ever on hiding the content a new one replaces.
+        /// </summary>
         public static T Dock<T>(Func<T> create) where T : WeifenLuo.WinFormsUI.Docking.DockContent
         {
             return Run(() =>
             {
-                if (panel == null)
-                {
-                    var main = new Form { Size = new System.Drawing.Size(1200, 800), IsMdiContainer = true };
-                    panel = new WeifenLuo.WinFormsUI.Docking.DockPanel { Dock = DockStyle.Fill, Theme = new DockTheme.PlainTheme() };
-                    main.Controls.Add(panel);
-                    main.Show();
-                }
+                var main = new Form { Size = new System.Drawing.Size(1200, 800), IsMdiContainer = true };
+                var panel = new WeifenLuo.WinFormsUI.Docking.DockPanel { Dock = DockStyle.Fill, Theme = new DockTheme.PlainTheme() };
+                main.Controls.Add(panel);
+                main.Show();
                 T content = create();
                 content.Show(panel);
                 return content;

@@ -1,0 +1,109 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using ZedGraph;
+
+namespace ServoPro.Tests
+{
+    public class OscilloscopeTests : IClassFixture<Drive>
+    {
+        readonly Drive drive;
+
+        public OscilloscopeTests(Drive drive)
+        {
+            this.drive = drive;
+            MainFrm.IsConnect = true;
+            MainFrm.UserPrivilege = 3;
+        }
+
+        /// <summary>The drive's signal `code` (see drive.py): 1000·code·sin(2π·160·code·t), t in s.</summary>
+        static double Signal(int code, double t)
+        {
+            return Math.Round(1000 * code * Math.Sin(2 * Math.PI * 160 * code * t));
+        }
+
+        [Fact]
+        public void CaptureDrawsTheDriveSamplesAndSavedFilePlaysBack()
+        {
+            lock (Ui.Messages) Ui.Messages.Clear();
+            var osc = Ui.Dock(() => new OscilloscopeFrm());
+            Ui.Run(() => Ui.Call(osc, "btnDriver1Set_Click", null, EventArgs.Empty));
+            Assert.Contains("触发参数设置成功！", Ui.Messages);
+            short[] selectors = new short[4];
+            Assert.True(SerialComm.ReadRegister(1, 400, 4, ref selectors, drive.Port));
+            Assert.Equal(new short[] { 1, 2, 3, 4 }, selectors);
+
+            // Start's steps (the form runs them on its threads): arm, wait for data ready, upload, draw
+            Assert.True(SerialComm.WriteSingleRegister(1, 410, 1, drive.Port));
+            short[] ready = { 1 };
+            while (ready[0] != 0)
+                Assert.True(SerialComm.ReadRegister(1, 411, 1, ref ready, drive.Port));
+            Ui.Run(() =>
+            {
+                Ui.Call(osc, "BuildCurve");
+                Ui.Field<bool[]>(osc, "IsDataOver")[0] = (bool)Ui.Call(osc, "RequestData", (byte)1, false);
+                Ui.Call(osc, "backgroundWorker1_RunWorkerCompleted", null, null);
+            });
+            var data = Ui.Field<double[][]>(osc, "ChlYData");
+            for (int ch = 0; ch < 4; ch++)
+                foreach (int k in new[] { 1, 7, 500, 999 })
+                    Assert.Equal(Signal(ch + 1, k * 0.0625e-3), data[ch][k]);
+            Assert.DoesNotContain("录波数据上传失败！", Ui.Messages);
+            // the curve drawn is the channel's data
+            var curve = Ui.Field<ZedGraphControl>(osc, "zedGraphControl1").GraphPane.CurveList[0];
+            Assert.Equal(data[0][7], Ui.Run(() => curve[7].Y));
+
+            // FFT of channel 2: a sine at 320 Hz
+            Ui.Run(() => Ui.Call(osc, "tlsFFT_Click", null, EventArgs.Empty));
+            var fft = Ui.Run(() => Application.OpenForms.OfType<FFTFrm>().Last());
+            var spectrum = Ui.Field<ZedGraphControl>(fft, "zedGraphControl1").GraphPane.CurveList[1];
+            var peak = Ui.Run(() => Enumerable.Range(0, spectrum.Points.Count).Select(i => spectrum[i]).OrderByDescending(p => p.Y).First());
+            Assert.Equal(320, peak.X, 6);
+            Assert.Equal(2000, peak.Y, 0);
+            Ui.Run(() => fft.Close());
+
+            // saved twice to the same file: one block, and PlayOscFrm shows the same data
+            string file = Path.Combine(Path.GetTempPath(), "servopro_wave_test.csv");
+            File.Delete(file);
+            for (int i = 0; i < 2; i++)
+            {
+                Ui.NextFile = file;
+                Ui.Run(() => Ui.Call(osc, "tlsSave_Click", null, EventArgs.Empty));
+            }
+            Assert.Equal(10 + 1000, File.ReadAllLines(file).Length);
+            var play = Ui.Run(() => { var f = new PlayOscFrm(file); f.Show(); return f; });
+            var played = Ui.Field<double[][]>(play, "ChlYData");
+            for (int ch = 0; ch < 4; ch++)
+                Assert.Equal(data[ch].Take(1000), played[ch].Take(1000));
+            Assert.Equal(Ui.Run(() => Ui.Field<TextBox>(osc, "txtDriver1TrigTime").Text), Ui.Run(() => Ui.Field<TextBox>(play, "txtDriver1TrigTime").Text));
+            Ui.Run(() => { play.Close(); osc.Close(); });
+        }
+    }
+}
+
+namespace ServoPro.Tests
+{
+    /// <summary>Stops its own drive.</summary>
+    public class OscilloscopeUploadTests : IClassFixture<Drive>
+    {
+        readonly Drive drive;
+
+        public OscilloscopeUploadTests(Drive drive)
+        {
+            this.drive = drive;
+            MainFrm.IsConnect = true;
+        }
+
+        [Fact]
+        public void UploadThatFailsIsReported()
+        {
+            var osc = Ui.Dock(() => new OscilloscopeFrm());
+            drive.Stop();
+            Ui.Run(() => { Ui.Call(osc, "BuildCurve"); Ui.Call(osc, "RequestData", (byte)1, false); Ui.Call(osc, "backgroundWorker1_RunWorkerCompleted", null, null); });
+            Assert.Contains("录波数据上传失败！", Ui.Messages);
+            Ui.Run(() => osc.Close());
+        }
+    }
+}
