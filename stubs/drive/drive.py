@@ -5,7 +5,7 @@ Usage: drive.py PORT CONFIGSERVO_XML [--stations 1,2]
 PORT is the name the pty is linked at (e.g. /dev/ttyUSB0, a name Mono's SerialPort.GetPortNames lists).
 Answers 0x03 (read), 0x06 (write one), 0x10 (write several) with CRC-16 for the given stations; a frame with a bad
 CRC, or for another station, gets no answer. Registers start from the product configuration's parameter Defaults
-and keep what is written; 32-bit values are high word first. The configuration also names the registers that the
+and keep what is written (1 to the factory-reset register restores the Defaults); 32-bit values are high word first. The configuration also names the registers that the
 monitor shows, that jog the motor and that arm and hold a triggered capture; their behaviour is computed here.
 """
 import argparse
@@ -50,6 +50,8 @@ class Drive:
                 self.regs[addr + 1] = raw & 0xFFFF
             else:
                 self.regs[addr] = raw & 0xFFFF
+        self.defaults = dict(self.regs)
+        self.reset_addr = int(root.find("Parameters/Root/EnableFactoryReset").text)
         self.con_addr = int(root.find("MainFrm/ConAddr").text)
         self.regs[self.con_addr] = 0x5356
         jog = root.find("JOGFrm")
@@ -103,6 +105,9 @@ class Drive:
         return self.regs.get(addr, 0)
 
     def write(self, addr, value):
+        if addr == self.reset_addr and value == 1:
+            self.regs.update(self.defaults)
+            return
         self.regs[addr] = value
         if addr == self.trigger_start and value == 1:
             self.capture()

@@ -80,6 +80,24 @@ namespace ServoPro.Tests
         }
 
         [Fact]
+        public void EepromCommandIsWrittenAndFactoryResetRestoresTheDefaults()
+        {
+            var para = Ui.Run(() => { var f = new ParametersFrm(); f.Show(); return f; });
+            Ui.Run(() => Ui.Call(para, "tlsEE_Click", null, EventArgs.Empty));
+            Assert.Contains("写入成功！", Ui.Messages);
+            short[] data = new short[1];
+            Assert.True(SerialComm.ReadRegister(1, 300, 1, ref data, drive.Port));
+            Assert.Equal(1, data[0]);
+
+            Assert.True(SerialComm.WriteRegister32(1, 232, 1234, drive.Port));
+            Ui.Run(() => Ui.Call(para, "tlsReset_Click", null, EventArgs.Empty));
+            Assert.Contains("初始化成功！", Ui.Messages);
+            Ui.Run(() => Ui.Call(para, "tlsExport_Click", null, EventArgs.Empty));
+            Assert.Equal("-5000", Value(Ui.Field<DataGridView>(para, "dgvData"), "P2-02", "ColumnValue"));
+            Ui.Run(() => para.Close());
+        }
+
+        [Fact]
         public void SavedFileOpensImportsAndCompares()
         {
             lock (Ui.Messages) Ui.Messages.Clear();
