@@ -107,3 +107,58 @@ namespace ServoPro.Tests
         }
     }
 }
+
+namespace ServoPro.Tests
+{
+    public class RealTimeOscTests : IClassFixture<Drive>
+    {
+        readonly Drive drive;
+
+        public RealTimeOscTests(Drive drive)
+        {
+            this.drive = drive;
+            MainFrm.IsConnect = true;
+        }
+
+        [Fact]
+        public void WindowFillsWithTheDriveValuesAndChangeYSetsTheAxis()
+        {
+            var osc = Ui.Dock(() => new RealTimeOsc());
+            Ui.Run(() => Ui.Call(osc, "btnDriver1Set_Click", null, EventArgs.Empty));
+            Assert.Contains("参数设置成功！", Ui.Messages);
+            short[] selectors = new short[4];
+            Assert.True(SerialComm.ReadRegister(1, 420, 4, ref selectors, drive.Port));
+            Assert.Equal(new short[] { 1, 2, 3, 4 }, selectors);
+
+            Ui.Run(() => Ui.Call(osc, "tlsStart_Click", null, EventArgs.Empty));
+            System.Threading.Thread.Sleep(1500);
+            Ui.Run(() => { Ui.Call(osc, "timer1_Tick", null, EventArgs.Empty); Ui.Call(osc, "tlsStop_Click", null, EventArgs.Empty); });
+            var data = Ui.Field<System.Collections.Generic.Queue<double>[]>(osc, "ChlYData");
+            for (int ch = 0; ch < 4; ch++)
+            {
+                // the drive's realtime value c is 1000·c·sin(2π·0.5·c·t)
+                Assert.True(data[ch].Count > 5);
+                Assert.All(data[ch], v => Assert.InRange(v, -1000 * (ch + 1), 1000 * (ch + 1)));
+                Assert.True(data[ch].Distinct().Count() > 1);
+            }
+
+            // change Y: a maximum not above the minimum is refused, then channel 2's right axis takes the range
+            lock (Ui.Messages) Ui.Messages.Clear();
+            Ui.NextDialog = dialog =>
+            {
+                Ui.Field<ComboBox>(dialog, "cmbChannel").SelectedIndex = 1;
+                Ui.Field<TextBox>(dialog, "txtMax").Text = "-5";
+                Ui.Field<TextBox>(dialog, "txtMin").Text = "5";
+                Ui.Field<Button>(dialog, "btnOK").PerformClick();
+                Ui.Field<TextBox>(dialog, "txtMax").Text = "3000";
+                Ui.Field<Button>(dialog, "btnOK").PerformClick();
+            };
+            Ui.Run(() => Ui.Call(osc, "tlsResetY_Click", null, EventArgs.Empty));
+            Assert.Single(Ui.Messages, m => m.StartsWith("请输入有效的最大值"));
+            var axis = Ui.Field<ZedGraphControl>(osc, "zedGraphControl1").GraphPane.Y2AxisList[0].Scale;
+            Assert.Equal(3000, Ui.Run(() => axis.Max));
+            Assert.Equal(5, Ui.Run(() => axis.Min));
+            Ui.Run(() => osc.Close());
+        }
+    }
+}

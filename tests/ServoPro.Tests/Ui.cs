@@ -17,6 +17,8 @@ namespace ServoPro.Tests
         static Form host;
         public static readonly List<string> Messages = new List<string>();
         public static string NextFile;
+        /// <summary>Answers the next modal form of the program once it shows.</summary>
+        public static Action<Form> NextDialog;
 
         static Ui()
         {
@@ -121,6 +123,13 @@ namespace ServoPro.Tests
                     NextFile = null;
                     // after this tick: the dialog may ask (overwrite?) in a message box of its own
                     form.BeginInvoke(new Action(() => Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty)));
+                }
+                if (NextDialog != null && form.Modal && form.GetType().Assembly == typeof(MainFrm).Assembly)
+                {
+                    var answer = NextDialog;
+                    NextDialog = null;
+                    // after this tick, so that message boxes the answer brings are closed by the next ones
+                    form.BeginInvoke(new Action(() => answer(form)));
                 }
                 if (form.GetType().Name != "MessageBoxForm")
                     continue;
