@@ -124,7 +124,7 @@ namespace ServoPro.TestFrm
             {
                 Range link = TargetSheet.Range["A" + t_row, Type.Missing];
                 //添加超链接
-                TargetSheet.Hyperlinks.Add(link, "." + "\\" + Data[0], Type.Missing, Type.Missing, Type.Missing).TextToDisplay = link.ToString();
+                TargetSheet.Hyperlinks.Add(link, "." + "/" + Data[0], Type.Missing, Type.Missing, Type.Missing).TextToDisplay = link.ToString();
             }
         }
 

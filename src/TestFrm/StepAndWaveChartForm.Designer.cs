@@ -47,6 +47,7 @@ namespace ServoPro.TestFrm
             this.ClientSize = new System.Drawing.Size(791, 490);
             this.Controls.Add(this.chartControl1);
             this.Name = "StepAndWaveChartForm";
+            this.Load += new System.EventHandler(this.WaveAnalysis_Load);
             this.ResumeLayout(false);
 
         }

@@ -23,6 +23,7 @@ namespace ServoPro.TestFrm
             this.Text = Result.File;
             this.chartControl1.Focus();
             CreateGraph();
+            chartControl1.AxisChange();
         }
 
         /// <summary>
@@ -31,18 +32,6 @@ namespace ServoPro.TestFrm
         private void CreateGraph()
         {
             GraphPane myPane = chartControl1.GraphPane;
-            if (TestItem == "阶跃测试")
-            {
-                myPane.CurveList[0].IsVisible = true;
-                myPane.CurveList[1].IsVisible = false;
-            }
-            else
-            {
-                myPane.CurveList[0].IsVisible = false;
-                myPane.CurveList[1].IsVisible = true;
-            }
-            // The visibility flags set above are lost when the list is cleared. Those lines only
-            // require that at least two curves exist beforehand, or indexing throws.
             myPane.CurveList.Clear();
             List<double> x1 = new List<double>();
             List<double> x11 = new List<double>();
@@ -65,9 +54,9 @@ namespace ServoPro.TestFrm
             }
             // Only one of x1 and x11 is filled, so one of the two command curves is always empty.
             // Red shows a step and green shows a sine.
-            myPane.CurveList.Add(myPane.AddCurve("指令值", k.ToArray(), x1.ToArray(), Color.Red));
-            myPane.CurveList.Add(myPane.AddCurve("指令值", k.ToArray(), x11.ToArray(), Color.Green));
-            myPane.CurveList.Add(myPane.AddCurve("实际值", k.ToArray(), x2.ToArray(), Color.Blue));
+            myPane.AddCurve("指令值", k.ToArray(), x1.ToArray(), Color.Red);
+            myPane.AddCurve("指令值", k.ToArray(), x11.ToArray(), Color.Green);
+            myPane.AddCurve("实际值", k.ToArray(), x2.ToArray(), Color.Blue);
 
             if (TestItem == "阶跃测试")
             {

@@ -106,7 +106,7 @@ namespace ServoPro.TestFrm
                 directory.CreateSubdirectory("Result");
             }
 
-            directory = new DirectoryInfo(Application.StartupPath + "\\Result");
+            directory = new DirectoryInfo(Application.StartupPath + "/Result");
             if (directory.GetDirectories().ToList().Find(t => t.Name == "阶跃测试") == null)
             {
                 directory.CreateSubdirectory("阶跃测试");
@@ -295,8 +295,8 @@ namespace ServoPro.TestFrm
 
                 if (cmbChooseModel.Text.ToString() != "")
                 {
-                    DirectoryInfo directory = new DirectoryInfo(@"Result\阶跃测试");
-                    directory.CreateSubdirectory(cmbTestMode.SelectedItem.ToString() + "\\"+ cmbChooseModel.Text.ToString());
+                    DirectoryInfo directory = new DirectoryInfo(@"Result/阶跃测试");
+                    directory.CreateSubdirectory(cmbTestMode.SelectedItem.ToString() + "/"+ cmbChooseModel.Text.ToString());
                 }
                 else
                 {
@@ -521,7 +521,7 @@ namespace ServoPro.TestFrm
             //启动前先建立文件夹
             DirectoryName = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss") + " " + InitialParameter.Name + InitialParameter.ConstValue + "-" + InitialParameter.InitialValue;
 
-            DirectoryInfo directory = new DirectoryInfo(@"Result\阶跃测试\" + TestMode + "\\"+ChooseModel);
+            DirectoryInfo directory = new DirectoryInfo(@"Result/阶跃测试/" + TestMode + "/"+ChooseModel);
             directory.CreateSubdirectory(DirectoryName);
 
             ChooseStandard = 0;
@@ -1018,7 +1018,7 @@ namespace ServoPro.TestFrm
                 FileLines.Add(result.CommandData[step] + "," + result.ActuallyData[step]);
             }
 
-            File.WriteAllLines(@"Result\阶跃测试\" + TestMode + "\\"+ChooseModel+ "\\" + DirectoryName + "\\" + CreateFileName, FileLines, Encoding.Default);
+            File.WriteAllLines(@"Result/阶跃测试/" + TestMode + "/"+ChooseModel+ "/" + DirectoryName + "/" + CreateFileName, FileLines, Encoding.Default);
 
             // Stage 3 only chooses a standard and runs no tests, so nothing is stored for it.
             switch (TestStatus)
@@ -1454,7 +1454,7 @@ namespace ServoPro.TestFrm
 
 
             //写入Excel
-            ExcelIO.Initialization(Application.StartupPath + @"\Result\阶跃测试\" + TestMode + "\\" + ChooseModel + @"\" + DirectoryName + @"\ResultReport.xlsx");   //判断文件是否存在
+            ExcelIO.Initialization(Application.StartupPath + @"/Result/阶跃测试/" + TestMode + "/" + ChooseModel + @"/" + DirectoryName + @"/ResultReport.xlsx");   //判断文件是否存在
 
 
             if (!ExcelIO.FindSheet("Sheet1"))
@@ -1474,7 +1474,7 @@ namespace ServoPro.TestFrm
         private void cmbTestMode_SelectedIndexChanged(object sender, EventArgs e)
         {
             //2检查结果文件夹是否存在若不存在则创建
-            DirectoryInfo directory = new DirectoryInfo(Application.StartupPath + @"\Result\阶跃测试\");
+            DirectoryInfo directory = new DirectoryInfo(Application.StartupPath + @"/Result/阶跃测试/");
             // Makes sure a folder exists for the chosen mode. Each of its subfolders is offered as
             // a model choice.
             if (directory.GetDirectories().ToList().Find(t => t.Name == cmbTestMode.SelectedItem.ToString()) == null)
@@ -1482,7 +1482,7 @@ namespace ServoPro.TestFrm
                 directory.CreateSubdirectory(cmbTestMode.SelectedItem.ToString());
             }
 
-            directory = new DirectoryInfo(@"Result\阶跃测试\" + cmbTestMode.SelectedItem.ToString());
+            directory = new DirectoryInfo(@"Result/阶跃测试/" + cmbTestMode.SelectedItem.ToString());
 
             ModeList.Clear();
             foreach (var item in directory.GetDirectories())
@@ -1544,7 +1544,7 @@ namespace ServoPro.TestFrm
             if (e.ColumnIndex == 0)
             {
                 Process ResultNameProcess = new Process();
-                ResultNameProcess.StartInfo.FileName = @"Result\阶跃测试\" + cmbTestMode.SelectedItem.ToString() + "\\" + cmbChooseModel.Text.ToString() + @"\" + DirectoryName + @"\" + dgvResult.Rows[e.RowIndex].Cells[0].Value;
+                ResultNameProcess.StartInfo.FileName = @"Result/阶跃测试/" + cmbTestMode.SelectedItem.ToString() + "/" + cmbChooseModel.Text.ToString() + @"/" + DirectoryName + @"/" + dgvResult.Rows[e.RowIndex].Cells[0].Value;
                 ResultNameProcess.Start();
             }
             else if (e.ColumnIndex == 1)
@@ -1577,14 +1577,14 @@ namespace ServoPro.TestFrm
         private void btnOpenResult_Click(object sender, EventArgs e)
         {
             Process ResultNameProcess = new Process();
-            ResultNameProcess.StartInfo.FileName = @"Result\阶跃测试\" + cmbTestMode.SelectedItem.ToString() + "\\" + cmbChooseModel.Text.ToString() + @"\" + DirectoryName + @"\ResultReport.xlsx";
+            ResultNameProcess.StartInfo.FileName = @"Result/阶跃测试/" + cmbTestMode.SelectedItem.ToString() + "/" + cmbChooseModel.Text.ToString() + @"/" + DirectoryName + @"/ResultReport.xlsx";
             ResultNameProcess.Start();
         }
 
         private void btnFileAnalysis_Click(object sender, EventArgs e)
         {
             OpenFileDialog ofd = new OpenFileDialog();
-            ofd.InitialDirectory = ".\\Result";
+            ofd.InitialDirectory = "./Result";
             ofd.Filter = "波形文件|*.csv";
             ofd.RestoreDirectory = false;
 
@@ -1629,7 +1629,7 @@ namespace ServoPro.TestFrm
         private void btnResultImport_Click(object sender, EventArgs e)
         {
             OpenFileDialog ofd = new OpenFileDialog();
-            ofd.InitialDirectory = ".\\Result";
+            ofd.InitialDirectory = "./Result";
             ofd.Filter = "结果报告文件|*.xlsx";
             ofd.RestoreDirectory = false;
 
@@ -1639,7 +1639,7 @@ namespace ServoPro.TestFrm
                 if (ofd.FileName.IndexOf(@"ResultReport.xlsx") > -1)
                 {
                     // The waveform CSVs are looked up in the folder that holds the chosen report.
-                    string filepath = ofd.FileName.Split(new string[] { @"\ResultReport.xlsx" }, StringSplitOptions.RemoveEmptyEntries)[0];
+                    string filepath = ofd.FileName.Split(new string[] { Path.DirectorySeparatorChar + "ResultReport.xlsx" }, StringSplitOptions.RemoveEmptyEntries)[0];
                     ExcelIO.Initialization(ofd.FileName);
 
                     if (!ExcelIO.FindSheet("Sheet1"))
@@ -1766,7 +1766,7 @@ namespace ServoPro.TestFrm
                 result.StabilityStandard = StableStandard;
 
                 result.File = (string)Data[mark, 1];
-                if (!File.Exists(filepath + "\\" + result.File))
+                if (!File.Exists(filepath + "/" + result.File))
                 {
                     MessageBox.Show("未找到对应波形文件", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
@@ -1776,7 +1776,7 @@ namespace ServoPro.TestFrm
                 {
                     // Splits on '\n' only, so a trailing '\r' stays on the actual value.
                     // short.Parse accepts trailing whitespace.
-                    string[] AllData = File.ReadAllText(filepath + "\\" + result.File).Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Skip(10).ToArray();
+                    string[] AllData = File.ReadAllText(filepath + "/" + result.File).Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Skip(10).ToArray();
                     result.CommandData = new List<short>();
                     result.ActuallyData = new List<short>();
 

@@ -119,7 +119,7 @@ namespace ServoPro.TestFrm
                 currentDir.CreateSubdirectory("Result");
             }
 
-            currentDir = new DirectoryInfo(Application.StartupPath + "\\Result");
+            currentDir = new DirectoryInfo(Application.StartupPath + "/Result");
             ds = currentDir.GetDirectories();
 
             dslist = ds.ToList();
@@ -164,7 +164,7 @@ namespace ServoPro.TestFrm
             // in the FFT bin frequencies and in the CSV header.
             LeastUnit = double.Parse(Root.SelectSingleNode("PWMFrequence").Attributes["Value"].Value);
 
-            DirectoryInfo Direction = new DirectoryInfo("Result\\转矩脉动");
+            DirectoryInfo Direction = new DirectoryInfo("Result/转矩脉动");
 
 
 
@@ -254,7 +254,7 @@ namespace ServoPro.TestFrm
                 // '-'.
                 if (cmbServoModel.Text.ToString() != "")
                 {
-                    DirectoryInfo Result = new DirectoryInfo("Result\\转矩脉动");
+                    DirectoryInfo Result = new DirectoryInfo("Result/转矩脉动");
                     Result.CreateSubdirectory(cmbServoModel.Text.ToString() + "-" + cmbMotorModel.Text.ToString());
                 }
                 else
@@ -267,7 +267,7 @@ namespace ServoPro.TestFrm
                 }
                 if (cmbMotorModel.Text.ToString() != "")
                 {
-                    DirectoryInfo Result = new DirectoryInfo("Result\\转矩脉动");
+                    DirectoryInfo Result = new DirectoryInfo("Result/转矩脉动");
                     Result.CreateSubdirectory(cmbServoModel.Text.ToString() + "-" + cmbMotorModel.Text.ToString());
                 }
                 else
@@ -385,7 +385,7 @@ namespace ServoPro.TestFrm
 
 
                 CreateFileTime = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                System.IO.Directory.CreateDirectory(Application.StartupPath + "\\Result\\转矩脉动\\" + ServoModel + "-" + MotorModel + "\\" + CreateFileTime);
+                System.IO.Directory.CreateDirectory(Application.StartupPath + "/Result/转矩脉动/" + ServoModel + "-" + MotorModel + "/" + CreateFileTime);
 
                 Thread.Sleep(5000);
 
@@ -420,7 +420,7 @@ namespace ServoPro.TestFrm
                     Invoke(new DelegateEditCell(EditCell), t / AnglePerCycle, 0, t);
                 }
 
-                Directory.CreateDirectory(Application.StartupPath + "\\Result\\转矩脉动\\" + ServoModel + "-" + MotorModel + "\\" + CreateFileTime);
+                Directory.CreateDirectory(Application.StartupPath + "/Result/转矩脉动/" + ServoModel + "-" + MotorModel + "/" + CreateFileTime);
 
                 FFTTest();
 
@@ -605,7 +605,7 @@ namespace ServoPro.TestFrm
             {
                 Output.Add(Angle[i] + "," + TorqueCurrent[i] + "," + Speed[i]);
             }
-            File.WriteAllLines("Result\\转矩脉动\\" + ServoModel + "-" + MotorModel + "\\" + CreateFileTime + "\\FFTOriginalData.csv", Output, Encoding.Default);
+            File.WriteAllLines("Result/转矩脉动/" + ServoModel + "-" + MotorModel + "/" + CreateFileTime + "/FFTOriginalData.csv", Output, Encoding.Default);
 
             // Only the torque-current channel is transformed. With the Matlab option, the forward
             // transform is unscaled, so the magnitudes grow with N, which is why the amplitudes
@@ -643,7 +643,7 @@ namespace ServoPro.TestFrm
             {
                 Output.Add(Amplitude[i] + "," + Phase[i]);
             }
-            File.WriteAllLines("Result\\转矩脉动\\" + ServoModel + "-" + MotorModel + "\\" + CreateFileTime + "\\FFTCalculateData.csv", Output, Encoding.Default);
+            File.WriteAllLines("Result/转矩脉动/" + ServoModel + "-" + MotorModel + "/" + CreateFileTime + "/FFTCalculateData.csv", Output, Encoding.Default);
 
             // The scan starts looking for 25 Hz and stops once the sixth harmonic (150 Hz) has
             // been assigned. If the spectrum never reaches a target frequency, that harmonic and
@@ -905,7 +905,7 @@ namespace ServoPro.TestFrm
                 Write.Rows.Add((i * AnglePerCycle).ToString(), temp1, temp2, temp3, temp4, temp5, temp6);
             }
 
-            ExcelIO.Initialization(Application.StartupPath + "\\Result\\转矩脉动\\" + ServoModel + "-" + MotorModel + "\\" + CreateFileTime + "\\VarianceData.xlsx");
+            ExcelIO.Initialization(Application.StartupPath + "/Result/转矩脉动/" + ServoModel + "-" + MotorModel + "/" + CreateFileTime + "/VarianceData.xlsx");
             if (!ExcelIO.FindSheet("Sheet1"))
             {
                 ExcelIO.BuildSheet("Sheet1");
@@ -983,7 +983,7 @@ namespace ServoPro.TestFrm
                 }
                 Write.Rows.Add(RowTempList.ToArray());
             }
-            ExcelIO.Initialization(Application.StartupPath + "\\Result\\转矩脉动\\" + ServoModel + "-" + MotorModel + "\\" + CreateFileTime + "\\SpeedData.xlsx");
+            ExcelIO.Initialization(Application.StartupPath + "/Result/转矩脉动/" + ServoModel + "-" + MotorModel + "/" + CreateFileTime + "/SpeedData.xlsx");
             if (!ExcelIO.FindSheet("Sheet1"))
             {
                 ExcelIO.BuildSheet("Sheet1");
@@ -1002,9 +1002,9 @@ namespace ServoPro.TestFrm
             FolderBrowser.RootFolder = System.Environment.SpecialFolder.Desktop;
             if (FolderBrowser.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                if (File.Exists(FolderBrowser.SelectedPath + "\\VarianceData.xlsx"))
+                if (File.Exists(FolderBrowser.SelectedPath + "/VarianceData.xlsx"))
                 {
-                    ExcelIO.Initialization(FolderBrowser.SelectedPath + "\\VarianceData.xlsx");
+                    ExcelIO.Initialization(FolderBrowser.SelectedPath + "/VarianceData.xlsx");
                     if (!ExcelIO.FindSheet("Sheet1"))
                     {
                         MessageBox.Show("选定的文件夹内无要求的数据文件！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1021,14 +1021,13 @@ namespace ServoPro.TestFrm
                     }
                     try
                     {
-                        // The data starts at index 5, matching the rows that WriteExcel writes
-                        // before the variance table. The array is read as [j, i], so its first
-                        // dimension is treated as the column.
-                        for (int i = 5; i < ExcelResult.GetLength(0); i++)
+                        // The array is 1-based [row, column]; the variance table starts at row 8,
+                        // after the 7 rows that WriteExcel writes before it, and column 1 holds the angle.
+                        for (int i = 8; i <= ExcelResult.GetLength(0); i++)
                         {
-                            for (int j = 1; j < ExcelResult.GetLength(1); j++)
+                            for (int j = 2; j <= ExcelResult.GetLength(1); j++)
                             {
-                                Invoke(new DelegateEditCell(EditCell), i - 5, j, ExcelResult[j, i]);
+                                Invoke(new DelegateEditCell(EditCell), i - 8, j - 1, ExcelResult[i, j]);
                             }
                         }
                     }
@@ -1042,7 +1041,7 @@ namespace ServoPro.TestFrm
                     Angle.Clear();
                     TorqueCurrent.Clear();
                     Speed.Clear();
-                    string[] strLine = File.ReadAllText(FolderBrowser.SelectedPath + "\\FFTOriginalData.csv").Split(new char[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
+                    string[] strLine = File.ReadAllText(FolderBrowser.SelectedPath + "/FFTOriginalData.csv").Split(new char[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
                     // This skips the 10 header lines written by FFTTest. The split is on '\n'
                     // only, and short.Parse accepts the trailing '\r' as whitespace.
                     for (int i = 10; i < strLine.Count(); i++)
@@ -1054,7 +1053,7 @@ namespace ServoPro.TestFrm
 
                     Amplitude.Clear();
                     Phase.Clear();
-                    strLine = File.ReadAllText(FolderBrowser.SelectedPath + "\\FFTCalculateData.csv").Split(new char[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
+                    strLine = File.ReadAllText(FolderBrowser.SelectedPath + "/FFTCalculateData.csv").Split(new char[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
                     for (int i = 10; i < strLine.Count(); i++)
                     {
                         Amplitude.Add(double.Parse(strLine[i].Split(new char[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries)[0]));
@@ -1096,7 +1095,7 @@ namespace ServoPro.TestFrm
         private void btnOpenResult_Click(object sender, EventArgs e)
         {
             Process Process = new Process();//创建进程对象    
-            Process.StartInfo.FileName = "Result\\转矩脉动\\" + cmbServoModel.Text.ToString() + "-" + cmbMotorModel.Text.ToString() + "\\" + CreateFileTime; //文件路径
+            Process.StartInfo.FileName = "Result/转矩脉动/" + cmbServoModel.Text.ToString() + "-" + cmbMotorModel.Text.ToString() + "/" + CreateFileTime; //文件路径
             Process.Start();
         }
 

@@ -1,12 +1,13 @@
 #!/usr/bin/env python3
 """Stand-in for the servo drive (a device): a Modbus RTU slave on a pseudo-terminal.
 
-Usage: drive.py PORT CONFIGSERVO_XML [--stations 1,2]
+Usage: drive.py PORT CONFIGSERVO_XML [--stations 1,2] [--tuning CONFIG_XML]
 PORT is the name the pty is linked at (e.g. /dev/ttyUSB0, a name Mono's SerialPort.GetPortNames lists).
 Answers 0x03 (read), 0x06 (write one), 0x10 (write several) with CRC-16 for the given stations; a frame with a bad
 CRC, or for another station, gets no answer. Registers start from the product configuration's parameter Defaults
 and keep what is written (1 to the factory-reset register restores the Defaults); 32-bit values are high word first. The configuration also names the registers that the
 monitor shows, that jog the motor and that arm and hold a triggered capture; their behaviour is computed here.
+With --tuning, the tests' capture (Config.xml) holds a PI step response or the motor's torque ripple.
 """
 import argparse
 import math
@@ -66,10 +67,75 @@ class Drive:
         self.sample_time = int(log.find("TriggerAddr").get("SampleTime"))
         self.samples = {}
         self.ready_at = 0.0
+        self.tuning = False
+        self.armed = None
         rt = root.find("RealOscilloscope")
         self.rt_names = [int(rt.find(n).text) for n in
                          ("RealTimeChlNameAddr", "RealTimeCh2NameAddr", "RealTimeCh3NameAddr", "RealTimeCh4NameAddr")]
         self.rt_data = int(rt.find("RealTimeChlDataAddr").text)
+
+    def load_tuning(self, config):
+        """The registers of the tuning tests (Config.xml): a capture of two or three selected channels."""
+        root = ET.parse(config).getroot()
+        self.channels = {int(c.get("Value")): c.get("Name") for c in root.find("Channel")}
+        self.params = {p.get("Name"): int(p.get("Address")) for p in root.find("Parameter")}
+        self.test = {t.get("Name"): int(t.get("Address")) for t in root.find("Test")}
+        self.tuning_pwm_ms = float(root.find("PWMFrequence").get("Value"))
+        self.torque = {t.get("Name"): int(t.get("Address")) for t in root.find("TorqueParameter")}
+        self.armed = None
+
+    def signed(self, addr):
+        value = self.regs.get(addr, 0)
+        return value - 0x10000 if value & 0x8000 else value
+
+    def tuning_capture(self, series):
+        """Stores the selected channels' series as the capture's data; the capture is ready 0.2 s later."""
+        n = self.test["数据点总数"]
+        for select, data in (("指令通道设置", "指令通道数据"), ("实际通道设置", "实际通道数据"), ("第三通道设置", "第三通道数据")):
+            values = series.get(self.channels.get(self.regs.get(self.test[select], 0)), [0] * n)
+            for k in range(n):
+                self.samples[self.test[data] + k] = int(round(values[k])) & 0xFFFF
+        self.armed = None
+        self.ready_at = time.time() + 0.2
+
+    def step_response(self, u0, u1):
+        """PI loop (kp/100, ki/700 per sample) on a first-order plant with two samples of delay: y follows u."""
+        kp, ki = self.signed(self.params["kp"]) / 100.0, self.signed(self.params["ki"]) / 700.0
+        n = self.test["数据点总数"]
+        pre = n * self.regs.get(self.test["触发时间"], 0) // 100
+        y, integral, u = 0.0, 0.0, [0.0, 0.0]
+        command, actual = [], []
+        for k in range(-3000, n):
+            r = u0 if k < pre else u1
+            integral += ki * (r - y)
+            u.append(kp * (r - y) + integral)
+            y = 0.9 * y + 0.1 * u[-3]
+            if k >= 0:
+                command.append(r)
+                actual.append(y)
+        return command, actual
+
+    def torque_ripple(self):
+        """Motor at the speed command: angle sawtooth (0..9999 a turn), torque current = DC + harmonics at 25·h Hz
+        (amplitude 200/h, phase 30·h degrees) minus the compensation written (amplitude register / 10, phase
+        register in degrees); the speed ripple follows the torque ripple."""
+        n = self.test["数据点总数"]
+        period = self.tuning_pwm_ms * max(1, self.regs.get(self.test["采样时间"], 1)) / 1000.0
+        turns = self.signed(2136) / 60.0
+        angle, torque, speed = [], [], []
+        for k in range(n):
+            t = k * period
+            ripple = 0.0
+            for h in range(1, 7):
+                w = 2 * math.pi * 25 * h * t
+                ripple += 200.0 / h * math.sin(w + math.radians(30 * h))
+                ripple -= self.signed(self.torque["第%d补偿分频幅值" % h]) / 10.0 * math.sin(
+                    w + math.radians(self.signed(self.torque["第%d补偿分频相位" % h])))
+            a = (8000 + 10000 * turns * t) % 10000
+            angle.append(a if self.regs.get(self.test["触发方式"], 1) else 9999 - a)
+            torque.append(1000 + ripple)
+            speed.append(self.signed(2136) + ripple / 20)
+        return {"角度": angle, "转矩电流指令": torque, "实际速度": speed}
 
     def now(self):
         return time.time() - self.start
@@ -90,8 +156,8 @@ class Drive:
             cmd = self.regs.get(cmd_addr, 0)
             speed = self.regs.get(speed_addr, 0)
             return {1: speed, 2: -speed}.get(cmd, 0) & 0xFFFF
-        if addr == self.data_ready:
-            return 1 if time.time() < self.ready_at else 0
+        if addr == self.data_ready or (self.tuning and addr == self.test["数据准备"]):
+            return 1 if self.armed is not None or time.time() < self.ready_at else 0
         if self.rt_data <= addr < self.rt_data + 4:
             code = self.regs.get(self.rt_names[addr - self.rt_data], 0)
             return signal_value(code, t, 0.5) & 0xFFFF
@@ -111,6 +177,22 @@ class Drive:
         self.regs[addr] = value
         if addr == self.trigger_start and value == 1:
             self.capture()
+        if not self.tuning:
+            return
+        command = self.channels.get(self.regs.get(self.test["指令通道设置"], 0))
+        if addr == self.test["开始触发"]:
+            if value != 1:
+                self.armed = None
+            elif command in self.params:
+                # a step test: the capture triggers when the command parameter is written
+                self.armed = self.signed(self.params[command])
+            else:
+                self.tuning_capture(self.torque_ripple())
+        elif self.armed is not None and command in self.params and addr == self.params[command]:
+            u1 = self.signed(addr)
+            if u1 != self.armed:
+                cmd, act = self.step_response(self.armed, u1)
+                self.tuning_capture({command: cmd, self.channels.get(self.regs.get(self.test["实际通道设置"], 0)): act})
 
     def handle(self, frame):
         """Answer to one request frame, or None."""
@@ -130,10 +212,53 @@ class Drive:
         return bytes([frame[0], fn | 0x80, 0x01])
 
 
-def frame_length(buf):
+class Bootloader:
+    """The drive's firmware loader on the serial line: after a handshake "01 01 22 33 44" it takes Intel HEX records
+    "02 LL AH AL TT data", each with its CRC16, into its flash (0x08000000, 1 MB; extended linear address records
+    move the base) and replies 81 01 (handshake), 82 02 (record), 82 03 (end-of-file record: it leaves the loader and
+    saves the flash to the --flash file, one "address byte" line per byte) or 82 FF (bad CRC, address outside)."""
+    FLASH_BASE, FLASH_SIZE = 0x08000000, 0x100000
+
+    def __init__(self, flash_file):
+        self.flash_file = flash_file
+        self.active = False
+        self.flash = {}
+        self.base = 0
+
+    def handle(self, p):
+        if p[0] == 0x01:
+            ok = len(p) == 7 and crc16(p[:5]) == p[5:] and p[1:5] == b"\x01\x22\x33\x44"
+            if ok and not self.active:
+                self.active, self.flash, self.base = True, {}, 0
+            return bytes([0x81, 0x01 if ok else 0xFF])
+        if len(p) < 7 or len(p) != 7 + p[1] or crc16(p[:-2]) != p[-2:]:
+            return bytes([0x82, 0xFF])
+        length, addr, kind, data = p[1], p[2] << 8 | p[3], p[4], p[5:-2]
+        if kind == 0x01:
+            self.active = False
+            if self.flash_file:
+                with open(self.flash_file, "w") as f:
+                    f.writelines("%08X %02X\n" % (a, self.flash[a]) for a in sorted(self.flash))
+            return bytes([0x82, 0x03])
+        if kind == 0x04 and length == 2:
+            self.base = (data[0] << 8 | data[1]) << 16
+        if kind == 0x00:
+            start = self.base | addr
+            if start < self.FLASH_BASE or start + length > self.FLASH_BASE + self.FLASH_SIZE:
+                return bytes([0x82, 0xFF])
+            for i, b in enumerate(data):
+                self.flash[start + i] = b
+        return bytes([0x82, 0x02])
+
+
+def frame_length(buf, loading=False):
     """Length of the request at the start of buf, or None while it cannot be told yet."""
     if len(buf) < 2:
         return None
+    if buf[:2] == b"\x01\x01":
+        return 7
+    if loading:
+        return 7 + buf[1] if buf[0] == 0x02 else len(buf)
     if buf[1] in (0x03, 0x06):
         return 8
     if buf[1] == 0x10:
@@ -141,7 +266,7 @@ def frame_length(buf):
     return None
 
 
-def serve(master, drive, stations):
+def serve(master, drive, stations, loader):
     buf = b""
     while True:
         ready, _, _ = select.select([master], [], [], 0.005)
@@ -150,8 +275,12 @@ def serve(master, drive, stations):
             continue
         # the line is quiet: what has arrived is taken as whole frames
         while buf:
-            length = frame_length(buf) or len(buf)
+            length = frame_length(buf, loader.active) or len(buf)
             frame, buf = buf[:length], buf[length:]
+            if frame[:2] == b"\x01\x01" or loader.active:
+                reply = loader.handle(frame)
+                os.write(master, reply + crc16(reply))
+                continue
             if len(frame) < 4 or crc16(frame[:-2]) != frame[-2:] or frame[0] not in stations:
                 buf = b""
                 break
@@ -165,9 +294,14 @@ def main():
     parser.add_argument("port")
     parser.add_argument("config")
     parser.add_argument("--stations", default="1")
+    parser.add_argument("--tuning", help="Config.xml of the PI and torque-ripple tests")
+    parser.add_argument("--flash", help="file the firmware loader saves its flash to after a burn")
     args = parser.parse_args()
     stations = {int(s) for s in args.stations.split(",")}
     drive = Drive(args.config)
+    if args.tuning:
+        drive.load_tuning(args.tuning)
+        drive.tuning = True
     master, slave = os.openpty()
     tty.setraw(slave)
     if os.path.lexists(args.port):
@@ -183,7 +317,7 @@ def main():
     signal.signal(signal.SIGINT, stop)
     print("drive ready on %s" % args.port, flush=True)
     try:
-        serve(master, drive, stations)
+        serve(master, drive, stations, Bootloader(args.flash))
     finally:
         stop()
 

@@ -18,6 +18,8 @@ namespace ServoPro.Tests
         public const string PortName = "/dev/ttyUSB9";
         public static readonly string Repo = FindRepo();
         public static readonly string Product = Path.Combine(Repo, "src", "Type", "SV-Demo");
+        /// <summary>Where the drive's firmware loader saves its flash after a burn.</summary>
+        public static readonly string Flash = Path.Combine(Path.GetTempPath(), "servopro_drive_flash.txt");
         Process process;
         public SerialPort Port;
 
@@ -38,8 +40,8 @@ namespace ServoPro.Tests
 
         public void Start()
         {
-            var info = new ProcessStartInfo("python3", string.Format("\"{0}\" {1} \"{2}\" --stations 1,2",
-                Path.Combine(Repo, "stubs", "drive", "drive.py"), PortName, Path.Combine(Product, "ConfigServo.xml")))
+            var info = new ProcessStartInfo("python3", string.Format("\"{0}\" {1} \"{2}\" --stations 1,2 --tuning \"{3}\" --flash \"{4}\"",
+                Path.Combine(Repo, "stubs", "drive", "drive.py"), PortName, Path.Combine(Product, "ConfigServo.xml"), Path.Combine(Repo, "src", "Config.xml"), Flash))
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,

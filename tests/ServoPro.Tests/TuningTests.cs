@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using ServoPro.TestFrm;
+using Xunit;
+
+namespace ServoPro.Tests
+{
+    /// <summary>
+    /// The tuning forms read Config.xml from the working directory and write Result/ beside the program, as the
+    /// program's start arranges: here the test host's folder is both.
+    /// </summary>
+    static class Tuning
+    {
+        public static void Prepare(Drive drive)
+        {
+            Directory.SetCurrentDirectory(Application.StartupPath);
+            File.Copy(Path.Combine(Drive.Repo, "src", "Config.xml"), "Config.xml", true);
+            if (!drive.Port.IsOpen)
+                drive.Port.Open();
+        }
+
+        public static string WaitWhileRunning(Form form, int seconds)
+        {
+            string status = null;
+            for (int i = 0; i < seconds * 10 && (status = Ui.Run(() => Ui.Field<Label>(form, "labStatus").Text)) == "正在运行"; i++)
+                Thread.Sleep(100);
+            return status;
+        }
+    }
+
+    public class StepTuningTests : IClassFixture<Drive>
+    {
+        readonly Drive drive;
+
+        public StepTuningTests(Drive drive)
+        {
+            this.drive = drive;
+            Tuning.Prepare(drive);
+        }
+
+        static List<string> Grid(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(",", r.Cells.Cast<DataGridViewCell>().Skip(2).Take(4).Select(c => Convert.ToString(c.Value)))).ToList();
+        }
+
+        [Fact]
+        public void SearchEndsWithTheBestResultsWhoseReportImportsBack()
+        {
+            var form = Ui.Run(() =>
+            {
+                var f = new StepForm(drive.Port);
+                f.Show();
+                Ui.Field<ComboBox>(f, "cmbCommandChannel").SelectedItem = "速度指令";
+                Ui.Field<ComboBox>(f, "cmbActuallyChannel").SelectedItem = "实际速度";
+                Ui.Field<ComboBox>(f, "cmbChooseModel").Text = "SV-Demo";
+                Ui.Field<NumericUpDown>(f, "numTriggerTime").Value = 10;
+                Ui.Field<TextBox>(f, "txtJumpRange").Text = "100-500";
+                Ui.Call(f, "btnSwitch_Click", null, EventArgs.Empty);
+                return f;
+            });
+            Assert.Equal("已停止", Tuning.WaitWhileRunning(form, 240));
+            Assert.Equal("", Ui.Run(() => Ui.Field<Label>(form, "labSoftwareErrMessage").Text));
+            var grid = Ui.Field<DataGridView>(form, "dgvResult");
+            var best = Ui.Run(() => Grid(grid));
+            Assert.Equal(3, best.Count);
+            Assert.Equal("最优结果", Ui.Run(() => Ui.Field<ComboBox>(form, "cmbResult").Text));
+
+            // a run's file holds the drive's step: the calculation finds its overshoot and rise time
+            string folder = Directory.GetDirectories(Path.Combine("Result", "阶跃测试", "电流环", "SV-Demo")).OrderBy(d => d).Last();
+            string[] lines = File.ReadAllLines(Directory.GetFiles(folder, "kp=150ki=135.csv").Single()).Skip(10).ToArray();
+            var result = new Result
+            {
+                CommandData = lines.Select(l => short.Parse(l.Split(',')[0])).ToList(),
+                ActuallyData = lines.Select(l => short.Parse(l.Split(',')[1])).ToList(),
+                StabilityStandard = new List<int> { 50, 20, 10, 5, 2, 1 },
+                StableTimePoint = new List<int> { -1, -1, -1, -1, -1, -1 },
+                StableTime = new List<int>(),
+            };
+            Assert.Equal(100, result.CommandData[1]);
+            Assert.Equal(500, result.CommandData.Last());
+            StepForm.StepCalculation(ref result);
+            var actual = result.ActuallyData;
+            Assert.True(result.IsUpStep);
+            Assert.Equal(actual.FindIndex(v => v > 140), result.StartTimePoint);
+            Assert.Equal(actual.FindIndex(v => v > 460), result.RiseTimePoint);
+            Assert.Equal(actual.Max() - 500, result.OverValue);
+
+            // the report read back gives the same best results
+            Ui.Run(() => Ui.Call(form, "ClearResult"));
+            Ui.NextFile = Path.GetFullPath(Path.Combine(folder, "ResultReport.xlsx"));
+            Ui.Run(() => Ui.Call(form, "btnResultImport_Click", null, EventArgs.Empty));
+            Ui.Run(() => Ui.Field<ComboBox>(form, "cmbResult").SelectedItem = "最优结果");
+            Assert.Equal(best, Ui.Run(() => Grid(grid)));
+            Ui.Run(() => form.Close());
+        }
+    }
+
+    public class TorqueRippleTests : IClassFixture<Drive>
+    {
+        readonly Drive drive;
+
+        public TorqueRippleTests(Drive drive)
+        {
+            this.drive = drive;
+            Tuning.Prepare(drive);
+        }
+
+        [Fact]
+        public void SpectrumPeaksAtTheDriveHarmonicsBeforeThePhaseSweep()
+        {
+            var form = Ui.Run(() =>
+            {
+                var f = new TorqueForm(drive.Port);
+                f.Show();
+                Ui.Field<ComboBox>(f, "cmbServoModel").Text = "SV-Demo";
+                Ui.Field<ComboBox>(f, "cmbMotorModel").Text = "M1";
+                Ui.Call(f, "btnSwitch_Click", null, EventArgs.Empty);
+                return f;
+            });
+            // the phase sweep begins once the first harmonic's amplitude is written
+            short[] amplitude = { 0 };
+            for (int i = 0; i < 300 && amplitude[0] == 0; i++)
+            {
+                Thread.Sleep(100);
+                Assert.True(SerialComm.ReadRegister(1, 630, 1, ref amplitude, drive.Port));
+            }
+            Ui.Run(() => Ui.Call(form, "btnSwitch_Click", null, EventArgs.Empty));
+            var spectrum = Ui.Field<List<double>>(form, "Amplitude");
+            double binHz = 1 / (Ui.Field<double>(form, "LeastUnit") * Ui.Field<int>(form, "SampleTime") * 0.001) / spectrum.Count;
+            double floor = spectrum.Skip(1).Take(spectrum.Count / 2).OrderBy(a => a).ElementAt(spectrum.Count / 4);
+            for (int h = 1; h <= 6; h++)
+                Assert.True(spectrum.Skip((int)(25 * h / binHz) - 1).Take(3).Max() > 10 * floor, "harmonic " + h);
+            // amplitudes found fall with the order, as the drive's do (200/h)
+            var found = Enumerable.Range(1, 6).Select(h => Ui.Field<Dictionary<string, ParameterValue>>(form, "CycleTestParameter")["第" + h + "补偿分频幅值"].ConstValue).ToList();
+            Assert.Equal(found.OrderByDescending(a => a), found);
+            Assert.Equal(found[0], amplitude[0]);
+            Ui.Run(() => form.Close());
+        }
+    }
+}
