@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using ServoPro.Bootload;
+using Xunit;
+
+namespace ServoPro.Tests
+{
+    public class BootloadTests : IClassFixture<Drive>
+    {
+        public static readonly string Sample = Path.Combine(Drive.Repo, "stubs", "drive", "sample.hex");
+
+        /// <summary>Address → byte of the file's data records, as a device holds them.</summary>
+        public static List<string> Image(string hex)
+        {
+            var image = new SortedDictionary<uint, byte>();
+            uint high = 0;
+            foreach (string line in File.ReadAllLines(hex).Where(l => l.StartsWith(":")))
+            {
+                byte[] b = Enumerable.Range(0, (line.Length - 1) / 2).Select(i => byte.Parse(line.Substring(1 + 2 * i, 2), NumberStyles.HexNumber)).ToArray();
+                if (b[3] == 4)
+                    high = (uint)(b[4] << 8 | b[5]) << 16;
+                if (b[3] == 0)
+                    for (int i = 0; i < b[0]; i++)
+                        image[high + (uint)(b[1] << 8 | b[2]) + (uint)i] = b[4 + i];
+            }
+            return image.Select(p => string.Format("{0:X8} {1:X2}", p.Key, p.Value)).ToList();
+        }
+
+        /// <summary>Starts a burn of the file from the form and returns its log once the burn has ended.</summary>
+        public static string Burn(bool serial, string file)
+        {
+            var form = Ui.Run(() =>
+            {
+                var f = new BootloadFrm(Drive.PortName, 9600, true);
+                f.Show();
+                Ui.Field<RadioButton>(f, serial ? "rdbSerialPort" : "rdbCAN").Checked = true;
+                if (file != null)
+                    Ui.Field<OpenFileDialog>(f, "openFileDialog1").FileName = file;
+                Ui.Call(f, "btnStart_Click", null, EventArgs.Empty);
+                return f;
+            });
+            string log = "";
+            for (int i = 0; i < 300 && Ui.Run(() => Ui.Field<Button>(form, "btnStart").Text) == "停止烧录"; i++)
+                Thread.Sleep(100);
+            log = Ui.Run(() => Ui.Field<TextBox>(form, "txtStaue").Text);
+            Ui.Run(() => form.Close());
+            return log;
+        }
+
+        [Fact]
+        public void SerialBurnLeavesTheFileInTheDriveAndAnErrorReplyStopsIt()
+        {
+            File.Delete(Drive.Flash);
+            Assert.Contains("文件写入完成", Burn(true, Sample));
+            Assert.Equal(Image(Sample), File.ReadAllLines(Drive.Flash).ToList());
+
+            // a record outside the device's flash is refused: the burn stops at that line
+            string outside = Path.Combine(Path.GetTempPath(), "servopro_outside.hex");
+            File.WriteAllLines(outside, File.ReadAllLines(Sample).Skip(1));
+            string log = Burn(true, outside);
+            Assert.Contains("写第1行出现错误", log);
+            Assert.DoesNotContain("文件写入完成", log);
+        }
+
+        [Fact]
+        public void CanBurnLeavesTheFileInTheAdapterDevice()
+        {
+            string flash = Path.Combine(Path.GetTempPath(), "servopro_can_flash.txt");
+            File.Delete(flash);
+            Environment.SetEnvironmentVariable("CONTROLCAN_FLASH", flash);
+            string log = Burn(false, Sample);
+            Assert.Contains("握手成功", log);
+            Assert.Contains("文件写入完成", log);
+            Assert.Equal(Image(Sample), File.ReadAllLines(flash).ToList());
+        }
+
+        [Fact]
+        public void StartWithoutAFileIsRefused()
+        {
+            Burn(true, null);
+            Assert.Contains("请选定需要烧录的文件!", Ui.Messages);
+        }
+    }
+}
