@@ -327,11 +327,37 @@ namespace ServoPro
 
         private void MenuCorrect_Click(object sender, EventArgs e)
         {
+            if (!IsConnect)
+            {
+                MessageBox.Show("尚未与伺服连接!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (MessageBox.Show("确定进行编码器零位校正？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                return;
+            }
+            // 1 written to the calibration register starts it; the drive clears the register when it is done
+            int CorrectAddr = int.Parse(Root.SelectSingleNode("MainFrm").SelectSingleNode("CorrectAddr").InnerText);
+            short[] state = new short[] { 1 };
+            bool ok = SerialComm.WriteSingleRegister(SlaveId.ElementAt(0), CorrectAddr, 1, SerialPortUse);
+            for (int i = 0; ok && state[0] != 0 && i < 100; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                ok = SerialComm.ReadRegister(SlaveId.ElementAt(0), CorrectAddr, 1, ref state, SerialPortUse);
+            }
+            if (ok && state[0] == 0)
+            {
+                MessageBox.Show("编码器零位校正完成！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+            {
+                MessageBox.Show("编码器零位校正失败！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void MenuChange_Click(object sender, EventArgs e)
         {
-
+            tslPI.PerformClick();
         }
 
         private void menuUser_Click(object sender, EventArgs e)
@@ -347,7 +373,7 @@ namespace ServoPro
 
         private void MenuHelp_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(Application.StartupPath + "\\ServoPro帮助文件.chm");
+            System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "ServoPro帮助文件.chm"));
         }
         #endregion
 

@@ -171,13 +171,17 @@ namespace ServoPro.DockTheme
 
         class HideStrip : AutoHideStripBase
         {
-            public HideStrip(DockPanel panel) : base(panel) { }
+            public HideStrip(DockPanel panel) : base(panel) { Visible = false; }
 
             protected override int MeasureHeight() { return 22; }
 
             protected override IDockContent HitTest(Point point) { return null; }
 
             protected override Rectangle GetTabBounds(Tab tab) { return Rectangle.Empty; }
+
+            // The strip spans the whole panel and relies on a window region to cover only its edges, which Mono does
+            // not give child windows: shown, it would hide the contents docked at the sides. Nothing auto-hides here.
+            protected override void SetVisibleCore(bool value) { base.SetVisibleCore(false); }
         }
     }
 }

@@ -55,6 +55,8 @@ class Drive:
         self.reset_addr = int(root.find("Parameters/Root/EnableFactoryReset").text)
         self.con_addr = int(root.find("MainFrm/ConAddr").text)
         self.regs[self.con_addr] = 0x5356
+        self.correct_addr = int(root.find("MainFrm/CorrectAddr").text)
+        self.correct_until = 0.0
         jog = root.find("JOGFrm")
         self.jog = [int(jog.find(n).text) for n in ("SpeedAddr", "CmdAddr", "FeedbackAddr")]
         log = root.find("Datalog")
@@ -156,6 +158,8 @@ class Drive:
             cmd = self.regs.get(cmd_addr, 0)
             speed = self.regs.get(speed_addr, 0)
             return {1: speed, 2: -speed}.get(cmd, 0) & 0xFFFF
+        if addr == self.correct_addr:
+            return 1 if time.time() < self.correct_until else 0
         if addr == self.data_ready or (self.tuning and addr == self.test["数据准备"]):
             return 1 if self.armed is not None or time.time() < self.ready_at else 0
         if self.rt_data <= addr < self.rt_data + 4:
@@ -171,6 +175,9 @@ class Drive:
         return self.regs.get(addr, 0)
 
     def write(self, addr, value):
+        if addr == self.correct_addr and value == 1:
+            # encoder zero calibration: the register reads 1 for a second, then 0 (done)
+            self.correct_until = time.time() + 1.0
         if addr == self.reset_addr and value == 1:
             self.regs.update(self.defaults)
             return

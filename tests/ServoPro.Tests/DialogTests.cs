@@ -15,6 +15,20 @@ namespace ServoPro.Tests
         }
 
         [Fact]
+        public void CommDataListsTheFramesOfARead()
+        {
+            var comm = Ui.Run(() => { var f = new CommDataFrm(); f.Show(); return f; });
+            short[] data = new short[1];
+            Assert.True(SerialComm.ReadRegister(1, 1000, 1, ref data, drive.Port));
+            Ui.Run(() => Ui.Call(comm, "tmrShow_Tick", null, System.EventArgs.Empty));
+            var rows = Ui.Run(() => Ui.Field<DataGridView>(comm, "dgvComm").Rows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells[1].Value + " " + r.Cells[2].Value).ToList());
+            // request: station 1, read, address 1000 (0x03E8), one register, CRC; reply: 2 bytes 0x5356, CRC
+            Assert.Equal(new[] { "TX 01 03 03 E8 00 01 04 7A", "RX 01 03 02 53 56 04 8A" }, rows.Skip(rows.Count - 2));
+            Ui.Run(() => comm.Close());
+        }
+
+        [Fact]
         public void JogHeldTurnsTheMotorAndReleaseStopsIt()
         {
             var jog = Ui.Run(() => { var f = new JOGFrm(); f.Show(); return f; });
