@@ -87,3 +87,23 @@ namespace ServoPro.Tests
         }
     }
 }
+
+namespace ServoPro.Tests
+{
+    public class BootloadHandshakeTests : IClassFixture<Drive>
+    {
+        readonly Drive drive;
+
+        public BootloadHandshakeTests(Drive drive)
+        {
+            this.drive = drive;
+        }
+
+        [Fact]
+        public void SilentDeviceEndsInHandshakeTimeout()
+        {
+            drive.Pause();
+            Assert.Contains("握手超时", BootloadTests.Burn(true, BootloadTests.Sample));
+        }
+    }
+}

@@ -60,6 +60,15 @@ namespace ServoPro.Tests
             }
         }
 
+        [System.Runtime.InteropServices.DllImport("libc")]
+        static extern int kill(int pid, int signal);
+
+        /// <summary>The drive keeps the line open but answers nothing (SIGSTOP).</summary>
+        public void Pause()
+        {
+            kill(process.Id, 19);
+        }
+
         public void Dispose()
         {
             Port.Close();

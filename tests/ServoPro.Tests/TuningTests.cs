@@ -99,6 +99,35 @@ namespace ServoPro.Tests
         }
     }
 
+    public class StepTuningLinkTests : IClassFixture<Drive>
+    {
+        readonly Drive drive;
+
+        public StepTuningLinkTests(Drive drive)
+        {
+            this.drive = drive;
+            Tuning.Prepare(drive);
+        }
+
+        [Fact]
+        public void SilentDriveStopsTheRunWithItsMessage()
+        {
+            drive.Pause();
+            var form = Ui.Run(() =>
+            {
+                var f = new StepForm(drive.Port);
+                f.Show();
+                Ui.Field<ComboBox>(f, "cmbChooseModel").Text = "SV-Demo";
+                Ui.Field<TextBox>(f, "txtJumpRange").Text = "100-500";
+                Ui.Call(f, "btnSwitch_Click", null, EventArgs.Empty);
+                return f;
+            });
+            Assert.Equal("已停止", Tuning.WaitWhileRunning(form, 20));
+            Assert.Equal("与伺服通讯失败！", Ui.Run(() => Ui.Field<Label>(form, "labSoftwareErrMessage").Text));
+            Ui.Run(() => form.Close());
+        }
+    }
+
     public class TorqueRippleTests : IClassFixture<Drive>
     {
         readonly Drive drive;

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -14,7 +16,7 @@ namespace ServoPro.Tests
     /// </summary>
     public static class Ui
     {
-        static Form host;
+        static readonly ConcurrentQueue<Action> work = new ConcurrentQueue<Action>();
         public static readonly List<string> Messages = new List<string>();
         public static string NextFile;
         /// <summary>Answers the next modal form of the program once it shows.</summary>
@@ -23,32 +25,56 @@ namespace ServoPro.Tests
         static Ui()
         {
             var ready = new ManualResetEvent(false);
-            Form created = null;
+            var queue = work;
             var thread = new Thread(() =>
             {
                 // no static field of this class is touched here before the constructor ends
-                created = new Form { ShowInTaskbar = false };
-                var form = created;
+                var form = new Form { ShowInTaskbar = false };
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) => CloseMessageBoxes();
                 timer.Start();
+                var dispatch = new System.Windows.Forms.Timer { Interval = 5 };
+                dispatch.Tick += (s, e) =>
+                {
+                    Action action;
+                    while (queue.TryDequeue(out action))
+                        action();
+                };
+                dispatch.Start();
                 form.Load += (s, e) => ready.Set();
                 Application.Run(form);
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.WaitOne();
-            host = created;
         }
 
+        /// <summary>
+        /// Runs the code on the UI thread from a timer tick there: under Mono, forms created inside a Control.Invoke
+        /// never serve the Invokes of the program's own worker threads.
+        /// </summary>
         public static void Run(Action action)
         {
-            host.Invoke(action);
+            Run<object>(() => { action(); return null; });
         }
 
         public static T Run<T>(Func<T> func)
         {
-            return (T)host.Invoke(func);
+            T result = default(T);
+            Exception error = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                work.Enqueue(() =>
+                {
+                    try { result = func(); }
+                    catch (Exception e) { error = e; }
+                    finally { done.Set(); }
+                });
+                done.Wait();
+            }
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
+            return result;
         }
 
         /// <summary>
