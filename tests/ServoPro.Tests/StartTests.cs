@@ -62,7 +62,7 @@ namespace ServoPro.Tests
         }
 
         [Fact]
-        public void AutoConnectFindsTheDriveAndShowsItsLine()
+        public void AutoAndManualConnectFindTheDriveAndShowItsLine()
         {
             var main = Ui.Run(() => { var f = new MainFrm(Drive.Product); f.Show(); return f; });
             MainFrm.IsConnect = false;
@@ -76,6 +76,24 @@ namespace ServoPro.Tests
             Assert.Equal(new byte[] { 2 }, MainFrm.SlaveId.ToArray());
             Assert.Equal(Drive.PortName + " 9600 Odd", Ui.Run(() => Ui.Field<ToolStripStatusLabel>(main, "tssConState").Text));
             Assert.Equal("站号：2", Ui.Run(() => Ui.Field<ToolStripStatusLabel>(main, "tssSlaveID").Text));
+
+
+            // disconnect, then connect by hand on the drive's port
+            Ui.Run(() => Ui.Call(main, "tlsDisconnect_Click", null, EventArgs.Empty));
+            Assert.False(MainFrm.IsConnect);
+            Assert.Equal("未连接", Ui.Run(() => Ui.Field<ToolStripStatusLabel>(main, "tssConState").Text));
+            Ui.NextDialog = dialog =>
+            {
+                Ui.Field<RadioButton>(dialog, "rdbManual").Checked = true;
+                Ui.Field<ComboBox>(dialog, "cmbPort").SelectedItem = Drive.PortName;
+                Ui.Field<ComboBox>(dialog, "cmbBaud").SelectedItem = "9600";
+                Ui.Field<ComboBox>(dialog, "cmbParity").SelectedItem = "Odd";
+                Ui.Field<TextBox>(dialog, "txtStation").Text = "1";
+                Ui.Field<Button>(dialog, "btnOK").PerformClick();
+            };
+            Ui.Run(() => Ui.Call(main, "tlsConnect_Click", null, EventArgs.Empty));
+            Assert.True(MainFrm.IsConnect);
+            Assert.Equal(Drive.PortName + " 9600 Odd", Ui.Run(() => Ui.Field<ToolStripStatusLabel>(main, "tssConState").Text));
             Ui.Run(() => main.Close());
             MainFrm.SerialPortUse = drive.Port;
             MainFrm.SlaveId.Clear();
