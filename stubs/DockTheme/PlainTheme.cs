@@ -79,6 +79,10 @@ namespace ServoPro.DockTheme
         class Window : DockWindow
         {
             public Window(DockPanel dockPanel, DockState dockState) : base(dockPanel, dockState) { }
+
+            // A window starts large rather than at 200 x 100 until the panel sizes it: Mono's anchoring does not
+            // recover once a content has been shrunk below its anchored controls, which then stayed misplaced.
+            protected override Size DefaultSize { get { return new Size(4000, 3000); } }
         }
 
         class Splitter : SplitterBase
