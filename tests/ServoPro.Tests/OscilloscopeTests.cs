@@ -85,6 +85,61 @@ namespace ServoPro.Tests
 
 namespace ServoPro.Tests
 {
+    public class OscilloscopeTwoDriveTests : IClassFixture<Drive>
+    {
+        public OscilloscopeTwoDriveTests(Drive drive)
+        {
+            MainFrm.IsConnect = true;
+            MainFrm.SlaveId.Clear();
+            MainFrm.SlaveId.AddRange(new byte[] { 1, 2 });
+        }
+
+        [Fact]
+        public void TwoDriveCaptureRunsFromStartAndPlaysBack()
+        {
+            try
+            {
+                var osc = Ui.Dock(() => new OscilloscopeFrm());
+                Ui.NextDialog = dialog =>
+                {
+                    Ui.Field<RadioButton>(dialog, "rbtnDouble").Checked = true;
+                    Ui.Field<ComboBox>(dialog, "cmbDriver1").SelectedIndex = 0;
+                    Ui.Field<ComboBox>(dialog, "cmbDriver2").SelectedIndex = 1;
+                    Ui.Field<Button>(dialog, "btnOK").PerformClick();
+                };
+                Ui.Run(() => Ui.Call(osc, "tslSetting_Click", null, EventArgs.Empty));
+                Ui.Run(() => { Ui.Call(osc, "btnDriver1Set_Click", null, EventArgs.Empty); Ui.Call(osc, "btnDriver2Set_Click", null, EventArgs.Empty); });
+                Ui.Run(() => Ui.Call(osc, "tlsStart_Click", null, EventArgs.Empty));
+                var data = Ui.Field<double[][]>(osc, "ChlYData");
+                // the form's own threads arm both drives, wait for their data and upload all eight channels
+                var upload = Ui.Field<System.ComponentModel.BackgroundWorker>(osc, "backgroundWorker1");
+                for (int i = 0; i < 300 && Ui.Run(() => upload.IsBusy || data[7].All(v => v == 0)); i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.Equal(Enumerable.Range(0, 1000).Select(k => Math.Round(4000 * Math.Sin(2 * Math.PI * 640 * k * 0.0625e-3))), data[7].Take(1000));
+
+                string file = Path.Combine(Path.GetTempPath(), "servopro_wave_two.csv");
+                File.Delete(file);
+                Ui.NextFile = file;
+                Ui.Run(() => Ui.Call(osc, "tlsSave_Click", null, EventArgs.Empty));
+                var play = Ui.Run(() => { var f = new PlayOscFrm(file); f.Show(); return f; });
+                var played = Ui.Field<double[][]>(play, "ChlYData");
+                for (int ch = 0; ch < 8; ch++)
+                    Assert.Equal(data[ch].Take(1000), played[ch].Take(1000));
+                Assert.Equal(Ui.Run(() => Ui.Field<TextBox>(osc, "txtDriver2TrigTime").Text), Ui.Run(() => Ui.Field<TextBox>(play, "txtDriver2TrigTime").Text));
+                Ui.Run(() => { play.Close(); osc.Close(); });
+            }
+            finally
+            {
+                OscilloscopeFrm.DriverCnt = 1;
+                MainFrm.SlaveId.Clear();
+                MainFrm.SlaveId.Add(1);
+            }
+        }
+    }
+}
+
+namespace ServoPro.Tests
+{
     /// <summary>Stops its own drive.</summary>
     public class OscilloscopeUploadTests : IClassFixture<Drive>
     {
