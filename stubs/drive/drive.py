@@ -84,7 +84,7 @@ class Drive:
         self.test = {t.get("Name"): int(t.get("Address")) for t in root.find("Test")}
         self.tuning_pwm_ms = float(root.find("PWMFrequence").get("Value"))
         self.torque = {t.get("Name"): int(t.get("Address")) for t in root.find("TorqueParameter")}
-        self.armed = None
+        self.tuning = True
 
     def signed(self, addr):
         value = self.regs.get(addr, 0)
@@ -308,7 +308,6 @@ def main():
     drive = Drive(args.config)
     if args.tuning:
         drive.load_tuning(args.tuning)
-        drive.tuning = True
     master, slave = os.openpty()
     tty.setraw(slave)
     if os.path.lexists(args.port):

@@ -24,6 +24,21 @@ namespace ServoPro.Tests
             return Math.Round(1000 * code * Math.Sin(2 * Math.PI * 160 * code * t));
         }
 
+        /// <summary>
+        /// Clicks 开始: the form's own threads arm the drives, wait for their data and upload it; returns the channels'
+        /// samples once the upload has ended and the curves are drawn.
+        /// </summary>
+        public static double[][] CaptureFromStart(OscilloscopeFrm osc, int lastChannel)
+        {
+            Ui.Run(() => Ui.Call(osc, "tlsStart_Click", null, EventArgs.Empty));
+            var data = Ui.Field<double[][]>(osc, "ChlYData");
+            // DataReady is set before the upload starts and cleared when its completion has drawn the curves
+            var ready = Ui.Field<bool[]>(osc, "DataReady");
+            for (int i = 0; i < 300 && Ui.Run(() => ready[0] || data[lastChannel].All(v => v == 0)); i++)
+                System.Threading.Thread.Sleep(100);
+            return data;
+        }
+
         [Fact]
         public void CaptureDrawsTheDriveSamplesAndSavedFilePlaysBack()
         {
@@ -35,18 +50,7 @@ namespace ServoPro.Tests
             Assert.True(SerialComm.ReadRegister(1, 400, 4, ref selectors, drive.Port));
             Assert.Equal(new short[] { 1, 2, 3, 4 }, selectors);
 
-            // Start's steps (the form runs them on its threads): arm, wait for data ready, upload, draw
-            Assert.True(SerialComm.WriteSingleRegister(1, 410, 1, drive.Port));
-            short[] ready = { 1 };
-            while (ready[0] != 0)
-                Assert.True(SerialComm.ReadRegister(1, 411, 1, ref ready, drive.Port));
-            Ui.Run(() =>
-            {
-                Ui.Call(osc, "BuildCurve");
-                Ui.Field<bool[]>(osc, "IsDataOver")[0] = (bool)Ui.Call(osc, "RequestData", (byte)1, false);
-                Ui.Call(osc, "backgroundWorker1_RunWorkerCompleted", null, null);
-            });
-            var data = Ui.Field<double[][]>(osc, "ChlYData");
+            var data = CaptureFromStart(osc, 3);
             for (int ch = 0; ch < 4; ch++)
                 foreach (int k in new[] { 1, 7, 500, 999 })
                     Assert.Equal(Signal(ch + 1, k * 0.0625e-3), data[ch][k]);
@@ -109,12 +113,8 @@ namespace ServoPro.Tests
                 };
                 Ui.Run(() => Ui.Call(osc, "tslSetting_Click", null, EventArgs.Empty));
                 Ui.Run(() => { Ui.Call(osc, "btnDriver1Set_Click", null, EventArgs.Empty); Ui.Call(osc, "btnDriver2Set_Click", null, EventArgs.Empty); });
-                Ui.Run(() => Ui.Call(osc, "tlsStart_Click", null, EventArgs.Empty));
-                var data = Ui.Field<double[][]>(osc, "ChlYData");
-                // the form's own threads arm both drives, wait for their data and upload all eight channels
-                var upload = Ui.Field<System.ComponentModel.BackgroundWorker>(osc, "backgroundWorker1");
-                for (int i = 0; i < 300 && Ui.Run(() => upload.IsBusy || data[7].All(v => v == 0)); i++)
-                    System.Threading.Thread.Sleep(100);
+                // both drives: all eight channels
+                var data = OscilloscopeTests.CaptureFromStart(osc, 7);
                 Assert.Equal(Enumerable.Range(0, 1000).Select(k => Math.Round(4000 * Math.Sin(2 * Math.PI * 640 * k * 0.0625e-3))), data[7].Take(1000));
 
                 string file = Path.Combine(Path.GetTempPath(), "servopro_wave_two.csv");

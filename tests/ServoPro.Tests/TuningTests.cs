@@ -23,6 +23,23 @@ namespace ServoPro.Tests
                 drive.Port.Open();
         }
 
+        /// <summary>PI调整 from 速度指令 100 to 500, read back on 实际速度, started with 开始.</summary>
+        public static StepForm StartStep(Drive drive)
+        {
+            return Ui.Run(() =>
+            {
+                var f = new StepForm(drive.Port);
+                f.Show();
+                Ui.Field<ComboBox>(f, "cmbCommandChannel").SelectedItem = "速度指令";
+                Ui.Field<ComboBox>(f, "cmbActuallyChannel").SelectedItem = "实际速度";
+                Ui.Field<ComboBox>(f, "cmbChooseModel").Text = "SV-Demo";
+                Ui.Field<NumericUpDown>(f, "numTriggerTime").Value = 10;
+                Ui.Field<TextBox>(f, "txtJumpRange").Text = "100-500";
+                Ui.Call(f, "btnSwitch_Click", null, EventArgs.Empty);
+                return f;
+            });
+        }
+
         public static string WaitWhileRunning(Form form, int seconds)
         {
             string status = null;
@@ -50,18 +67,7 @@ namespace ServoPro.Tests
         [Fact]
         public void SearchEndsWithTheBestResultsWhoseReportImportsBack()
         {
-            var form = Ui.Run(() =>
-            {
-                var f = new StepForm(drive.Port);
-                f.Show();
-                Ui.Field<ComboBox>(f, "cmbCommandChannel").SelectedItem = "速度指令";
-                Ui.Field<ComboBox>(f, "cmbActuallyChannel").SelectedItem = "实际速度";
-                Ui.Field<ComboBox>(f, "cmbChooseModel").Text = "SV-Demo";
-                Ui.Field<NumericUpDown>(f, "numTriggerTime").Value = 10;
-                Ui.Field<TextBox>(f, "txtJumpRange").Text = "100-500";
-                Ui.Call(f, "btnSwitch_Click", null, EventArgs.Empty);
-                return f;
-            });
+            var form = Tuning.StartStep(drive);
             Assert.Equal("已停止", Tuning.WaitWhileRunning(form, 240));
             Assert.Equal("", Ui.Run(() => Ui.Field<Label>(form, "labSoftwareErrMessage").Text));
             var grid = Ui.Field<DataGridView>(form, "dgvResult");
@@ -113,15 +119,7 @@ namespace ServoPro.Tests
         public void SilentDriveStopsTheRunWithItsMessage()
         {
             drive.Pause();
-            var form = Ui.Run(() =>
-            {
-                var f = new StepForm(drive.Port);
-                f.Show();
-                Ui.Field<ComboBox>(f, "cmbChooseModel").Text = "SV-Demo";
-                Ui.Field<TextBox>(f, "txtJumpRange").Text = "100-500";
-                Ui.Call(f, "btnSwitch_Click", null, EventArgs.Empty);
-                return f;
-            });
+            var form = Tuning.StartStep(drive);
             Assert.Equal("已停止", Tuning.WaitWhileRunning(form, 20));
             Assert.Equal("与伺服通讯失败！", Ui.Run(() => Ui.Field<Label>(form, "labSoftwareErrMessage").Text));
             Ui.Run(() => form.Close());
