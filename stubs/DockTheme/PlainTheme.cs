@@ -47,12 +47,26 @@ namespace ServoPro.DockTheme
                 panel.ContentAdded += (sender, e) =>
                 {
                     IDockContent content = e.Content;
+                    CreateHandles(content.DockHandler.Form);
                     content.DockHandler.Form.Enter += (s, a) => content.OnActivated(a);
                     content.DockHandler.Form.Leave += (s, a) => content.OnDeactivate(a);
                     content.OnActivated(EventArgs.Empty);
                 };
                 return new HideStrip(panel);
             }
+
+            // Mono gives a multiline TextBox, when its window is made, the height it was last given by the code, whatever
+            // the layout gave it since; made inside the large dock window, the box then lost its anchoring and vanished.
+            // Made while the form still has its own size, every control keeps its place.
+            static void CreateHandles(Control control)
+            {
+                foreach (Control child in control.Controls)
+                {
+                    IntPtr handle = child.Handle;
+                    CreateHandles(child);
+                }
+            }
+
             public DockPanel.AutoHideWindowControl CreateAutoHideWindow(DockPanel panel) { return new DockPanel.AutoHideWindowControl(panel); }
             public DockWindow CreateDockWindow(DockPanel dockPanel, DockState dockState) { return new Window(dockPanel, dockState); }
             public DockPane.SplitterControlBase CreateSplitterControl(DockPane pane) { return new DockPane.SplitterControlBase(pane); }

@@ -20,8 +20,7 @@ namespace RJCP.IO.Ports
         //无新数据多少毫秒视为一帧结束
         const int QuietMs = 15;
         readonly System.IO.Ports.SerialPort port;
-        Thread poller;
-        volatile bool polling;
+        volatile Thread poller;
 
         public SerialPortStream(string port, int baud)
         {
@@ -48,22 +47,23 @@ namespace RJCP.IO.Ports
         public void Open()
         {
             port.Open();
-            polling = true;
             poller = new Thread(Poll) { IsBackground = true };
             poller.Start();
         }
 
+        // Lets the poller leave a DataReceived handler before the port closes, but does not wait for it for ever.
         public void Close()
         {
-            polling = false;
-            if (poller != null && poller != Thread.CurrentThread)
-                poller.Join();
+            Thread old = poller;
             poller = null;
+            if (old != null && old != Thread.CurrentThread)
+                old.Join(1000);
             if (port.IsOpen)
                 port.Close();
         }
 
-        public int Read(byte[] buffer, int offset, int count) { return port.Read(buffer, offset, count); }
+        // As the package does, a read of no bytes returns at once (Mono's SerialPort would wait for the next byte).
+        public int Read(byte[] buffer, int offset, int count) { return count == 0 ? 0 : port.Read(buffer, offset, count); }
 
         public void Write(byte[] buffer, int offset, int count) { port.Write(buffer, offset, count); }
 
@@ -72,7 +72,7 @@ namespace RJCP.IO.Ports
         void Poll()
         {
             int last = 0;
-            while (polling)
+            while (poller == Thread.CurrentThread)
             {
                 Thread.Sleep(QuietMs);
                 int now;

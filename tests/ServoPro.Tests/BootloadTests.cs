@@ -31,23 +31,29 @@ namespace ServoPro.Tests
             return image.Select(p => string.Format("{0:X8} {1:X2}", p.Key, p.Value)).ToList();
         }
 
-        /// <summary>Starts a burn of the file from the form and returns its log once the burn has ended.</summary>
-        public static string Burn(bool serial, string file)
+        /// <summary>Burns the files one after the other from one docked form and returns the log of the last burn once it has ended.</summary>
+        public static string Burn(bool serial, params string[] files)
         {
-            var form = Ui.Run(() =>
-            {
-                var f = new BootloadFrm(Drive.PortName, 9600, true);
-                f.Show();
-                Ui.Field<RadioButton>(f, serial ? "rdbSerialPort" : "rdbCAN").Checked = true;
-                if (file != null)
-                    Ui.Field<OpenFileDialog>(f, "openFileDialog1").FileName = file;
-                Ui.Call(f, "btnStart_Click", null, EventArgs.Empty);
-                return f;
-            });
+            var form = Ui.Dock(() => new BootloadFrm(Drive.PortName, 9600, true));
+            Ui.Run(() => Ui.Field<RadioButton>(form, serial ? "rdbSerialPort" : "rdbCAN").Checked = true);
             string log = "";
-            for (int i = 0; i < 300 && Ui.Run(() => Ui.Field<Button>(form, "btnStart").Text) == "停止烧录"; i++)
-                Thread.Sleep(100);
-            log = Ui.Run(() => Ui.Field<TextBox>(form, "txtStaue").Text);
+            foreach (string file in files)
+            {
+                Ui.Run(() =>
+                {
+                    if (file != null)
+                        Ui.Field<OpenFileDialog>(form, "openFileDialog1").FileName = file;
+                    Ui.Call(form, "btnStart_Click", null, EventArgs.Empty);
+                });
+                for (int i = 0; i < 300 && Ui.Run(() => Ui.Field<Button>(form, "btnStart").Text) == "停止烧录"; i++)
+                    Thread.Sleep(100);
+                log = Ui.Run(() =>
+                {
+                    var box = Ui.Field<TextBox>(form, "txtStaue");
+                    Assert.True(box.Height > 0 && form.ClientRectangle.Contains(box.Bounds), "the messages are out of view: " + box.Bounds);
+                    return box.Text;
+                });
+            }
             Ui.Run(() => form.Close());
             return log;
         }
@@ -55,9 +61,12 @@ namespace ServoPro.Tests
         [Fact]
         public void SerialBurnLeavesTheFileInTheDriveAndAnErrorReplyStopsIt()
         {
+            // two burns in the same window: the drive then holds the second file
             File.Delete(Drive.Flash);
-            Assert.Contains("文件写入完成", Burn(true, Sample));
-            Assert.Equal(Image(Sample), File.ReadAllLines(Drive.Flash).ToList());
+            string shorter = Path.Combine(Path.GetTempPath(), "servopro_shorter.hex");
+            File.WriteAllLines(shorter, File.ReadAllLines(Sample).Where(l => !l.StartsWith(":05")));
+            Assert.Contains("文件写入完成", Burn(true, Sample, shorter));
+            Assert.Equal(Image(shorter), File.ReadAllLines(Drive.Flash).ToList());
 
             // a record outside the device's flash is refused: the burn stops at that line
             string outside = Path.Combine(Path.GetTempPath(), "servopro_outside.hex");
@@ -82,7 +91,7 @@ namespace ServoPro.Tests
         [Fact]
         public void StartWithoutAFileIsRefused()
         {
-            Burn(true, null);
+            Burn(true, (string)null);
             Assert.Contains("请选定需要烧录的文件!", Ui.Messages);
         }
     }
