@@ -4,8 +4,9 @@
 Usage: drive.py PORT CONFIGSERVO_XML [--stations 1,2] [--tuning CONFIG_XML]
 PORT is the name the pty is linked at (e.g. /dev/ttyUSB0, a name Mono's SerialPort.GetPortNames lists).
 Answers 0x03 (read), 0x06 (write one), 0x10 (write several) with CRC-16 for the given stations; a frame with a bad
-CRC, or for another station, gets no answer. Registers start from the product configuration's parameter Defaults
-and keep what is written (1 to the factory-reset register restores the Defaults); 32-bit values are high word first. The configuration also names the registers that the
+CRC, or for another station, gets no answer. Each station is a drive of its own: its registers start from the product
+configuration's parameter Defaults, with the station-number register holding its own number, and keep what is written
+(1 to the factory-reset register restores those start values); 32-bit values are high word first. The configuration also names the registers that the
 monitor shows, that jog the motor and that arm and hold a triggered capture; their behaviour is computed here.
 With --tuning, the tests' capture (Config.xml) holds a PI step response or the motor's torque ripple.
 """
@@ -37,7 +38,7 @@ def signal_value(code, t, base_hz):
 
 
 class Drive:
-    def __init__(self, config):
+    def __init__(self, config, station):
         root = ET.parse(config).getroot()
         self.start = time.time()
         self.regs = {}
@@ -51,6 +52,7 @@ class Drive:
                 self.regs[addr + 1] = raw & 0xFFFF
             else:
                 self.regs[addr] = raw & 0xFFFF
+        self.regs[int(root.find("Parameters/DriverID").get("Addr"))] = station
         self.defaults = dict(self.regs)
         self.reset_addr = int(root.find("Parameters/Root/EnableFactoryReset").text)
         self.con_addr = int(root.find("MainFrm/ConAddr").text)
@@ -273,7 +275,7 @@ def frame_length(buf, loading=False):
     return None
 
 
-def serve(master, drive, stations, loader):
+def serve(master, drives, loader):
     buf = b""
     while True:
         ready, _, _ = select.select([master], [], [], 0.005)
@@ -288,10 +290,10 @@ def serve(master, drive, stations, loader):
                 reply = loader.handle(frame)
                 os.write(master, reply + crc16(reply))
                 continue
-            if len(frame) < 4 or crc16(frame[:-2]) != frame[-2:] or frame[0] not in stations:
+            if len(frame) < 4 or crc16(frame[:-2]) != frame[-2:] or frame[0] not in drives:
                 buf = b""
                 break
-            reply = drive.handle(frame)
+            reply = drives[frame[0]].handle(frame)
             if reply:
                 os.write(master, reply + crc16(reply))
 
@@ -304,10 +306,10 @@ def main():
     parser.add_argument("--tuning", help="Config.xml of the PI and torque-ripple tests")
     parser.add_argument("--flash", help="file the firmware loader saves its flash to after a burn")
     args = parser.parse_args()
-    stations = {int(s) for s in args.stations.split(",")}
-    drive = Drive(args.config)
+    drives = {int(s): Drive(args.config, int(s)) for s in args.stations.split(",")}
     if args.tuning:
-        drive.load_tuning(args.tuning)
+        for drive in drives.values():
+            drive.load_tuning(args.tuning)
     master, slave = os.openpty()
     tty.setraw(slave)
     if os.path.lexists(args.port):
@@ -323,7 +325,7 @@ def main():
     signal.signal(signal.SIGINT, stop)
     print("drive ready on %s" % args.port, flush=True)
     try:
-        serve(master, drive, stations, Bootloader(args.flash))
+        serve(master, drives, Bootloader(args.flash))
     finally:
         stop()
 

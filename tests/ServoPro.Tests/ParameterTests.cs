@@ -13,7 +13,8 @@ namespace ServoPro.Tests
         public ParameterTests(Drive drive)
         {
             this.drive = drive;
-            MainFrm.UserPrivilege = 3;
+            // logged in at level 1: every row is shown
+            MainFrm.UserPrivilege = 1;
             MainFrm.IsConnect = true;
         }
 
@@ -61,11 +62,16 @@ namespace ServoPro.Tests
             Assert.True(SerialComm.ReadRegister(1, 220, 1, ref data, drive.Port));
             Assert.Equal(550, data[0]);
 
-            // out of range: refused with its message, nothing written
+            // out of range: refused with its message, nothing written; a hex row's limits are read as hex
             Edit(para, grid, "P0-01", "9");
             Assert.Contains(Ui.Messages, m => m.EndsWith("行数据不合法！"));
             Assert.True(SerialComm.ReadRegister(1, 201, 1, ref data, drive.Port));
             Assert.Equal(0, data[0]);
+            lock (Ui.Messages) Ui.Messages.Clear();
+            Edit(para, grid, "P0-03", "10000");
+            Assert.Contains(Ui.Messages, m => m.EndsWith("行数据不合法！"));
+            Assert.True(SerialComm.ReadRegister(1, 203, 1, ref data, drive.Port));
+            Assert.Equal(255, data[0]);
             Ui.Run(() => para.Close());
         }
 
@@ -95,6 +101,43 @@ namespace ServoPro.Tests
             Ui.Run(() => Ui.Call(para, "tlsExport_Click", null, EventArgs.Empty));
             Assert.Equal("-5000", Value(Ui.Field<DataGridView>(para, "dgvData"), "P2-02", "ColumnValue"));
             Ui.Run(() => para.Close());
+        }
+
+        [Fact]
+        public void SecondDriveIsADriveOfItsOwnAndWriteAllKeepsItsStation()
+        {
+            MainFrm.SlaveId.Add(2);
+            try
+            {
+                var para = Ui.Run(() => { var f = new ParametersFrm(); f.Show(); return f; });
+                var grid = Ui.Field<DataGridView>(para, "dgvData");
+                Ui.Run(() => Ui.Field<ToolStripComboBox>(para, "tlsCmbSource").SelectedIndex = 1);
+                Ui.Run(() => Ui.Call(para, "tlsExport_Click", null, EventArgs.Empty));
+                Assert.Equal("2", Value(grid, "P0-00", "ColumnValue"));
+                short[] before = new short[35];
+                Assert.True(SerialComm.ReadRegister(2, 200, 35, ref before, drive.Port));
+
+                // a value written to drive 2 is not seen on drive 1
+                Edit(para, grid, "P1-00", "66");
+                short[] data = new short[1];
+                Assert.True(SerialComm.ReadRegister(1, 220, 1, ref data, drive.Port));
+                Assert.NotEqual(660, data[0]);
+
+                // 导入 writes every row back as it was read: drive 2 keeps its station and its values
+                Ui.Run(() => Ui.Call(para, "tlsImport_Click", null, EventArgs.Empty));
+                WaitFor("下发完毕！");
+                Assert.Equal(new byte[] { 1, 2 }, MainFrm.SlaveId.ToArray());
+                short[] after = new short[35];
+                Assert.True(SerialComm.ReadRegister(2, 200, 35, ref after, drive.Port));
+                before[20] = 660;
+                Assert.Equal(before, after);
+                Ui.Run(() => para.Close());
+            }
+            finally
+            {
+                MainFrm.SlaveId.Clear();
+                MainFrm.SlaveId.Add(1);
+            }
         }
 
         [Fact]
