@@ -30,6 +30,7 @@ namespace ServoPro
             this.txtPassword = new System.Windows.Forms.TextBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
+            this.btnLogout = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // label1
@@ -64,7 +65,7 @@ namespace ServoPro
             // 
             // btnOK
             // 
-            this.btnOK.Location = new System.Drawing.Point(60, 92);
+            this.btnOK.Location = new System.Drawing.Point(20, 92);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.TabIndex = 2;
@@ -74,11 +75,20 @@ namespace ServoPro
             // btnCancel
             // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(150, 92);
+            this.btnCancel.Location = new System.Drawing.Point(190, 92);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
-            this.btnCancel.TabIndex = 3;
+            this.btnCancel.TabIndex = 4;
             this.btnCancel.Text = "取消";
+            // 
+            // btnLogout
+            // 
+            this.btnLogout.Location = new System.Drawing.Point(105, 92);
+            this.btnLogout.Name = "btnLogout";
+            this.btnLogout.Size = new System.Drawing.Size(75, 23);
+            this.btnLogout.TabIndex = 3;
+            this.btnLogout.Text = "注销";
+            this.btnLogout.Click += new System.EventHandler(this.btnLogout_Click);
             // 
             // LoginFrm
             // 
@@ -93,6 +103,7 @@ namespace ServoPro
             this.Controls.Add(this.txtPassword);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnLogout);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -112,5 +123,6 @@ namespace ServoPro
         private System.Windows.Forms.TextBox txtPassword;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.Button btnLogout;
     }
 }

@@ -39,5 +39,12 @@ namespace ServoPro
             Privilege = Level.Attributes["Privilege"].Value;
             DialogResult = DialogResult.OK;
         }
+
+        //注销：回到未登录时的权限等级，无需密码
+        private void btnLogout_Click(object sender, EventArgs e)
+        {
+            Privilege = "3";
+            DialogResult = DialogResult.OK;
+        }
     }
 }

@@ -209,7 +209,7 @@ namespace ServoPro
             string[] dirver_TrigValue = FileLines[6].Split(',');
             string[] dirver_TrigTime = FileLines[7].Split(',');
             string[] dirver_TrigChl = FileLines[8].Split(',');
-            txtSampleTime.Text = FileLines[4];
+            txtSampleTime.Text = FileLines[4].Substring(FileLines[4].IndexOf(',') + 1);
             string regexhead = @"(";
             string regextail = @")";
             for (int i = 0; i < 4; i++)

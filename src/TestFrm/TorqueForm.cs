@@ -1023,9 +1023,10 @@ namespace ServoPro.TestFrm
                     {
                         // The array is 1-based [row, column]; the variance table starts at row 8,
                         // after the 7 rows that WriteExcel writes before it, and column 1 holds the angle.
+                        // The sheet is wider (12 cells in the amplitude and phase rows) than the grid.
                         for (int i = 8; i <= ExcelResult.GetLength(0); i++)
                         {
-                            for (int j = 2; j <= ExcelResult.GetLength(1); j++)
+                            for (int j = 2; j <= dgvResult.ColumnCount; j++)
                             {
                                 Invoke(new DelegateEditCell(EditCell), i - 8, j - 1, ExcelResult[i, j]);
                             }

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -43,15 +44,34 @@ namespace ServoPro.Tests
         }
 
         [Fact]
-        public void LoginChecksThePasswordOfTheLevel()
+        public void LoginChecksThePasswordOfTheLevelAndLogoutLocksTheToolsAgain()
         {
-            var login = Ui.Run(() => { var f = new LoginFrm(); f.Show(); return f; });
-            Ui.Run(() => { Ui.Field<TextBox>(login, "txtPassword").Text = "222222"; Ui.Field<Button>(login, "btnOK").PerformClick(); });
-            Ui.Wait(300);
-            Assert.Equal("3", login.Privilege);
+            var main = Ui.Run(() => { var f = new MainFrm(Drive.Product); f.Show(); return f; });
+            var tools = Ui.Field<ToolStripDropDownButton>(main, "tslDropdownButton");
+            var comm = Ui.Field<ToolStripMenuItem>(main, "menuComm");
+            Ui.NextDialog = login =>
+            {
+                Ui.Field<TextBox>(login, "txtPassword").Text = "222222";
+                Ui.Field<Button>(login, "btnOK").PerformClick();
+                Ui.Field<TextBox>(login, "txtPassword").Text = "111111";
+                Ui.Field<Button>(login, "btnOK").PerformClick();
+            };
+            Ui.Run(() => Ui.Call(main, "menuUser_Click", null, EventArgs.Empty));
             Assert.Contains("密码错误！", Ui.Messages);
-            Ui.Run(() => { Ui.Field<TextBox>(login, "txtPassword").Text = "111111"; Ui.Field<Button>(login, "btnOK").PerformClick(); });
-            Assert.Equal("1", login.Privilege);
+            Assert.Equal(1, MainFrm.UserPrivilege);
+            Assert.True(Ui.Run(() => tools.Visible && comm.Enabled));
+
+            // 注销: back to the privilege of no login, without a password
+            Ui.NextDialog = login =>
+            {
+                Ui.Field<Button>(login, "btnLogout").PerformClick();
+                if (login.DialogResult == DialogResult.None)
+                    login.Close();
+            };
+            Ui.Run(() => Ui.Call(main, "menuUser_Click", null, EventArgs.Empty));
+            Assert.Equal(3, MainFrm.UserPrivilege);
+            Assert.False(Ui.Run(() => tools.Visible || comm.Enabled));
+            Ui.Run(() => main.Close());
         }
 
         [Fact]

@@ -82,6 +82,7 @@ namespace ServoPro.Tests
             for (int ch = 0; ch < 4; ch++)
                 Assert.Equal(data[ch].Take(1000), played[ch].Take(1000));
             Assert.Equal(Ui.Run(() => Ui.Field<TextBox>(osc, "txtDriver1TrigTime").Text), Ui.Run(() => Ui.Field<TextBox>(play, "txtDriver1TrigTime").Text));
+            Assert.Equal(File.ReadAllLines(file)[4].Split(',')[1], Ui.Run(() => Ui.Field<TextBox>(play, "txtSampleTime").Text));
             Ui.Run(() => { play.Close(); osc.Close(); });
         }
     }

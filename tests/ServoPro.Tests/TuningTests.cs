@@ -165,6 +165,42 @@ namespace ServoPro.Tests
             var found = Enumerable.Range(1, 6).Select(h => Ui.Field<Dictionary<string, ParameterValue>>(form, "CycleTestParameter")["第" + h + "补偿分频幅值"].ConstValue).ToList();
             Assert.Equal(found.OrderByDescending(a => a), found);
             Assert.Equal(found[0], amplitude[0]);
+
+            // 结果导入 of the run's folder once its phase sweeps are written: every row of the grid is filled, and the
+            // spectrum is read back from the run's FFT files
+            var before = spectrum.ToList();
+            int[] angles = Enumerable.Range(0, 73).Select(i => i * 5).ToArray();
+            string folder = Ui.Run(() =>
+            {
+                Type result = typeof(TorqueForm).Assembly.GetType("ServoPro.TestFrm.AngleReslut");
+                var sweeps = Ui.Field<System.Collections.IList>(form, "AngleResluts");
+                sweeps.Clear();
+                for (int h = 1; h <= 6; h++)
+                {
+                    var sweep = (System.Collections.IDictionary)Activator.CreateInstance(typeof(Dictionary<,>).MakeGenericType(typeof(int), result));
+                    foreach (int angle in angles)
+                    {
+                        object r = Activator.CreateInstance(result);
+                        result.GetField("Variance").SetValue(r, h * 1000 + angle + 0.25);
+                        result.GetField("Speed").SetValue(r, new List<short> { 300, 301 });
+                        result.GetField("Torque").SetValue(r, new List<short> { 1000, 1001 });
+                        result.GetField("FFTResult").SetValue(r, new List<double> { 0.5 });
+                        sweep.Add(angle, r);
+                    }
+                    sweeps.Add(sweep);
+                }
+                Ui.Call(form, "WriteExcel");
+                return Path.Combine(Application.StartupPath, "Result", "转矩脉动", "SV-Demo-M1", Ui.Field<string>(form, "CreateFileTime"));
+            });
+            lock (Ui.Messages) Ui.Messages.Clear();
+            Ui.NextFile = folder;
+            Ui.Run(() => Ui.Call(form, "btnResultImport_Click", null, EventArgs.Empty));
+            Assert.Empty(Ui.Messages);
+            var grid = Ui.Field<DataGridView>(form, "dgvResult");
+            var rows = Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToDouble(c.Value)).ToArray()).ToList());
+            Assert.Equal(angles.Select(a => new double[] { a }.Concat(Enumerable.Range(1, 6).Select(h => h * 1000 + a + 0.25))), rows);
+            Assert.Equal(before.Count, spectrum.Count);
+            Assert.All(before.Zip(spectrum, (a, b) => Math.Abs(a - b)), d => Assert.True(d < 1e-3));
             Ui.Run(() => form.Close());
         }
     }

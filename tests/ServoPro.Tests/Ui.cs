@@ -11,7 +11,7 @@ namespace ServoPro.Tests
 {
     /// <summary>
     /// Runs test code on one UI thread with a message loop, as the program does. Every message box is answered
-    /// with its first button (OK, Yes), its text kept in Messages; a file dialog is answered with NextFile
+    /// with its first button (OK, Yes), its text kept in Messages; a file or folder dialog is answered with NextFile
     /// (cancelled when it is null).
     /// </summary>
     public static class Ui
@@ -139,6 +139,14 @@ namespace ServoPro.Tests
             {
                 if (form.GetType().Name == "DialogForm")
                 {
+                    var folder = Field<CommonDialog>(form, "owner") as FolderBrowserDialog;
+                    if (folder != null && NextFile != null)
+                    {
+                        folder.SelectedPath = NextFile;
+                        NextFile = null;
+                        form.DialogResult = DialogResult.OK;
+                        continue;
+                    }
                     var dialog = Field<CommonDialog>(form, "owner") as FileDialog;
                     if (dialog == null || NextFile == null)
                     {
