@@ -139,7 +139,8 @@ namespace ServoPro.Tests
             {
                 if (form.GetType().Name == "DialogForm")
                 {
-                    var folder = Field<CommonDialog>(form, "owner") as FolderBrowserDialog;
+                    var owner = Field<CommonDialog>(form, "owner");
+                    var folder = owner as FolderBrowserDialog;
                     if (folder != null && NextFile != null)
                     {
                         folder.SelectedPath = NextFile;
@@ -147,7 +148,7 @@ namespace ServoPro.Tests
                         form.DialogResult = DialogResult.OK;
                         continue;
                     }
-                    var dialog = Field<CommonDialog>(form, "owner") as FileDialog;
+                    var dialog = owner as FileDialog;
                     if (dialog == null || NextFile == null)
                     {
                         form.Close();
