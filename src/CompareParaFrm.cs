@@ -30,12 +30,12 @@ namespace ServoPro
 
         private void CompareParaFrm_Load(object sender, EventArgs e)
         {
-            // Both files are always loaded before the check. Close() does not stop this handler,
-            // so the file names and comparison below still run on a mismatch.
+            // Both files are always loaded before the check.
             if (AddFile(NameL, dgvDataL) != AddFile(NameR, dgvDataR))
             {
                 MessageBox.Show("所选文件产品类型不同，不能比较！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.Close();
+                return;
             }
             this.tssFileNameL.Text = Path.GetFileName(NameL);
             this.tssFileNameR.Text = Path.GetFileName(NameR);
@@ -94,21 +94,22 @@ namespace ServoPro
         /// </summary>
         private void CompareFile()
         {
-            for (int i = 0; i < dgvDataL.Rows.Count; i++)
+            for (int i = 0; i < Math.Max(dgvDataL.Rows.Count, dgvDataR.Rows.Count); i++)
             {
                 Application.DoEvents();
                 // Only the first 7 columns (index through default) are compared, and the hidden
                 // columns are ignored.
                 for (int j = 0; j < 7; j++)
                 {
-                    // A missing right-hand row or a null cell throws. The exception is swallowed,
-                    // so that cell stays unhighlighted.
+                    // A row that only one table has is marked whole; a null cell reads as empty.
                     try
                     {
-                        if (dgvDataL[j, i].Value.ToString() != dgvDataR[j, i].Value.ToString())
+                        if (i >= dgvDataL.Rows.Count || i >= dgvDataR.Rows.Count || Convert.ToString(dgvDataL[j, i].Value) != Convert.ToString(dgvDataR[j, i].Value))
                         {
-                            dgvDataL[j, i].Style.BackColor = Color.Yellow;
-                            dgvDataR[j, i].Style.BackColor = Color.Yellow;
+                            if (i < dgvDataL.Rows.Count)
+                                dgvDataL[j, i].Style.BackColor = Color.Yellow;
+                            if (i < dgvDataR.Rows.Count)
+                                dgvDataR[j, i].Style.BackColor = Color.Yellow;
                         }
                     }
                     catch (Exception)
@@ -126,8 +127,9 @@ namespace ServoPro
             }
             if (e.ScrollOrientation == ScrollOrientation.VerticalScroll)
             {
-                // This assignment can throw if the other table has fewer rows than this index.
-                this.dgvDataR.FirstDisplayedScrollingRowIndex = this.dgvDataL.FirstDisplayedScrollingRowIndex;
+                // The other table follows as far as its own rows go.
+                if (this.dgvDataL.FirstDisplayedScrollingRowIndex < this.dgvDataR.Rows.Count)
+                    this.dgvDataR.FirstDisplayedScrollingRowIndex = this.dgvDataL.FirstDisplayedScrollingRowIndex;
             }
         }
 
@@ -139,7 +141,8 @@ namespace ServoPro
             }
             if (e.ScrollOrientation == ScrollOrientation.VerticalScroll)
             {
-                this.dgvDataL.FirstDisplayedScrollingRowIndex = this.dgvDataR.FirstDisplayedScrollingRowIndex;
+                if (this.dgvDataR.FirstDisplayedScrollingRowIndex < this.dgvDataL.Rows.Count)
+                    this.dgvDataL.FirstDisplayedScrollingRowIndex = this.dgvDataR.FirstDisplayedScrollingRowIndex;
             }
         }
     }

@@ -447,6 +447,8 @@ namespace ServoPro
                     // search goes on to the next port.
                     continue;
                 }
+                // Every slave must answer on this one port: a count left from another port is dropped.
+                ConCounter = 0;
                 for (int j = 0; j < SlaveId.Count; j++)
                 {
                     // IsConnect1 is reset per slave so that one slave's success does not end the

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -19,6 +20,9 @@ namespace ServoPro
             this.Text = Path.GetFileName(FilePath);
         }
         string[] FileLines;
+        // Rows of the file (0 = the first after the header) that the user's privilege hides; a
+        // save writes them back as they were read.
+        List<int> HiddenRows = new List<int>();
         private void OpenPara_Load(object sender, EventArgs e)
         {
             try
@@ -61,8 +65,7 @@ namespace ServoPro
             {
                 string[] row = FileLines[i + 3].Split(',');
                 // Column 8 holds the privilege. A row is shown only when its privilege is at or
-                // above the user's level. Rows that are hidden are never saved back, so a save
-                // drops them from the file.
+                // above the user's level.
                 if (int.Parse(row[8]) >= MainFrm.UserPrivilege)
                 {
                     int RowIndex = dgvData.Rows.Add();
@@ -71,6 +74,8 @@ namespace ServoPro
                         dgvData[j, RowIndex].Value = row[j];
                     }
                 }
+                else
+                    HiddenRows.Add(i);
             }
         }
 
@@ -158,10 +163,9 @@ namespace ServoPro
             }
             else if (dgvData["ColumnFormatO", RowIndex].Value.ToString() == "2")
             {
-                // In format "2", Min and Max are stored in hex, but the value itself is read as
-                // binary.
-                Min = Convert.ToInt64(dgvData["ColumnMinO", RowIndex].Value.ToString(), 16);
-                Max = Convert.ToInt64(dgvData["ColumnMaxO", RowIndex].Value.ToString(), 16);
+                // In format "2", Min, Max and the value are all binary.
+                Min = Convert.ToInt64(dgvData["ColumnMinO", RowIndex].Value.ToString(), 2);
+                Max = Convert.ToInt64(dgvData["ColumnMaxO", RowIndex].Value.ToString(), 2);
                 try
                 {
                     ValueUse =Convert.ToInt64(dgvData["ColumnValueO", RowIndex].Value.ToString(),2);
@@ -202,17 +206,17 @@ namespace ServoPro
         {
             MethodInvoker mi = new MethodInvoker(ShowProgress);
             // The progress dialog is opened through BeginInvoke and is modal. ShowBar is assigned
-            // only when ShowProgress runs on the UI thread. Until then it may be null when the
-            // loop first calls Invoke(ShowBar, ...).
+            // only when ShowProgress runs on the UI thread, so the closing call reads it there.
             this.BeginInvoke(mi);
             for (int i = 0; i < dgvData.Rows.Count; i++)
             {
                 string[] sendValue = GainValueFromDgv(i).Split(';');
                 int addr = int.Parse(sendValue[0]);//地址
-                long ValueActual;//实际值 = 显示值/比例
-                // TryParse leaves ValueActual at 0 when the text has a fraction or an exponent. A
-                // 10-format value of 5 with a ratio of 2 gives "2.5", so 0 is sent.
-                long.TryParse(sendValue[1], out ValueActual);
+                double ValueScaled;//实际值 = 显示值/比例
+                // A scaled value with a fraction (5 with a ratio of 2 gives "2.5") is cut to its
+                // whole part, as a single edit in the parameter table writes it.
+                double.TryParse(sendValue[1], out ValueScaled);
+                long ValueActual = (long)ValueScaled;
                 if (sendValue[2] == "16")
                 {
                     if (!SerialComm.WriteSingleRegister(MainFrm.SlaveId.ElementAt(DriverIndex), addr, (int)ValueActual,MainFrm.SerialPortUse))
@@ -239,7 +243,7 @@ namespace ServoPro
                     }
                 }
             }
-            this.Invoke(ShowBar, true);
+            this.Invoke(new Action(() => ShowBar(true)));
             string Msg = "下发完毕！";
             this.Invoke(new ShowMessageBox(MessageBoxShow_F), Msg);
         }
@@ -319,15 +323,15 @@ namespace ServoPro
         {
             MethodInvoker mi = new MethodInvoker(ShowProgress);
             this.BeginInvoke(mi);
-            for (int i = 0; i < RowsCount; i++)
+            for (int i = 0, k = 0; i < RowsCount || HiddenRows.Contains(k); k++)
             {
-                string Str = RowInforStr(i);
+                string Str = HiddenRows.Contains(k) ? FileLines[k + 3] : RowInforStr(i++);
                 SwFile.WriteLine(Str);
             }
             // The writer is closed only on the normal path. An exception in a row leaves the file
             // open and partly written.
             SwFile.Close();
-            this.Invoke(ShowBar, true);
+            this.Invoke(new Action(() => ShowBar(true)));
             string Msg = "保存完毕！";
             this.Invoke(new ShowMessageBox(MessageBoxShow_F), Msg);
         }

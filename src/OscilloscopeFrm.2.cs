@@ -76,8 +76,8 @@ namespace ServoPro
             // index 25. The cast truncates toward zero, so a cursor between samples snaps to the
             // earlier one.
             Cursor1XIndex = (int)(CursorX / PWMPeriod / SamplePeriod);
-            // Assigning a value outside the trackbar's Minimum..Maximum throws, so a click beyond
-            // the plotted samples can fail here.
+            // A click beyond the plotted samples takes the nearest end of the trackbar's range.
+            Cursor1XIndex = Math.Min(Math.Max(Cursor1XIndex, trbCursor1.Minimum), trbCursor1.Maximum);
             trbCursor1.Value = Cursor1XIndex;
 
             // Assigning each scale bound to itself sets it explicitly, which stops the axis from
@@ -115,9 +115,10 @@ namespace ServoPro
             y[0] = MyPane.YAxisList[0].Scale.Min;
             y[1] = MyPane.YAxisList[0].Scale.Max;
 
-            // Same time-to-index conversion as cursor 1: truncated toward zero, and the trackbar
-            // throws if the result is out of its range.
+            // Same time-to-index conversion as cursor 1: truncated toward zero and kept in the
+            // trackbar's range.
             Cursor2XIndex = (int)(CursorX / PWMPeriod / SamplePeriod);
+            Cursor2XIndex = Math.Min(Math.Max(Cursor2XIndex, trbCursor2.Minimum), trbCursor2.Maximum);
             trbCursor2.Value = Cursor2XIndex;
 
             MyPane.YAxisList[0].Scale.Min = MyPane.YAxisList[0].Scale.Min;
@@ -201,8 +202,7 @@ namespace ServoPro
         // 清除双光标
         private void ClearCursors(object sender, System.EventArgs args)
         {
-            // The list entries are removed but ChlCurve[10] and [11] keep their references, so the
-            // next placement tries to remove them again.
+            // The slots are emptied too, so the measurement no longer counts the cursors as placed.
             if (ChlCurve[10] != null)
             {
                 MyPane.CurveList.Remove(ChlCurve[10]);
@@ -211,6 +211,8 @@ namespace ServoPro
             {
                 MyPane.CurveList.Remove(ChlCurve[11]);
             }
+            ChlCurve[10] = null;
+            ChlCurve[11] = null;
 
             // The trackbars and stored indices go back to 0, so the spectrum window gets 0..0 as
             // the cursor span until a cursor is placed again.
@@ -237,15 +239,18 @@ namespace ServoPro
 
             // 驱动器1
             int TrigWay = cmbDriver1TrigWay.SelectedIndex;
-            // int.Parse throws FormatException on empty or non-numeric text, and nothing here
-            // catches it.
-            int TrigValue = int.Parse(txtDriver1TrigValue.Text);
-            int TrigTime = int.Parse(txtDriver1TrigTime.Text);
+            // Empty or non-numeric text is refused before anything is changed or written.
+            int TrigValue, TrigTime, SampleTime;
+            if (!int.TryParse(txtDriver1TrigValue.Text, out TrigValue) || !int.TryParse(txtDriver1TrigTime.Text, out TrigTime) || !int.TryParse(txtSampleTime.Text, out SampleTime))
+            {
+                MessageBox.Show("触发参数设置失败！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             int TrigChl = cmbDriver1TrigChl.SelectedIndex;
 
             // The sample period is changed before any write to the drive. If the write fails,
             // later time axes still use the new value.
-            SamplePeriod = int.Parse(txtSampleTime.Text);
+            SamplePeriod = SampleTime;
             // Time between plotted points; the start button uses it to build the X values, and the
             // spectrum window uses 1000 divided by it as its rate.
             PointBetweenPointTime = SamplePeriod * PWMPeriod;
@@ -281,11 +286,15 @@ namespace ServoPro
 
             // 驱动器2
             int TrigWay = cmbDriver2TrigWay.SelectedIndex;
-            int TrigValue = int.Parse(txtDriver2TrigValue.Text);
-            int TrigTime = int.Parse(txtDriver2TrigTime.Text);
+            int TrigValue, TrigTime, SampleTime;
+            if (!int.TryParse(txtDriver2TrigValue.Text, out TrigValue) || !int.TryParse(txtDriver2TrigTime.Text, out TrigTime) || !int.TryParse(txtSampleTime.Text, out SampleTime))
+            {
+                MessageBox.Show("触发参数设置失败！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             int TrigChl = cmbDriver2TrigChl.SelectedIndex;
 
-            SamplePeriod = int.Parse(txtSampleTime.Text);
+            SamplePeriod = SampleTime;
             PointBetweenPointTime = SamplePeriod * PWMPeriod;
 
             if (SetTriggerSettings(1, SamplePeriod, TrigWay, TrigValue, TrigTime, TrigChl))

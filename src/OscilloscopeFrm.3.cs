@@ -430,7 +430,8 @@ namespace ServoPro
 
             // Pass 0 lays out the left axes and pass 1 the right axes, using the same rules with
             // separate lists: AvgList and MaxAxis for the left, AvgList2 and MaxAxis2 for the
-            // right.
+            // right. Each refresh records its centres afresh for the zoom handler.
+            MaxAxis.Clear(); AvgList.Clear(); MaxAxis2.Clear(); AvgList2.Clear();
             for (int j = 0; j < 2; j++)
             {
                 if (j == 0)
@@ -443,14 +444,14 @@ namespace ServoPro
                             MyPane.YAxisList[i].Scale.MajorStepAuto = false;
                             // A range narrower than 10 gets a fixed window of width 10 with a step
                             // of 1, placed around the floor of its midpoint. A midpoint of 3.4
-                            // gives data 3, which is odd, so the window is 4 to 14. A midpoint of
+                            // gives data 3, which is odd, so the window is -1 to 9. A midpoint of
                             // 4.2 gives data 4, so the window is -1 to 9. In C# a negative odd
                             // number % 2 is -1, so a negative odd midpoint takes the even branch.
                             if (MyPane.YAxisList[i].Scale.Max - MyPane.YAxisList[i].Scale.Min < 10)
                             {
                                 MyPane.YAxisList[i].Scale.MajorStep = 1;
                                 int data = (int)Math.Floor((MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2.0);
-                                MyPane.YAxisList[i].Scale.Max = (data % 2 == 1) ? data + 11 : data + 5;
+                                MyPane.YAxisList[i].Scale.Max = (data % 2 == 1) ? data + 6 : data + 5;
                                 MyPane.YAxisList[i].Scale.Min = MyPane.YAxisList[i].Scale.Max - 10;
                             }
                             else
@@ -474,7 +475,7 @@ namespace ServoPro
                                     MyPane.YAxisList[i].Scale.Max -= MyPane.YAxisList[i].Scale.MajorStep;
                                     MyPane.YAxisList[i].Scale.Min -= MyPane.YAxisList[i].Scale.MajorStep;
                                 }
-                                if ((MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2 - AvgList[i]
+                                if (AvgList[i] - (MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2
                                     > MyPane.YAxisList[i].Scale.MajorStep / 2)
                                 {
                                     MyPane.YAxisList[i].Scale.Max += MyPane.YAxisList[i].Scale.MajorStep;
@@ -505,8 +506,6 @@ namespace ServoPro
                         // step even when centring failed.
                         MyPane.YAxisList[i].Scale.MinorStep = MyPane.YAxisList[i].Scale.MajorStep / 2;
                         MaxAxis.Add(MyPane.YAxisList[i].Scale.Max);
-                        // The new centre is appended after the entries read above by index, so the
-                        // lists grow by one entry per axis on every refresh.
                         AvgList.Add((MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2);
                     }
                 }
@@ -522,7 +521,7 @@ namespace ServoPro
                             {
                                 MyPane.Y2AxisList[i].Scale.MajorStep = 1;
                                 int data = (int)Math.Floor((MyPane.Y2AxisList[i].Scale.Max + MyPane.Y2AxisList[i].Scale.Min) / 2.0);
-                                MyPane.Y2AxisList[i].Scale.Max = (data % 2 == 1) ? data + 11 : data + 5;
+                                MyPane.Y2AxisList[i].Scale.Max = (data % 2 == 1) ? data + 6 : data + 5;
                                 MyPane.Y2AxisList[i].Scale.Min = MyPane.Y2AxisList[i].Scale.Max - 10;
                             }
                             else
@@ -539,7 +538,7 @@ namespace ServoPro
                                     MyPane.Y2AxisList[i].Scale.Max -= MyPane.Y2AxisList[i].Scale.MajorStep;
                                     MyPane.Y2AxisList[i].Scale.Min -= MyPane.Y2AxisList[i].Scale.MajorStep;
                                 }
-                                if ((MyPane.Y2AxisList[i].Scale.Max + MyPane.Y2AxisList[i].Scale.Min) / 2 - AvgList2[i]
+                                if (AvgList2[i] - (MyPane.Y2AxisList[i].Scale.Max + MyPane.Y2AxisList[i].Scale.Min) / 2
                                     > MyPane.Y2AxisList[i].Scale.MajorStep / 2)
                                 {
                                     MyPane.Y2AxisList[i].Scale.Max += MyPane.Y2AxisList[i].Scale.MajorStep;

@@ -576,8 +576,8 @@ namespace ServoPro
 			else
 			{
 				int num2 = (ch - 1) / 2;
-				this.YMaxCurrent[ch] = ((Axis)this.MyPane.YAxisList[num2]).Scale.Max;
-				this.YMinCurrent[ch] = ((Axis)this.MyPane.YAxisList[num2]).Scale.Min;
+				this.YMaxCurrent[ch] = ((Axis)this.MyPane.Y2AxisList[num2]).Scale.Max;
+				this.YMinCurrent[ch] = ((Axis)this.MyPane.Y2AxisList[num2]).Scale.Min;
 			}
 			this.zedGraphControl1.AxisChange();
 			this.zedGraphControl1.Invalidate();

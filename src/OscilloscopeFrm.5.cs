@@ -55,10 +55,10 @@ namespace ServoPro
                                     // A narrow zoom becomes a fixed ten-unit window with unit
                                     // steps, placed from the floor of the midpoint d. An even d
                                     // gives d−5..d+5, so 2.3..7.1 (d = 4) becomes −1..9. An odd d
-                                    // gives d+1..d+11, so d = 3 gives 4..14. In C# a negative odd
+                                    // gives d−4..d+6, so d = 3 gives −1..9. In C# a negative odd
                                     // d has remainder −1, so it takes the even branch.
                                     int dInteger = (int)Math.Floor((MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2);
-                                    MyPane.YAxisList[i].Scale.Max = dInteger % 2 == 1 ? dInteger + 11 : dInteger + 5;
+                                    MyPane.YAxisList[i].Scale.Max = dInteger % 2 == 1 ? dInteger + 6 : dInteger + 5;
                                     MyPane.YAxisList[i].Scale.Min = MyPane.YAxisList[i].Scale.Max - 10;
                                 }
                                 else
@@ -84,7 +84,7 @@ namespace ServoPro
                                         MyPane.YAxisList[i].Scale.Max -= MyPane.YAxisList[i].Scale.MajorStep;
                                         MyPane.YAxisList[i].Scale.Min -= MyPane.YAxisList[i].Scale.MajorStep;
                                     }
-                                    if ((MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2 - AvgList[i] > MyPane.YAxisList[i].Scale.MajorStep / 2)
+                                    if (AvgList[i] - (MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2 > MyPane.YAxisList[i].Scale.MajorStep / 2)
                                     {
                                         MyPane.YAxisList[i].Scale.Max += MyPane.YAxisList[i].Scale.MajorStep;
                                         MyPane.YAxisList[i].Scale.Min += MyPane.YAxisList[i].Scale.MajorStep;
@@ -127,13 +127,11 @@ namespace ServoPro
                             {
                                 MyPane.Y2AxisList[i].Scale.MinorStepAuto = false;
                                 MyPane.Y2AxisList[i].Scale.MajorStepAuto = false;
-                                // Right axes use a threshold of 20 for the fixed ten-unit window,
-                                // where left axes use 10.
-                                if (MyPane.Y2AxisList[i].Scale.Max - MyPane.Y2AxisList[i].Scale.Min < 20)
+                                if (MyPane.Y2AxisList[i].Scale.Max - MyPane.Y2AxisList[i].Scale.Min < 10)
                                 {
                                     MyPane.Y2AxisList[i].Scale.MajorStep = 1;
                                     int dInteger = (int)Math.Floor((MyPane.Y2AxisList[i].Scale.Max + MyPane.Y2AxisList[i].Scale.Min) / 2);
-                                    MyPane.Y2AxisList[i].Scale.Max = dInteger % 2 == 1 ? dInteger + 11 : dInteger + 5;
+                                    MyPane.Y2AxisList[i].Scale.Max = dInteger % 2 == 1 ? dInteger + 6 : dInteger + 5;
                                     MyPane.Y2AxisList[i].Scale.Min = MyPane.Y2AxisList[i].Scale.Max - 10;
                                 }
                                 else
@@ -149,7 +147,7 @@ namespace ServoPro
                                         MyPane.Y2AxisList[i].Scale.Max -= MyPane.Y2AxisList[i].Scale.MajorStep;
                                         MyPane.Y2AxisList[i].Scale.Min -= MyPane.Y2AxisList[i].Scale.MajorStep;
                                     }
-                                    if ((MyPane.Y2AxisList[i].Scale.Max + MyPane.Y2AxisList[i].Scale.Min) / 2 - AvgList2[i] > MyPane.Y2AxisList[i].Scale.MajorStep / 2)
+                                    if (AvgList2[i] - (MyPane.Y2AxisList[i].Scale.Max + MyPane.Y2AxisList[i].Scale.Min) / 2 > MyPane.Y2AxisList[i].Scale.MajorStep / 2)
                                     {
                                         MyPane.Y2AxisList[i].Scale.Max += MyPane.Y2AxisList[i].Scale.MajorStep;
                                         MyPane.Y2AxisList[i].Scale.Min += MyPane.Y2AxisList[i].Scale.MajorStep;

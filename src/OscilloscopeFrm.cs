@@ -500,7 +500,7 @@ namespace ServoPro
         private void DataInit()
         {
             DriverID[0] = MainFrm.SlaveId[0];
-            DriverID[1] = MainFrm.SlaveId[0];
+            DriverID[1] = MainFrm.SlaveId.Count > 1 ? MainFrm.SlaveId[1] : MainFrm.SlaveId[0];
             // ChlYData holds 10 channel buffers. ChlYDisplayData and ChlList hold 12, which
             // matches the size of ChlList declared above. Every buffer is TotalPoints long, so
             // TotalPoints must be read before this point.

@@ -471,9 +471,8 @@ namespace ServoPro
             // editable column is a text box column, and an InvalidCastException follows if it is
             // not.
             Tb = (TextBox)(e.Control);
-            // A handler is added each time an editor is shown. Since the grid reuses its editing
-            // control, the handlers pile up, which is harmless only because the filter gives the
-            // same result.
+            // The grid reuses its editing control, so the handler is taken off before it is added.
+            Tb.KeyPress -= new KeyPressEventHandler(Control_KeyPress);
             Tb.KeyPress += new KeyPressEventHandler(Control_KeyPress);
         }
 
@@ -599,8 +598,8 @@ namespace ServoPro
             }
             else if (dgvData["ColumnFormat", RowIndex].Value.ToString() == "2")
             {
-                DataMin = Convert.ToInt64(dgvData["ColumnMin", RowIndex].Value.ToString(), 16);
-                DataMax = Convert.ToInt64(dgvData["ColumnMax", RowIndex].Value.ToString(), 16);
+                DataMin = Convert.ToInt64(dgvData["ColumnMin", RowIndex].Value.ToString(), 2);
+                DataMax = Convert.ToInt64(dgvData["ColumnMax", RowIndex].Value.ToString(), 2);
                 try
                 {
                     DataVal = Convert.ToInt64(dgvData["ColumnValue", RowIndex].Value.ToString(), 2);
@@ -656,10 +655,11 @@ namespace ServoPro
                 // the ratio, so with format "10", text "250" and ratio "10", the value sent is 25.
                 string[] RowStr = GainValueFromDgv(i).Split(';');
                 int Addr = Int32.Parse(RowStr[0]);
-                long DataVal;
-                // TryParse leaves DataVal at 0 when the scaled value has a fraction (e.g. "2.5"),
-                // so such a row writes 0 to the register.
-                Int64.TryParse(RowStr[1], out DataVal);
+                double DataScaled;
+                // A scaled value with a fraction (e.g. "2.5") is cut to its whole part, as a
+                // single edit writes it.
+                Double.TryParse(RowStr[1], out DataScaled);
+                long DataVal = (long)DataScaled;
                 string DataType = RowStr[2];
                 string DataName = RowStr[3];
                 // Only type "16" uses a single-register write; every other type string goes
@@ -699,7 +699,7 @@ namespace ServoPro
                 }
             }
             //关闭进度条窗口
-            this.Invoke(ShowBar, true);
+            this.Invoke(new Action(() => ShowBar(true)));
             //输出
             string strMsg = "下发完毕！";
             this.Invoke(new ShowMessageBox(MessageBoxShow_F), strMsg);
@@ -720,7 +720,7 @@ namespace ServoPro
             // leaves the file open.
             SwFile.Close();
             //关闭进度条窗口
-            this.Invoke(ShowBar, true);
+            this.Invoke(new Action(() => ShowBar(true)));
             //输出
             string strMsg = "保存完毕！";
             this.Invoke(new ShowMessageBox(MessageBoxShow_F), strMsg);
@@ -787,7 +787,8 @@ namespace ServoPro
                 string strRowMsg = string.Empty;
                 for (int i = 0; i < dgvData.Columns.Count; i++)
                 {
-                    strRowMsg += dgvData[i, RowIndex].Value + ",";
+                    // A comma inside a name or description would split the row: it is saved as '，'.
+                    strRowMsg += Convert.ToString(dgvData[i, RowIndex].Value).Replace(',', '，') + ",";
                 }
                 strRowMsg = strRowMsg.TrimEnd(',');
                 return strRowMsg;

@@ -543,9 +543,10 @@ namespace ServoPro
             xline[0] = CursorX;
             xline[1] = CursorX;
             // Converts time to a sample index by truncation. For example, x = 12.7 ms with a 0.5
-            // ms period gives index 25, at 12.5 ms. This index must stay within the track bar
-            // range, or setting Value throws.
+            // ms period gives index 25, at 12.5 ms. A click past either end takes that end of
+            // the track bar's range.
             Cursor1XIndex = (int)(CursorX / SamplePeriod);
+            Cursor1XIndex = Math.Min(Math.Max(Cursor1XIndex, trbCursor1.Minimum), trbCursor1.Maximum);
             this.trbCursor1.Value = Cursor1XIndex;
             // The vertical cursor line spans the current range of the first left axis and is
             // plotted on that axis.
@@ -576,6 +577,7 @@ namespace ServoPro
             yline[0] = MyPane.YAxisList[0].Scale.Min;
             yline[1] = MyPane.YAxisList[0].Scale.Max;
             Cursor2XIndex = (int)(CursorX / SamplePeriod);
+            Cursor2XIndex = Math.Min(Math.Max(Cursor2XIndex, trbCursor2.Minimum), trbCursor2.Maximum);
             this.trbCursor2.Value = Cursor2XIndex;
             MyPane.YAxisList[0].Scale.Min = MyPane.YAxisList[0].Scale.Min;
             MyPane.YAxisList[0].Scale.Max = MyPane.YAxisList[0].Scale.Max;
@@ -652,12 +654,13 @@ namespace ServoPro
         /// <param name="args"></param>
         private void ClearCursors(object sender, EventArgs args)
         {
-            // The ChlCurve slots keep their references after removal. MeasureCurves checks those
-            // slots, not the curve list.
+            // MeasureCurves checks the ChlCurve slots, not the curve list, so they are emptied.
             if (ChlCurve[10] != null)
                 MyPane.CurveList.Remove(ChlCurve[10]);
             if (ChlCurve[11] != null)
                 MyPane.CurveList.Remove(ChlCurve[11]);
+            ChlCurve[10] = null;
+            ChlCurve[11] = null;
             zedGraphControl1.AxisChange();
             zedGraphControl1.Invalidate();
             ClearMeasurement();
@@ -1178,13 +1181,13 @@ namespace ServoPro
 
                             // A span under 10 gets a fixed window of 10 units in steps of 1 near
                             // the midpoint. For example, min 0 and max 3 give floor(1.5) = 1,
-                            // which is odd, so the range becomes 2 to 12. A midpoint of 2 would
+                            // which is odd, so the range becomes -3 to 7. A midpoint of 2 would
                             // give -3 to 7.
                             if ((MyPane.YAxisList[i].Scale.Max - MyPane.YAxisList[i].Scale.Min) < 10)
                             {
                                 MyPane.YAxisList[i].Scale.MajorStep = 1.0;
                                 int temp = (int)Math.Floor((MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2);
-                                MyPane.YAxisList[i].Scale.Max = temp % 2 == 1 ? temp + 11 : temp + 5;
+                                MyPane.YAxisList[i].Scale.Max = temp % 2 == 1 ? temp + 6 : temp + 5;
                                 MyPane.YAxisList[i].Scale.Min = MyPane.YAxisList[i].Scale.Max - 10;
                             }
                             else
@@ -1205,7 +1208,7 @@ namespace ServoPro
                                     MyPane.YAxisList[i].Scale.Max = MyPane.YAxisList[i].Scale.Max - MyPane.YAxisList[i].Scale.MajorStep;
                                     MyPane.YAxisList[i].Scale.Min = MyPane.YAxisList[i].Scale.Min - MyPane.YAxisList[i].Scale.MajorStep;
                                 }
-                                if ((MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2 - AvgList[i] > MyPane.YAxisList[i].Scale.MajorStep / 2)
+                                if (AvgList[i] - (MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2 > MyPane.YAxisList[i].Scale.MajorStep / 2)
                                 {
                                     MyPane.YAxisList[i].Scale.Max = MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.MajorStep;
                                     MyPane.YAxisList[i].Scale.Min = MyPane.YAxisList[i].Scale.Min + MyPane.YAxisList[i].Scale.MajorStep;
@@ -1254,7 +1257,7 @@ namespace ServoPro
                             {
                                 MyPane.Y2AxisList[i].Scale.MajorStep = 1.0;
                                 int temp = (int)Math.Floor((MyPane.Y2AxisList[i].Scale.Max + MyPane.Y2AxisList[i].Scale.Min) / 2);
-                                MyPane.Y2AxisList[i].Scale.Max = temp % 2 == 1 ? temp + 11 : temp + 5;
+                                MyPane.Y2AxisList[i].Scale.Max = temp % 2 == 1 ? temp + 6 : temp + 5;
                                 MyPane.Y2AxisList[i].Scale.Min = MyPane.Y2AxisList[i].Scale.Max - 10;
                             }
                             else
@@ -1271,7 +1274,7 @@ namespace ServoPro
                                     MyPane.Y2AxisList[i].Scale.Max = MyPane.Y2AxisList[i].Scale.Max - MyPane.Y2AxisList[i].Scale.MajorStep;
                                     MyPane.Y2AxisList[i].Scale.Min = MyPane.Y2AxisList[i].Scale.Min - MyPane.Y2AxisList[i].Scale.MajorStep;
                                 }
-                                if ((MyPane.Y2AxisList[i].Scale.Max + MyPane.Y2AxisList[i].Scale.Min) / 2 - AvgList2[i] > MyPane.Y2AxisList[i].Scale.MajorStep / 2)
+                                if (AvgList2[i] - (MyPane.Y2AxisList[i].Scale.Max + MyPane.Y2AxisList[i].Scale.Min) / 2 > MyPane.Y2AxisList[i].Scale.MajorStep / 2)
                                 {
                                     MyPane.Y2AxisList[i].Scale.Max = MyPane.Y2AxisList[i].Scale.Max + MyPane.Y2AxisList[i].Scale.MajorStep;
                                     MyPane.Y2AxisList[i].Scale.Min = MyPane.Y2AxisList[i].Scale.Min + MyPane.Y2AxisList[i].Scale.MajorStep;
@@ -1306,12 +1309,11 @@ namespace ServoPro
         #endregion
         private void cmbCh9Ch1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Here the measurement is not refreshed after recomputing, unlike the other five
-            // selection handlers.
             if (IsInitalFinish)
             {
                 CaculateChls(8);
             }
+            MeasureCurves(8);
         }
 
         private void cmbCh9Caculator_SelectedIndexChanged(object sender, EventArgs e)
@@ -1736,7 +1738,7 @@ namespace ServoPro
                 return;
             }
             // The index is the channel number (0 based). Even numbers map to left axis i/2, for
-            // example 4 to YAxisList[2]. Odd numbers map to (i-1)/2.
+            // example 4 to YAxisList[2]. Odd numbers map to right axis (i-1)/2.
             if (i % 2 == 0)
             {
                 int p = i / 2;
@@ -1746,8 +1748,8 @@ namespace ServoPro
             else
             {
                 int p = (i - 1) / 2;
-                YMaxCurrent[i] = MyPane.YAxisList[p].Scale.Max;
-                YMinCurrent[i] = MyPane.YAxisList[p].Scale.Min;
+                YMaxCurrent[i] = MyPane.Y2AxisList[p].Scale.Max;
+                YMinCurrent[i] = MyPane.Y2AxisList[p].Scale.Min;
             }
             zedGraphControl1.AxisChange();
             zedGraphControl1.Invalidate();
@@ -1935,7 +1937,7 @@ namespace ServoPro
                                 {
                                     MyPane.YAxisList[i].Scale.MajorStep = 1.0;
                                     int temp = (int)Math.Floor((MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2);
-                                    MyPane.YAxisList[i].Scale.Max = temp % 2 == 1 ? temp + 11 : temp + 5;
+                                    MyPane.YAxisList[i].Scale.Max = temp % 2 == 1 ? temp + 6 : temp + 5;
                                     MyPane.YAxisList[i].Scale.Min = MyPane.YAxisList[i].Scale.Max - 10;
                                 }
                                 else
@@ -1952,7 +1954,7 @@ namespace ServoPro
                                         MyPane.YAxisList[i].Scale.Max = MyPane.YAxisList[i].Scale.Max - MyPane.YAxisList[i].Scale.MajorStep;
                                         MyPane.YAxisList[i].Scale.Min = MyPane.YAxisList[i].Scale.Min - MyPane.YAxisList[i].Scale.MajorStep;
                                     }
-                                    if ((MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2 - AvgList[i] > MyPane.YAxisList[i].Scale.MajorStep / 2)
+                                    if (AvgList[i] - (MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2 > MyPane.YAxisList[i].Scale.MajorStep / 2)
                                     {
                                         MyPane.YAxisList[i].Scale.Max = MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.MajorStep;
                                         MyPane.YAxisList[i].Scale.Min = MyPane.YAxisList[i].Scale.Min + MyPane.YAxisList[i].Scale.MajorStep;
@@ -1989,11 +1991,11 @@ namespace ServoPro
                             {
                                 MyPane.Y2AxisList[i].Scale.MinorStepAuto = false;
                                 MyPane.Y2AxisList[i].Scale.MajorStepAuto = false;
-                                if ((MyPane.Y2AxisList[i].Scale.Max - MyPane.Y2AxisList[i].Scale.Min) < 20)
+                                if ((MyPane.Y2AxisList[i].Scale.Max - MyPane.Y2AxisList[i].Scale.Min) < 10)
                                 {
                                     MyPane.Y2AxisList[i].Scale.MajorStep = 1.0;
                                     int temp = (int)Math.Floor((MyPane.Y2AxisList[i].Scale.Max + MyPane.Y2AxisList[i].Scale.Min) / 2);
-                                    MyPane.Y2AxisList[i].Scale.Max = temp % 2 == 1 ? temp + 11 : temp + 5;
+                                    MyPane.Y2AxisList[i].Scale.Max = temp % 2 == 1 ? temp + 6 : temp + 5;
                                     MyPane.Y2AxisList[i].Scale.Min = MyPane.Y2AxisList[i].Scale.Max - 10;
                                 }
                                 else
@@ -2010,7 +2012,7 @@ namespace ServoPro
                                         MyPane.Y2AxisList[i].Scale.Max = MyPane.Y2AxisList[i].Scale.Max - MyPane.Y2AxisList[i].Scale.MajorStep;
                                         MyPane.Y2AxisList[i].Scale.Min = MyPane.Y2AxisList[i].Scale.Min - MyPane.Y2AxisList[i].Scale.MajorStep;
                                     }
-                                    if ((MyPane.Y2AxisList[i].Scale.Max + MyPane.Y2AxisList[i].Scale.Min) / 2 - AvgList2[i] > MyPane.Y2AxisList[i].Scale.MajorStep / 2)
+                                    if (AvgList2[i] - (MyPane.Y2AxisList[i].Scale.Max + MyPane.Y2AxisList[i].Scale.Min) / 2 > MyPane.Y2AxisList[i].Scale.MajorStep / 2)
                                     {
                                         MyPane.Y2AxisList[i].Scale.Max = MyPane.Y2AxisList[i].Scale.Max + MyPane.Y2AxisList[i].Scale.MajorStep;
                                         MyPane.Y2AxisList[i].Scale.Min = MyPane.Y2AxisList[i].Scale.Min + MyPane.Y2AxisList[i].Scale.MajorStep;

@@ -328,9 +328,9 @@ namespace ServoPro
                 if (SerialComm.ReadRegister32(SlaveID, AddrToRead, ref Value, MainFrm.SerialPortUse))
                 {
                     // Dividing by 2^n drops the low n bits. For example, with PaserRightMove 3,
-                    // the raw value 72 becomes 9. Integer division rounds toward zero, also for
-                    // negative values.
-                    Value = Value / (RightMove);
+                    // the raw value 72 becomes 9. An unsigned ("+") register is divided as
+                    // unsigned; otherwise integer division rounds toward zero.
+                    Value = dgvRead[SymbolColumn, FirstRow].Value.ToString() == "+" ? (int)((uint)Value / RightMove) : Value / (RightMove);
 
                     ShowValue(dgvRead, ValueColumn, TypeColumn, SymbolColumn, FormatColumn, RatioColumn, FirstRow, Value, true);
                     IsSuccess = true;
@@ -349,7 +349,7 @@ namespace ServoPro
                 {
                     for (int j = 0; j < ReadedData.Length; j++)
                     {
-                            ReadedData[j] = (short)(ReadedData[j] / (RightMove));
+                            ReadedData[j] = (short)((dgvRead[SymbolColumn, FirstRow + j].Value.ToString() == "+" ? (ushort)ReadedData[j] : (int)ReadedData[j]) / (RightMove));
                             ShowValue(dgvRead, ValueColumn, TypeColumn, SymbolColumn, FormatColumn, RatioColumn, FirstRow + j, ReadedData[j], true);
                     }
 
@@ -563,7 +563,7 @@ namespace ServoPro
                     // If the scaled value has a fractional part, it is shown as it is. For
                     // example, 25 with a ratio of 0.1 shows 2.5. Only whole results go through the
                     // format switch.
-                    string[] StringSplit = TempValue.ToString().Split('.');
+                    string[] StringSplit = TempValue.ToString(System.Globalization.CultureInfo.InvariantCulture).Split('.');
                     if (StringSplit.Length == 1)
                     {
                         uint val = (uint)TempValue;

@@ -35,9 +35,9 @@ namespace ServoPro
         CheckBox[] ChlShow;
         ComboBox[] ChlName1;
         /// <summary>
-        /// Static, so every open oscilloscope window shares the same drive address.
+        /// Each window polls its own drive address.
         /// </summary>
-        private static byte DriverID = 0;
+        private byte DriverID = 0;
         List<int> ChannelShow = new List<int>();
         private int[] ComputeSign = new int[2];
         /// <summary>
@@ -608,9 +608,8 @@ namespace ServoPro
             Cursor1XIndex = (int)(CursorX / PointBetweenPointTime);
             y[0] = MyPane.YAxisList[0].Scale.Min;
             y[1] = MyPane.YAxisList[0].Scale.Max;
-            // Setting a TrackBar Value outside Minimum..Maximum throws
-            // ArgumentOutOfRangeException, so a click outside the range the timer set on the bar
-            // fails here.
+            // A click outside the range the timer set on the bar takes its nearest end.
+            Cursor1XIndex = Math.Min(Math.Max(Cursor1XIndex, trbCursor1.Minimum), trbCursor1.Maximum);
             trbCursor1.Value = Cursor1XIndex;
             // Assigning Min and Max to themselves sets them explicitly, which turns off ZedGraph
             // auto-scaling for this axis. Without it, adding the cursor line (which spans the
@@ -643,6 +642,7 @@ namespace ServoPro
             Cursor2XIndex = (int)(CursorX / PointBetweenPointTime);
             y[0] = MyPane.YAxisList[0].Scale.Min;
             y[1] = MyPane.YAxisList[0].Scale.Max;
+            Cursor2XIndex = Math.Min(Math.Max(Cursor2XIndex, trbCursor2.Minimum), trbCursor2.Maximum);
             trbCursor2.Value = Cursor2XIndex;
             MyPane.YAxisList[0].Scale.Min = MyPane.YAxisList[0].Scale.Min;
             MyPane.YAxisList[0].Scale.Max = MyPane.YAxisList[0].Scale.Max;
@@ -718,11 +718,12 @@ namespace ServoPro
                 MyPane.CurveList.Remove(ChlCurve[10]);
             if (ChlCurve[11] != null)
                 MyPane.CurveList.Remove(ChlCurve[11]);
+            ChlCurve[10] = null;
+            ChlCurve[11] = null;
 
-            // Sets the trackbars to 0. The assignment throws if 0 is outside their current
-            // Minimum..Maximum.
-            trbCursor1.Value = 0;
-            trbCursor2.Value = 0;
+            // Sets the trackbars to the start of their current range.
+            trbCursor1.Value = trbCursor1.Minimum;
+            trbCursor2.Value = trbCursor2.Minimum;
             Cursor1XIndex = 0;
             Cursor2XIndex = 0;
             zedGraphControl1.AxisChange();
@@ -876,9 +877,9 @@ namespace ServoPro
             tslSetting.Enabled = false;
             btnRealTimePasue.Enabled = true;
             SettingButtonEnable(false);
-            // The period is re-read at start as an integer. The X axis, the FFT rate and the
-            // cursor mapping all use this value.
-            PointBetweenPointTime = int.Parse(txtSampleTime.Text);
+            // The period is re-read at start. The X axis, the FFT rate, the cursor mapping and the
+            // poll period all use this value.
+            PointBetweenPointTime = double.Parse(txtSampleTime.Text);
             RealTimeRefresh = true;
             // Background thread, so it does not keep the process alive. It polls until
             // RealTimeRefresh is cleared.
@@ -890,7 +891,7 @@ namespace ServoPro
 
         private void tlsStop_Click(object sender, System.EventArgs e)
         {
-            timer1.Enabled = true;
+            timer1.Enabled = false;
             if (RequestStatusThrd != null)
             {
                 // Thread.Abort raises ThreadAbortException inside the polling loop, wherever it
@@ -1101,10 +1102,8 @@ namespace ServoPro
                     RealTimeRefresh = false;
                     MessageBox.Show("数据读取失败！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-                // The poll period equals the sample time in ms, re-parsed from the text box on
-                // each pass. Text that int.Parse rejects (such as "2.5") throws on this background
-                // thread.
-                System.Threading.Thread.Sleep(int.Parse(txtSampleTime.Text));
+                // The poll period equals the sample time in ms read at start, whole milliseconds.
+                System.Threading.Thread.Sleep((int)PointBetweenPointTime);
 
             }
         }
@@ -1211,10 +1210,12 @@ namespace ServoPro
         private void RefreshCurves()
         {
             int DriverNum = 4;
-            // Drains the samples the reader thread has queued since the last tick. Count is read
-            // again on every pass while this loop dequeues and the reader thread may still be
-            // enqueuing, so the number of samples taken per tick is not fixed.
-            for (int i = 0; i < ChlYGetData[0].Count; ++i)
+            // Drains the samples the reader thread has queued since the last tick. It counts the
+            // last channel's queue, which the reader fills last, so every sample taken has all
+            // four channels. Count is read again on every pass while this loop dequeues and the
+            // reader thread may still be enqueuing, so the number of samples taken per tick is
+            // not fixed.
+            for (int i = 0; i < ChlYGetData[DriverNum - 1].Count; ++i)
             {
                 // Rolling window: nothing is dropped until ChlXTime exceeds TotalPoints. With
                 // TotalPoints 100, samples 0..100 are all kept before the first Dequeue, so the
@@ -1544,6 +1545,8 @@ namespace ServoPro
                 MyPane.YAxisList[1].Scale.Min = YMin[2];
                 MyPane.Y2AxisList[1].Scale.Min = YMin[3];
 
+                // Each refresh records its centres afresh for the zoom handler.
+                this.MaxAxis.Clear(); this.AvgList.Clear(); this.MaxAxis2.Clear(); this.AvgList2.Clear();
                 for (int t = 0; t < 2; t++)
                 {
                     #region y轴
@@ -1556,8 +1559,8 @@ namespace ServoPro
                                 MyPane.YAxisList[i].Scale.MinorStepAuto = false;
                                 MyPane.YAxisList[i].Scale.MajorStepAuto = false;
                                 // Spans under 10 get a fixed 10-unit range with step 1 near the
-                                // midpoint. Max 7 and Min 3 give ss = 5 (odd), so Max = 16 and Min
-                                // = 6. Max 8 and Min 1 give ss = 4 (even), so Max = 9 and Min =
+                                // midpoint. Max 7 and Min 3 give ss = 5 (odd), so Max = 11 and Min
+                                // = 1. Max 8 and Min 1 give ss = 4 (even), so Max = 9 and Min =
                                 // -1.
                                 if (MyPane.YAxisList[i].Scale.Max - MyPane.YAxisList[i].Scale.Min < 10)
                                 {
@@ -1565,7 +1568,7 @@ namespace ServoPro
 
                                     int ss = (int)(Math.Floor((MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2));
 
-                                    MyPane.YAxisList[i].Scale.Max = ss % 2 == 1 ? ss + 11 : ss + 5;
+                                    MyPane.YAxisList[i].Scale.Max = ss % 2 == 1 ? ss + 6 : ss + 5;
                                     MyPane.YAxisList[i].Scale.Min = MyPane.YAxisList[i].Scale.Max - 10;
                                 }
                                 else
@@ -1578,10 +1581,10 @@ namespace ServoPro
                                     MyPane.YAxisList[i].Scale.Max = MyPane.YAxisList[i].Scale.MajorStep * (Math.Floor(MyPane.YAxisList[i].Scale.Max / MyPane.YAxisList[i].Scale.MajorStep));
                                     MyPane.YAxisList[i].Scale.Min = MyPane.YAxisList[i].Scale.Max - (MyPane.YAxisList[i].Scale.MajorStep * 10.001);
                                 }
-                                // AvgList[i] is the centre recorded on an earlier pass. On the
-                                // first pass it has no entry for i, the indexer throws, and the
-                                // empty catch skips the centring. The MinorStep line and the two
-                                // Add calls below still run.
+                                // The lists were emptied above, so AvgList[i] has no entry
+                                // here, the indexer throws, and the empty catch skips the
+                                // centring. The MinorStep line and the two Add calls below still
+                                // run; the zoom handler centres on what they record.
                                 if (((MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2) > AvgList[i])
                                 {
                                     // Slides the whole range one major step at a time until its
@@ -1593,7 +1596,7 @@ namespace ServoPro
                                         MyPane.YAxisList[i].Scale.Max -= MyPane.YAxisList[i].Scale.MajorStep;
                                         MyPane.YAxisList[i].Scale.Min -= MyPane.YAxisList[i].Scale.MajorStep;
                                     }
-                                    if (((MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2) - AvgList[i] > MyPane.YAxisList[i].Scale.MajorStep / 2)
+                                    if (AvgList[i] - ((MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2) > MyPane.YAxisList[i].Scale.MajorStep / 2)
                                     {
                                         MyPane.YAxisList[i].Scale.Max += MyPane.YAxisList[i].Scale.MajorStep;
                                         MyPane.YAxisList[i].Scale.Min += MyPane.YAxisList[i].Scale.MajorStep;
@@ -1639,7 +1642,7 @@ namespace ServoPro
 
                                     int ss = (int)(Math.Floor((MyPane.Y2AxisList[i].Scale.Max + MyPane.Y2AxisList[i].Scale.Min) / 2));
 
-                                    MyPane.Y2AxisList[i].Scale.Max = ss % 2 == 1 ? ss + 11 : ss + 5;
+                                    MyPane.Y2AxisList[i].Scale.Max = ss % 2 == 1 ? ss + 6 : ss + 5;
                                     MyPane.Y2AxisList[i].Scale.Min = MyPane.Y2AxisList[i].Scale.Max - 10;
                                 }
                                 else
@@ -1655,7 +1658,7 @@ namespace ServoPro
                                         MyPane.Y2AxisList[i].Scale.Max -= MyPane.Y2AxisList[i].Scale.MajorStep;
                                         MyPane.Y2AxisList[i].Scale.Min -= MyPane.Y2AxisList[i].Scale.MajorStep;
                                     }
-                                    if (((MyPane.Y2AxisList[i].Scale.Max + MyPane.Y2AxisList[i].Scale.Min) / 2) - AvgList2[i] > MyPane.Y2AxisList[i].Scale.MajorStep / 2)
+                                    if (AvgList2[i] - ((MyPane.Y2AxisList[i].Scale.Max + MyPane.Y2AxisList[i].Scale.Min) / 2) > MyPane.Y2AxisList[i].Scale.MajorStep / 2)
                                     {
                                         MyPane.Y2AxisList[i].Scale.Max += MyPane.Y2AxisList[i].Scale.MajorStep;
                                         MyPane.Y2AxisList[i].Scale.Min += MyPane.Y2AxisList[i].Scale.MajorStep;
@@ -1744,7 +1747,7 @@ namespace ServoPro
                 {
                     dgvMeasure[1, 0].Value = ChlXData.ElementAtOrDefault(Cursor1XIndex).ToString("f2");
                 }
-                if (ChlShow[ChlIndex].Checked)
+                if (ChlShow[i].Checked)
                 {
                     if (ChlXTime > TotalPoints)
                     {
@@ -1783,7 +1786,7 @@ namespace ServoPro
                 {
                     dgvMeasure[2, 0].Value = ChlXData.ElementAtOrDefault(Cursor2XIndex).ToString("f2");
                 }
-                if (ChlShow[ChlIndex].Checked)
+                if (ChlShow[i].Checked)
                 {
                     if (ChlXTime > TotalPoints)
                     {
@@ -1817,7 +1820,7 @@ namespace ServoPro
                 {
                     dgvMeasure[3, 0].Value = (ChlXData.ElementAtOrDefault(Cursor2XIndex) - ChlXData.ElementAtOrDefault(Cursor1XIndex)).ToString("f2");
                 }
-                if (ChlShow[ChlIndex].Checked)
+                if (ChlShow[i].Checked)
                 {
                     if (ChlXTime > TotalPoints)
                     {
@@ -1873,7 +1876,7 @@ namespace ServoPro
                         end = Cursor1XIndex;
                     }
                 }
-                if (ChlShow[ChlIndex].Checked)
+                if (ChlShow[i].Checked)
                 {
                     double min = ChlYData[i].ElementAtOrDefault(start);
                     double max = ChlYData[i].ElementAtOrDefault(start);
@@ -2481,7 +2484,7 @@ namespace ServoPro
 
                                     int ss = (int)(Math.Floor((MyPane.YAxisList[j].Scale.Max + MyPane.YAxisList[j].Scale.Min) / 2));
 
-                                    MyPane.YAxisList[j].Scale.Max = ss % 2 == 1 ? ss + 11 : ss + 5;
+                                    MyPane.YAxisList[j].Scale.Max = ss % 2 == 1 ? ss + 6 : ss + 5;
                                     MyPane.YAxisList[j].Scale.Min = MyPane.YAxisList[j].Scale.Max - 10;
                                 }
                                 else
@@ -2497,7 +2500,7 @@ namespace ServoPro
                                         MyPane.YAxisList[j].Scale.Max -= MyPane.YAxisList[j].Scale.MajorStep;
                                         MyPane.YAxisList[j].Scale.Min -= MyPane.YAxisList[j].Scale.MajorStep;
                                     }
-                                    if (((MyPane.YAxisList[j].Scale.Max + MyPane.YAxisList[j].Scale.Min) / 2) - AvgList[j] > (MyPane.YAxisList[j].Scale.MajorStep / 2))
+                                    if (AvgList[j] - ((MyPane.YAxisList[j].Scale.Max + MyPane.YAxisList[j].Scale.Min) / 2) > (MyPane.YAxisList[j].Scale.MajorStep / 2))
                                     {
                                         MyPane.YAxisList[j].Scale.Max += MyPane.YAxisList[j].Scale.MajorStep;
                                         MyPane.YAxisList[j].Scale.Min += MyPane.YAxisList[j].Scale.MajorStep;
@@ -2533,16 +2536,13 @@ namespace ServoPro
                             {
                                 MyPane.Y2AxisList[j].Scale.MinorStepAuto = false;
                                 MyPane.Y2AxisList[j].Scale.MajorStepAuto = false;
-                                // The threshold for the small-span branch is 20 for the right-hand
-                                // axes here, while the left-hand axes and RefreshCurves use 10.
-                                // The branch itself still sets a 10-unit range.
-                                if (MyPane.Y2AxisList[j].Scale.Max - MyPane.Y2AxisList[j].Scale.Min < 20)
+                                if (MyPane.Y2AxisList[j].Scale.Max - MyPane.Y2AxisList[j].Scale.Min < 10)
                                 {
                                     MyPane.Y2AxisList[j].Scale.MajorStep = 1;
 
                                     int ss = (int)(Math.Floor((MyPane.Y2AxisList[j].Scale.Max + MyPane.Y2AxisList[j].Scale.Min) / 2));
 
-                                    MyPane.Y2AxisList[j].Scale.Max = ss % 2 == 1 ? ss + 11 : ss + 5;
+                                    MyPane.Y2AxisList[j].Scale.Max = ss % 2 == 1 ? ss + 6 : ss + 5;
                                     MyPane.Y2AxisList[j].Scale.Min = MyPane.Y2AxisList[j].Scale.Max - 10;
                                 }
                                 else
@@ -2558,7 +2558,7 @@ namespace ServoPro
                                         MyPane.Y2AxisList[j].Scale.Max -= MyPane.Y2AxisList[j].Scale.MajorStep;
                                         MyPane.Y2AxisList[j].Scale.Min -= MyPane.Y2AxisList[j].Scale.MajorStep;
                                     }
-                                    if (((MyPane.Y2AxisList[j].Scale.Max + MyPane.Y2AxisList[j].Scale.Min) / 2) - AvgList2[j] > (MyPane.Y2AxisList[j].Scale.MajorStep / 2))
+                                    if (AvgList2[j] - ((MyPane.Y2AxisList[j].Scale.Max + MyPane.Y2AxisList[j].Scale.Min) / 2) > (MyPane.Y2AxisList[j].Scale.MajorStep / 2))
                                     {
                                         MyPane.Y2AxisList[j].Scale.Max += MyPane.Y2AxisList[j].Scale.MajorStep;
                                         MyPane.Y2AxisList[j].Scale.Min += MyPane.Y2AxisList[j].Scale.MajorStep;

@@ -229,6 +229,13 @@ namespace ServoPro.Bootload
 
                     if (CommPort == null)
                     {
+                        if (cmbComPort.SelectedItem == null)
+                        {
+                            txtStaue.AppendText("伺服串口打开失败！\r\n");
+                            btnStart.Text = "开始烧录";
+                            ButtonFlag = false;
+                            return;
+                        }
                         // A port built here uses 8 data bits, odd parity and one stop bit, while
                         // the constructor path leaves the library defaults.
                         CommPort = new SerialPortStream(cmbComPort.SelectedItem.ToString(), int.Parse(cmbPortBaud.SelectedItem.ToString()), 8, Parity.Odd, StopBits.One);
@@ -254,8 +261,7 @@ namespace ServoPro.Bootload
                     }
                     cmbComPort.Enabled = false;
                     cmbPortBaud.Enabled = false;
-                    // The handler is added again on every serial start and never removed, so after
-                    // N runs each receive event runs N times.
+                    CommPort.DataReceived -= new EventHandler<SerialDataReceivedEventArgs>(CommPort_DataReceived);
                     CommPort.DataReceived +=new EventHandler<SerialDataReceivedEventArgs>(CommPort_DataReceived);
                     IsPortComm = true;
                 }
@@ -353,22 +359,24 @@ namespace ServoPro.Bootload
         }
 
         /// <summary>
-        /// Serial reply layout: byte 0 is the command echo (0x81 handshake, 0x82 data) and byte 1
-        /// the status. The CRC is computed but never compared here, unlike the CAN path.
+        /// Serial reply layout: byte 0 is the command echo (0x81 handshake, 0x82 data), byte 1
+        /// the status, then the CRC high byte and low byte. A reply split across receive events
+        /// is gathered in Temp until its four bytes are in.
         /// </summary>
         private void CommPort_DataReceived(object sender, RJCP.IO.Ports.SerialDataReceivedEventArgs e)
         {
             byte[] TempBuffer = new byte[1024];
-            // Reads at most BytesToRead bytes, but the buffer stays 1024 long, so the bytes after
-            // the reply are zero.
-            CommPort.Read(TempBuffer, 0, CommPort.BytesToRead);
+            Temp.AddRange(TempBuffer.Take(CommPort.Read(TempBuffer, 0, Math.Min(CommPort.BytesToRead, TempBuffer.Length))));
+            if (Temp.Count < 4)
+                return;
+            TempBuffer = Temp.ToArray();
+            Temp.Clear();
             CommPort.DiscardInBuffer();
 
             byte checkH = 0, checkL = 0;
-            Temp.AddRange(TempBuffer);
-            // This takes a CRC over 1022 bytes of the fixed buffer, not over the real reply
-            // length.
-            SerialComm.CRC16(TempBuffer.Take(TempBuffer.Count() - 2).ToArray(), out checkH, out checkL);
+            SerialComm.CRC16(TempBuffer.Take(2).ToArray(), out checkH, out checkL);
+            if (TempBuffer[2] != checkH || TempBuffer[3] != checkL)
+                return;
             switch (TempBuffer[0])
             {
                 case 0x81:
@@ -671,6 +679,10 @@ namespace ServoPro.Bootload
                 // or went unacknowledged.
                 for (; n < 50; n++)
                 {
+                    // Each attempt starts a fresh count, so that a tick while the record is sent
+                    // cannot wake the wait below before a reply.
+                    TimerCount = 0;
+                    EventWaitHandle.Reset();
                     foreach (List<byte> temmp in SendTemp)
                     {
                         if (IsPortComm)

@@ -22,6 +22,8 @@ namespace ServoPro.TestFrm
          private string FilePath;
         //是否是新建的excel文档
          private bool IsCreate;
+        //本对象启动的excel进程
+         private List<int> ExcelIds = new List<int>();
         public  bool Initialization(string Path)
         {
             try
@@ -29,8 +31,14 @@ namespace ServoPro.TestFrm
                 //获取参数
                 FilePath = Path;
 
-                //构造excel操作对象
+                //构造excel操作对象；启动前已有的excel进程不属于本对象
+                List<int> Before = new List<int>(Array.ConvertAll(Process.GetProcessesByName("excel"), p => p.Id));
                 app = new Microsoft.Office.Interop.Excel.Application();
+                foreach (Process p in Process.GetProcessesByName("excel"))
+                {
+                    if (!Before.Contains(p.Id))
+                        ExcelIds.Add(p.Id);
+                }
 
                 // Alerts are off so that SaveAs and Save in Close overwrite without a dialog that
                 // would block the unattended process.
@@ -54,8 +62,9 @@ namespace ServoPro.TestFrm
             }
             catch
             {
-                // Any failure is reported only as false. In that case app may already exist while
-                // _wbk does not.
+                // Any failure is reported only as false; an Excel already started is quit.
+                if (app != null)
+                    app.Quit();
                 return false;
             }
         }
@@ -208,7 +217,7 @@ namespace ServoPro.TestFrm
                 }
             }
             //再写回（与读取一块中非常的类似）
-            TargetSheet.Range[app.Cells[1, 1], app.Cells[Rows, Columns]].Value2 = targetData;
+            TargetSheet.Range[TargetSheet.Cells[1, 1], TargetSheet.Cells[Rows, Columns]].Value2 = targetData;
             TargetSheet.Columns.AutoFit();//列宽自适应
         }
 
@@ -225,7 +234,7 @@ namespace ServoPro.TestFrm
             // For a range of more than one cell, Value2 gives a one-based 2D array. For a single
             // cell it gives a scalar, so this cast to object[,] only holds when there are two or
             // more cells.
-            var Data = TargetSheet.Range[app.Cells[1, 1], app.Cells[Rows, Columns]].Value2;//创建二维数组
+            var Data = TargetSheet.Range[TargetSheet.Cells[1, 1], TargetSheet.Cells[Rows, Columns]].Value2;//创建二维数组
             return Data;
         }
 
@@ -243,12 +252,13 @@ namespace ServoPro.TestFrm
             }
             _wbk.Close(Type.Missing, Type.Missing, Type.Missing);
             app.Quit();
-            // Every process named excel is killed, including Excel windows the user opened, and
-            // not only the one started here.
+            // Only the excel processes started by this object are killed, not Excel windows the
+            // user opened.
             Process[] process = Process.GetProcessesByName("excel");
             foreach (Process p in process)
             {
-                p.Kill();
+                if (ExcelIds.Contains(p.Id))
+                    p.Kill();
             }
         }
     }

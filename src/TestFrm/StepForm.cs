@@ -323,6 +323,7 @@ namespace ServoPro.TestFrm
                 Properties.Settings.Default.Save();
 
                 IsFirst = true;
+                IsFinish = false;
                 dgvResult.Rows.Clear();
                 // Removes every column after the two designer columns. The loop stops when
                 // RemoveAt throws because none are left.
@@ -509,6 +510,7 @@ namespace ServoPro.TestFrm
 
             WriteExcel();   //写入Excel
 
+            IsFinish = true;
             Invoke(new DelegateClickButton(ClickStopButton));
         }
 
@@ -638,9 +640,9 @@ namespace ServoPro.TestFrm
                     }
                 }
             }
-            // Takes the next-to-last PI test, the one before the test that ended the ki search.
-            // This needs at least two PI results.
-            OptimalResults = PIResult[PIResult.Count - 2];
+            // Takes the next-to-last PI test, the one before the test that ended the ki search, or
+            // the only one when the first test ended it.
+            OptimalResults = PIResult[Math.Max(PIResult.Count - 2, 0)];
         }
 
         /// <summary>
@@ -672,8 +674,9 @@ namespace ServoPro.TestFrm
 
                 // sum / len is an integer division, done before the cast. The limit is half the
                 // samples after the trigger point. Example: TriggerTime 10 (%) and 1200 total
-                // points give 0.9 × 1200 × 0.5 = 540 samples.
-                if ((double)(sum / len) < ((1 - TriggerTime * 0.01) * TestDictionary["数据点总数"] * 0.5))
+                // points give 0.9 × 1200 × 0.5 = 540 samples. A standard that no result met is
+                // passed over.
+                if (len > 0 && (double)(sum / len) < ((1 - TriggerTime * 0.01) * TestDictionary["数据点总数"] * 0.5))
                 /*以稳定时间的平均值小于采样时间的1/2来判断误差精度是否可用*/
                 {
                     ChooseStandardValue = PIResult[0].StabilityStandard[mark];
@@ -720,16 +723,17 @@ namespace ServoPro.TestFrm
                 RunTest(TestValues);
 
                 // The best (lowest) settling time so far under the chosen standard, across all
-                // fine-tuning tests.
-                temp = LastResult.Min(t => t.StableTime[ChooseStandard]);
+                // fine-tuning tests; a test that never settled (-1) counts as the slowest, and one
+                // as the latest test ends the loop.
+                temp = LastResult.Min(t => t.StableTime[ChooseStandard] == -1 ? int.MaxValue : t.StableTime[ChooseStandard]);
 
                 Times++;
             } while (temp / LastResult[LastResult.Count - 1].StableTime[ChooseStandard] > 0.6);
 
             //确认最优结果
             List<int> resultValue = StepOptimal(LastResult, true);
-            // Takes the top three ranked runs. At least three runs must remain after filtering.
-            for (int mark = 0; mark < 3; mark++)
+            // Takes the top three ranked runs, or as many as remain after filtering.
+            for (int mark = 0; mark < Math.Min(3, resultValue.Count); mark++)
             {
                 GetOptimal.Add(LastResult[resultValue[mark]]);
             }
@@ -1640,6 +1644,8 @@ namespace ServoPro.TestFrm
                 {
                     // The waveform CSVs are looked up in the folder that holds the chosen report.
                     string filepath = ofd.FileName.Split(new string[] { Path.DirectorySeparatorChar + "ResultReport.xlsx" }, StringSplitOptions.RemoveEmptyEntries)[0];
+                    // The file links of the imported results open from the report's folder.
+                    DirectoryName = Path.GetFileName(filepath);
                     ExcelIO.Initialization(ofd.FileName);
 
                     if (!ExcelIO.FindSheet("Sheet1"))

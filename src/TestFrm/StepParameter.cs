@@ -113,7 +113,8 @@ namespace ServoPro.TestFrm
                     cmbActuallyChannel.Items.Add(name);
                 }
             }
-            if (Settings.Default.StepParameterCommandChannel != "")
+            // A saved channel that the configuration no longer lists falls back to the first one.
+            if (cmbCommandChannel.Items.Contains(Settings.Default.StepParameterCommandChannel))
             {
                 cmbCommandChannel.SelectedItem = Settings.Default.StepParameterCommandChannel;
             }
@@ -122,7 +123,7 @@ namespace ServoPro.TestFrm
                 // SelectedIndex 0 throws if the config lists no channels.
                 cmbCommandChannel.SelectedIndex = 0;
             }
-            if (Settings.Default.StepParameterActuallyChannel != "")
+            if (cmbActuallyChannel.Items.Contains(Settings.Default.StepParameterActuallyChannel))
             {
                 cmbActuallyChannel.SelectedItem = Settings.Default.StepParameterActuallyChannel;
             }
@@ -189,6 +190,7 @@ namespace ServoPro.TestFrm
             InitialParameter.Name = cmbCommandChannel.SelectedItem.ToString();
             InitialParameter.Address = int.Parse(ParameterDictionary[cmbCommandChannel.SelectedItem.ToString()].Value);
             // The display texts are stored so Load can reselect the same items by text.
+            Settings.Default.TestMode = TestModeName;
             Settings.Default.Trigger = TriggerName;
             Settings.Default.TriggerChannel = TriggerChannelName;
             Settings.Default.StepParameterActuallyChannel = ActuallyChannel;

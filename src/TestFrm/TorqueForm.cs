@@ -293,6 +293,7 @@ namespace ServoPro.TestFrm
                 ServoModel = cmbServoModel.Text;
                 MotorModel = cmbMotorModel.Text;
                 Trun = radioButton1.Checked;
+                IsFinish = false;
 
                 TestThread = new Thread(TestThreadMethod);
                 TestThread.IsBackground = true;
@@ -341,9 +342,8 @@ namespace ServoPro.TestFrm
         }
 
         /// <summary>
-        /// This polls register 2226 every 500 ms. Any positive value flips ButtonFlag and aborts
-        /// the test thread and this thread itself, without going through the stop branch of
-        /// btnSwitch_Click.
+        /// This polls register 2226 every 500 ms. Any positive value stops the test through the stop
+        /// branch of btnSwitch_Click, which zeroes the speed and aborts the threads.
         /// </summary>
         private void RefreshThreadMethod()
         {
@@ -352,16 +352,7 @@ namespace ServoPro.TestFrm
                 short[] buff = new short[2];
                 if (SerialComm.ReadRegister(1, 2226, 1, ref buff, ServoComPort) && buff[0] > 0)
                 {
-                    ButtonFlag ^= true;
-                    try
-                    {
-                        TestThread.Abort();
-                        RefreshThread.Abort();
-                    }
-                    catch
-                    {
-
-                    }
+                    Invoke(new DelegateClickButton(ClickStopButton));
                 }
                 Thread.Sleep(500);
             }
@@ -429,6 +420,7 @@ namespace ServoPro.TestFrm
                 WriteExcel();
             }
 
+            IsFinish = true;
             Invoke(new DelegateClickButton(ClickStopButton));
         }
 
@@ -546,7 +538,7 @@ namespace ServoPro.TestFrm
             int offset = 0;
             try
             {
-                if (radioButton1.Checked)
+                if (Trun)
                 {
                     while (Angle[offset] > 1000) offset++;
                 }
@@ -761,7 +753,7 @@ namespace ServoPro.TestFrm
             int offset = 0;
             try
             {
-                if (radioButton1.Checked)
+                if (Trun)
                 {
                     while (Angle[offset] > 1000) offset++;
                 }
@@ -939,13 +931,13 @@ namespace ServoPro.TestFrm
 
 
             // The row count comes from phase 0 of the first harmonic that was actually swept. If
-            // no harmonic was swept, t equals Count and the index below throws.
+            // no harmonic was swept, t equals Count and no data row is written.
             int t = 0;
             for (; t < AngleResluts.Count; t++)
             {
                 if (AngleResluts[t].Count > 0) break;
             }
-            for (int x = 0; x < Math.Max(Math.Max(AngleResluts[t][0].Speed.Count, AngleResluts[t][0].FFTResult.Count), AngleResluts[t][0].Torque.Count); x++)
+            for (int x = 0; t < AngleResluts.Count && x < Math.Max(Math.Max(AngleResluts[t][0].Speed.Count, AngleResluts[t][0].FFTResult.Count), AngleResluts[t][0].Torque.Count); x++)
             {
                 List<string> RowTempList = new List<string>();
                 for (int i = 0; i < 6; i++)
@@ -1120,10 +1112,10 @@ namespace ServoPro.TestFrm
             {
                 TestThread.Abort();
                 RefreshThread.Abort();
-                ServoComPort.Close();
-                // The speed write is attempted after Close. Any failure from these calls is
+                // The speed is zeroed before the port is closed. Any failure from these calls is
                 // swallowed so that the form can still close.
                 SerialComm.WriteSingleRegister(1, 2136, 0, ServoComPort);
+                ServoComPort.Close();
             }
             catch
             {
@@ -1233,8 +1225,7 @@ namespace ServoPro.TestFrm
             short[] ReadReady = new short[2];
             while (IsFinding)
             {
-                SerialComm.ReadRegister(1, TestDictionary["数据准备"], 1, ref ReadReady, ServoComPort);
-                if (ReadReady[0] == 0) IsFinding = false;
+                if (SerialComm.ReadRegister(1, TestDictionary["数据准备"], 1, ref ReadReady, ServoComPort) && ReadReady[0] == 0) IsFinding = false;
                 Thread.Sleep(50);
             }
         }

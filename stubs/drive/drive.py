@@ -288,7 +288,10 @@ def serve(master, drives, loader):
             frame, buf = buf[:length], buf[length:]
             if frame[:2] == b"\x01\x01" or loader.active:
                 reply = loader.handle(frame)
-                os.write(master, reply + crc16(reply))
+                # a reply in two pieces, as a device's can arrive in two receive events
+                os.write(master, reply)
+                time.sleep(0.03)
+                os.write(master, crc16(reply))
                 continue
             if len(frame) < 4 or crc16(frame[:-2]) != frame[-2:] or frame[0] not in drives:
                 buf = b""

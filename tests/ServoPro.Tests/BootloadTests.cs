@@ -93,6 +93,20 @@ namespace ServoPro.Tests
         {
             Burn(true, (string)null);
             Assert.Contains("请选定需要烧录的文件!", Ui.Messages);
+
+            // not connected, and no serial port listed: the serial burn cannot open a port
+            var form = Ui.Dock(() => new BootloadFrm("", 0, false));
+            string log = Ui.Run(() =>
+            {
+                Ui.Field<RadioButton>(form, "rdbSerialPort").Checked = true;
+                Ui.Field<ComboBox>(form, "cmbComPort").Items.Clear();
+                Ui.Field<OpenFileDialog>(form, "openFileDialog1").FileName = Sample;
+                Ui.Call(form, "btnStart_Click", null, EventArgs.Empty);
+                return Ui.Field<TextBox>(form, "txtStaue").Text;
+            });
+            Assert.Contains("伺服串口打开失败！", log);
+            Assert.Equal("开始烧录", Ui.Run(() => Ui.Field<Button>(form, "btnStart").Text));
+            Ui.Run(() => form.Close());
         }
     }
 }

@@ -40,14 +40,21 @@ namespace ServoPro.Tests
 
         public void Start()
         {
-            var info = new ProcessStartInfo("python3", string.Format("\"{0}\" {1} \"{2}\" --stations 1,2 --tuning \"{3}\" --flash \"{4}\"",
-                Path.Combine(Repo, "stubs", "drive", "drive.py"), PortName, Path.Combine(Product, "ConfigServo.xml"), Path.Combine(Repo, "src", "Config.xml"), Flash))
+            process = Run(PortName, string.Format("1,2 --tuning \"{0}\" --flash \"{1}\"", Path.Combine(Repo, "src", "Config.xml"), Flash));
+        }
+
+        /// <summary>A simulated drive on the port for the stations (and further arguments), once it answers.</summary>
+        public static Process Run(string port, string stations)
+        {
+            var info = new ProcessStartInfo("python3", string.Format("\"{0}\" {1} \"{2}\" --stations {3}",
+                Path.Combine(Repo, "stubs", "drive", "drive.py"), port, Path.Combine(Product, "ConfigServo.xml"), stations))
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             };
-            process = Process.Start(info);
-            process.StandardOutput.ReadLine();
+            var started = Process.Start(info);
+            started.StandardOutput.ReadLine();
+            return started;
         }
 
         /// <summary>The drive stops answering.</summary>

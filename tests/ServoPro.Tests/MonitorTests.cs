@@ -16,7 +16,7 @@ namespace ServoPro.Tests
         }
 
         /// <summary>The monitor's refresh timer, one tick per table.</summary>
-        static void Refresh(RealTimeFrm monitor, int ticks)
+        internal static void Refresh(RealTimeFrm monitor, int ticks)
         {
             for (int i = 0; i < ticks; i++)
                 Ui.Run(() => Ui.Call(monitor, "tmrRefresh_Tick", null, EventArgs.Empty));
@@ -55,6 +55,44 @@ namespace ServoPro.Tests
             Assert.True(changes > 0);
             Assert.False(MainFrm.IsConnect);
             Ui.Run(() => monitor.Close());
+        }
+    }
+
+    public class MonitorAlarmTests : IClassFixture<Drive>
+    {
+        readonly Drive drive;
+
+        public MonitorAlarmTests(Drive drive)
+        {
+            this.drive = drive;
+            MainFrm.IsConnect = true;
+        }
+
+        [Fact]
+        public void AlarmFieldOfAnUnsignedRegisterIsShiftedAsUnsigned()
+        {
+            // an alarm code in the bits above the low four, with the register's top bit set
+            var group = MainFrm.Root.SelectSingleNode("RealtimeMonitor/Group[@name='IO状态报警']");
+            var alarm = (System.Xml.XmlElement)group.SelectSingleNode("Data");
+            try
+            {
+                group.SelectSingleNode("PaserRightMove").InnerText = "4";
+                foreach (string type in new[] { "16", "32" })
+                {
+                    alarm.SetAttribute("Type", type);
+                    Assert.True(type == "16" ? SerialComm.WriteSingleRegister(1, 130, 0x8010, drive.Port) : SerialComm.WriteRegister32(1, 130, 0x80000010, drive.Port));
+                    var monitor = Ui.Dock(() => new RealTimeFrm());
+                    MonitorTests.Refresh(monitor, 4);
+                    var warning = Ui.Field<DataGridView>(monitor, "dgvWarning");
+                    Assert.Equal(type == "16" ? "0x801" : "0x8000001", Ui.Run(() => Convert.ToString(warning["ColumnValueWarning", 0].Value)));
+                    Ui.Run(() => monitor.Close());
+                }
+            }
+            finally
+            {
+                group.SelectSingleNode("PaserRightMove").InnerText = "0";
+                alarm.SetAttribute("Type", "16");
+            }
         }
     }
 }

@@ -39,11 +39,36 @@ namespace ServoPro.Tests
             return data;
         }
 
+        /// <summary>
+        /// A right click at time x places cursor 1 there; after 清除光标 the measurement stays empty when a channel is
+        /// shown again. Returns the cursor's track bar value.
+        /// </summary>
+        public static int PlaceThenClearCursor(Form form, double x)
+        {
+            return Ui.Run(() =>
+            {
+                form.GetType().GetField("CursorX", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, x);
+                Ui.Call(form, "PlaceCursor1", null, EventArgs.Empty);
+                int value = Ui.Field<TrackBar>(form, "trbCursor1").Value;
+                Ui.Call(form, "ClearCursors", null, EventArgs.Empty);
+                var show = Ui.Field<CheckBox>(form, "chkChl1Show");
+                show.Checked = false;
+                show.Checked = true;
+                Assert.Equal("", Convert.ToString(Ui.Field<DataGridView>(form, "dgvMeasure")[1, 1].Value));
+                return value;
+            });
+        }
+
         [Fact]
         public void CaptureDrawsTheDriveSamplesAndSavedFilePlaysBack()
         {
             lock (Ui.Messages) Ui.Messages.Clear();
             var osc = Ui.Dock(() => new OscilloscopeFrm());
+            // an empty trigger value is refused
+            var trigger = Ui.Field<TextBox>(osc, "txtDriver1TrigValue");
+            string value = Ui.Run(() => trigger.Text);
+            Ui.Run(() => { trigger.Text = ""; Ui.Call(osc, "btnDriver1Set_Click", null, EventArgs.Empty); trigger.Text = value; });
+            Assert.Equal(new[] { "触发参数设置失败！" }, Ui.Messages);
             Ui.Run(() => Ui.Call(osc, "btnDriver1Set_Click", null, EventArgs.Empty));
             Assert.Contains("触发参数设置成功！", Ui.Messages);
             short[] selectors = new short[4];
@@ -58,6 +83,8 @@ namespace ServoPro.Tests
             // the curve drawn is the channel's data
             var curve = Ui.Field<ZedGraphControl>(osc, "zedGraphControl1").GraphPane.CurveList[0];
             Assert.Equal(data[0][7], Ui.Run(() => curve[7].Y));
+            // a cursor placed right of the last sample takes the last one
+            Assert.Equal(999, PlaceThenClearCursor(osc, 1e6));
 
             // FFT of channel 2: a sine at 320 Hz
             Ui.Run(() => Ui.Call(osc, "tlsFFT_Click", null, EventArgs.Empty));
@@ -83,6 +110,7 @@ namespace ServoPro.Tests
                 Assert.Equal(data[ch].Take(1000), played[ch].Take(1000));
             Assert.Equal(Ui.Run(() => Ui.Field<TextBox>(osc, "txtDriver1TrigTime").Text), Ui.Run(() => Ui.Field<TextBox>(play, "txtDriver1TrigTime").Text));
             Assert.Equal(File.ReadAllLines(file)[4].Split(',')[1], Ui.Run(() => Ui.Field<TextBox>(play, "txtSampleTime").Text));
+            Assert.Equal(999, PlaceThenClearCursor(play, 1e6));
             Ui.Run(() => { play.Close(); osc.Close(); });
         }
     }
@@ -186,9 +214,17 @@ namespace ServoPro.Tests
             Assert.True(SerialComm.ReadRegister(1, 420, 4, ref selectors, drive.Port));
             Assert.Equal(new short[] { 1, 2, 3, 4 }, selectors);
 
-            Ui.Run(() => Ui.Call(osc, "tlsStart_Click", null, EventArgs.Empty));
-            System.Threading.Thread.Sleep(1500);
+            // a sample time in fractions of a millisecond
+            Ui.Run(() => { Ui.Field<TextBox>(osc, "txtSampleTime").Text = "7.5"; Ui.Call(osc, "tlsStart_Click", null, EventArgs.Empty); });
+            // more samples than the window's 100
+            System.Threading.Thread.Sleep(4000);
             Ui.Run(() => { Ui.Call(osc, "timer1_Tick", null, EventArgs.Empty); Ui.Call(osc, "tlsStop_Click", null, EventArgs.Empty); });
+            Assert.False(Ui.Run(() => Ui.Field<Timer>(osc, "timer1").Enabled));
+            Assert.Equal(7.5, Ui.Run(() => Ui.Field<System.Collections.Generic.Queue<double>>(osc, "ChlXData").Skip(1).First() - Ui.Field<System.Collections.Generic.Queue<double>>(osc, "ChlXData").First()), 6);
+            // the window has scrolled: a cursor left of it takes its first sample, and clearing works
+            int first = Ui.Run(() => Ui.Field<TrackBar>(osc, "trbCursor1").Minimum);
+            Assert.True(first > 0);
+            Assert.Equal(first, OscilloscopeTests.PlaceThenClearCursor(osc, 0));
             var data = Ui.Field<System.Collections.Generic.Queue<double>[]>(osc, "ChlYData");
             for (int ch = 0; ch < 4; ch++)
             {

@@ -173,7 +173,102 @@ namespace ServoPro.Tests
             var marked = Ui.Run(() => left.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
                 .Where(c => c.Style.BackColor == System.Drawing.Color.Yellow).Select(c => (string)left[0, c.RowIndex].Value + ":" + c.ColumnIndex).ToList());
             Assert.Equal(new[] { "P1-01:2" }, marked);
-            Ui.Run(() => { compare.Close(); open.Close(); para.Close(); });
+
+            // against a file without its last five rows: the rows only the first has are marked, and the tables
+            // scroll in step as far as the shorter goes
+            File.WriteAllLines(other, lines.Take(lines.Length - 5));
+            var shorter = Ui.Run(() => { var f = new CompareParaFrm(file, other) { Height = 200 }; f.Show(); return f; });
+            left = Ui.Field<DataGridView>(shorter, "dgvDataL");
+            Assert.True(Ui.Run(() => Enumerable.Range(lines.Length - 8, 5).All(r => left[0, r].Style.BackColor == System.Drawing.Color.Yellow)));
+            Ui.Run(() =>
+            {
+                left.FirstDisplayedScrollingRowIndex = left.RowCount - 1;
+                Ui.Call(shorter, "dgvDataL_Scroll", left, new ScrollEventArgs(ScrollEventType.LargeIncrement, 0, ScrollOrientation.VerticalScroll));
+            });
+            Ui.Run(() => { shorter.Close(); compare.Close(); open.Close(); para.Close(); });
+
+            // a user at level 3 saves the file: the rows hidden from him stay where they were
+            MainFrm.UserPrivilege = 3;
+            var limited = Ui.Run(() => { var f = new OpenParaFrm(file); f.Show(); return f; });
+            Assert.True(Ui.Run(() => Ui.Field<DataGridView>(limited, "dgvData").Rows.Count) < lines.Length - 3);
+            Ui.Run(() => Ui.Call(limited, "tlsSave_Click", null, EventArgs.Empty));
+            WaitFor("保存完毕！");
+            Assert.Equal(lines, File.ReadAllLines(file));
+            Ui.Run(() => limited.Close());
+
+            // a file with no rows saves too
+            File.WriteAllLines(other, lines.Take(3));
+            var empty = Ui.Run(() => { var f = new OpenParaFrm(other); f.Show(); return f; });
+            Ui.Run(() => Ui.Call(empty, "tlsSave_Click", null, EventArgs.Empty));
+            WaitFor("保存完毕！");
+            Ui.Run(() => empty.Close());
+        }
+
+        /// <summary>Sets a row's field (0 = No) in a parameter file's lines.</summary>
+        static string[] SetField(string[] lines, string no, int field, string value)
+        {
+            return lines.Select(l => l.StartsWith(no + ",") ? string.Join(",", l.Split(',').Select((f, i) => i == field ? value : f)) : l).ToArray();
+        }
+
+        [Fact]
+        public void ScaledValueWithAFractionIsCutAndBinaryLimitsAreBinary()
+        {
+            // the product as a drive with P1-02 in tens and P2-04 a field of two bits (binary limits) would give it
+            var p102 = (System.Xml.XmlElement)MainFrm.Root.SelectSingleNode("Parameters/Root/Group/Data[@No='P1-02']");
+            var p204 = (System.Xml.XmlElement)MainFrm.Root.SelectSingleNode("Parameters/Root/Group/Data[@No='P2-04']");
+            try
+            {
+                p102.SetAttribute("Ratio", "10");
+                p204.SetAttribute("Max", "11");
+                Assert.True(SerialComm.WriteSingleRegister(1, 222, 5, drive.Port));
+                var para = Ui.Run(() => { var f = new ParametersFrm(); f.Show(); return f; });
+                var grid = Ui.Field<DataGridView>(para, "dgvData");
+                Ui.Run(() => Ui.Call(para, "tlsExport_Click", null, EventArgs.Empty));
+                Assert.Equal("50", Value(grid, "P1-02", "ColumnValue"));
+
+                // 导入: 77 in tens is 7.7, written as 7
+                Ui.Run(() => grid["ColumnValue", Row(grid, "P1-02")].Value = "77");
+                Ui.Run(() => Ui.Call(para, "tlsImport_Click", null, EventArgs.Empty));
+                WaitFor("下发完毕！");
+                short[] data = new short[1];
+                Assert.True(SerialComm.ReadRegister(1, 222, 1, ref data, drive.Port));
+                Assert.Equal(7, data[0]);
+
+                // binary 100 is above binary 11: refused; 11 is written
+                lock (Ui.Messages) Ui.Messages.Clear();
+                Edit(para, grid, "P2-04", "100");
+                Assert.Contains(Ui.Messages, m => m.EndsWith("行数据不合法！"));
+                Edit(para, grid, "P2-04", "11");
+                Assert.True(SerialComm.ReadRegister(1, 234, 1, ref data, drive.Port));
+                Assert.Equal(3, data[0]);
+
+                // the same rows from a parameter file, through 导入到
+                string file = Path.Combine(Path.GetTempPath(), "servopro_para_tens.csv");
+                File.Delete(file);
+                Ui.NextFile = file;
+                Ui.Run(() => Ui.Call(para, "tlsSave_Click", null, EventArgs.Empty));
+                WaitFor("保存完毕！");
+                Ui.Run(() => para.Close());
+                File.WriteAllLines(file, SetField(SetField(File.ReadAllLines(file), "P1-02", 2, "55"), "P2-04", 2, "100"));
+                var open = Ui.Run(() => { var f = new OpenParaFrm(file); f.Show(); return f; });
+                var openGrid = Ui.Field<DataGridView>(open, "dgvData");
+                lock (Ui.Messages) Ui.Messages.Clear();
+                Ui.Run(() => Ui.Call(open, "tlsImport_Click", null, EventArgs.Empty));
+                Assert.Contains(Ui.Messages, m => m.EndsWith("行数据不合法！"));
+                Ui.Run(() => openGrid["ColumnValueO", Row(openGrid, "P2-04")].Value = "10");
+                Ui.Run(() => Ui.Call(open, "tlsImport_Click", null, EventArgs.Empty));
+                WaitFor("下发完毕！");
+                Assert.True(SerialComm.ReadRegister(1, 222, 1, ref data, drive.Port));
+                Assert.Equal(5, data[0]);
+                Assert.True(SerialComm.ReadRegister(1, 234, 1, ref data, drive.Port));
+                Assert.Equal(2, data[0]);
+                Ui.Run(() => open.Close());
+            }
+            finally
+            {
+                p102.SetAttribute("Ratio", "1");
+                p204.SetAttribute("Max", "1");
+            }
         }
     }
 }

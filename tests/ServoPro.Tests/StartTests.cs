@@ -99,5 +99,35 @@ namespace ServoPro.Tests
             MainFrm.SlaveId.Clear();
             MainFrm.SlaveId.Add(1);
         }
+
+        [Fact]
+        public void AutoConnectNeedsEveryStationOnOneLine()
+        {
+            // a second line with station 1 only: station 1 answers on both lines, station 3 on neither
+            var other = Drive.Run("/dev/ttyUSB8", "1");
+            try
+            {
+                var main = Ui.Run(() => { var f = new MainFrm(Drive.Product); f.Show(); return f; });
+                MainFrm.IsConnect = false;
+                lock (Ui.Messages) Ui.Messages.Clear();
+                Ui.NextDialog = dialog =>
+                {
+                    Ui.Field<TextBox>(dialog, "txtStation").Text = "1,3";
+                    Ui.Field<Button>(dialog, "btnOK").PerformClick();
+                };
+                Ui.Run(() => Ui.Call(main, "tlsConnect_Click", null, EventArgs.Empty));
+                Assert.False(MainFrm.IsConnect);
+                Assert.Contains("未连接到驱动器，请检查设置和线路！", Ui.Messages);
+                Ui.Run(() => main.Close());
+            }
+            finally
+            {
+                other.Kill();
+                other.WaitForExit();
+                MainFrm.SerialPortUse = drive.Port;
+                MainFrm.SlaveId.Clear();
+                MainFrm.SlaveId.Add(1);
+            }
+        }
     }
 }

@@ -40,6 +40,20 @@ namespace ServoPro.Tests
             });
         }
 
+        /// <summary>转矩脉动 for servo SV-Demo and motor M1, started with 开始.</summary>
+        public static TorqueForm StartTorque(Drive drive)
+        {
+            return Ui.Run(() =>
+            {
+                var f = new TorqueForm(drive.Port);
+                f.Show();
+                Ui.Field<ComboBox>(f, "cmbServoModel").Text = "SV-Demo";
+                Ui.Field<ComboBox>(f, "cmbMotorModel").Text = "M1";
+                Ui.Call(f, "btnSwitch_Click", null, EventArgs.Empty);
+                return f;
+            });
+        }
+
         public static string WaitWhileRunning(Form form, int seconds)
         {
             string status = null;
@@ -68,7 +82,7 @@ namespace ServoPro.Tests
         public void SearchEndsWithTheBestResultsWhoseReportImportsBack()
         {
             var form = Tuning.StartStep(drive);
-            Assert.Equal("已停止", Tuning.WaitWhileRunning(form, 240));
+            Assert.Equal("已结束", Tuning.WaitWhileRunning(form, 240));
             Assert.Equal("", Ui.Run(() => Ui.Field<Label>(form, "labSoftwareErrMessage").Text));
             var grid = Ui.Field<DataGridView>(form, "dgvResult");
             var best = Ui.Run(() => Grid(grid));
@@ -95,12 +109,15 @@ namespace ServoPro.Tests
             Assert.Equal(actual.FindIndex(v => v > 460), result.RiseTimePoint);
             Assert.Equal(actual.Max() - 500, result.OverValue);
 
-            // the report read back gives the same best results
-            Ui.Run(() => Ui.Call(form, "ClearResult"));
+            // the report read back in a new window gives the same best results, whose files open from its folder
+            Ui.Run(() => form.Close());
+            form = Ui.Run(() => { var f = new StepForm(drive.Port); f.Show(); return f; });
+            grid = Ui.Field<DataGridView>(form, "dgvResult");
             Ui.NextFile = Path.GetFullPath(Path.Combine(folder, "ResultReport.xlsx"));
             Ui.Run(() => Ui.Call(form, "btnResultImport_Click", null, EventArgs.Empty));
             Ui.Run(() => Ui.Field<ComboBox>(form, "cmbResult").SelectedItem = "最优结果");
             Assert.Equal(best, Ui.Run(() => Grid(grid)));
+            Assert.Equal(Path.GetFileName(folder), Ui.Field<string>(form, "DirectoryName"));
             Ui.Run(() => form.Close());
         }
     }
@@ -126,6 +143,66 @@ namespace ServoPro.Tests
         }
     }
 
+    public class TorqueStopTests : IClassFixture<Drive>
+    {
+        readonly Drive drive;
+
+        public TorqueStopTests(Drive drive)
+        {
+            this.drive = drive;
+            Tuning.Prepare(drive);
+        }
+
+        /// <summary>Starts the torque test and waits until the motor turns at its 300 rpm.</summary>
+        TorqueForm StartAndWaitForSpeed()
+        {
+            Tuning.Prepare(drive);
+            var form = Tuning.StartTorque(drive);
+            Assert.Equal(300, Speed(30));
+            return form;
+        }
+
+        /// <summary>The speed command once it is no longer 0, or 0 after the given seconds.</summary>
+        short Speed(int seconds)
+        {
+            short[] speed = { 0 };
+            for (int i = 0; i < seconds * 20 && speed[0] == 0; i++)
+            {
+                Thread.Sleep(50);
+                if (!drive.Port.IsOpen)
+                    drive.Port.Open();
+                SerialComm.ReadRegister(1, 2136, 1, ref speed, drive.Port);
+            }
+            return speed[0];
+        }
+
+        [Fact]
+        public void StopRequestOfTheDriveOrClosingTheWindowStopsTheMotor()
+        {
+            // the drive asks for a stop: the run stops as by 停止, and the motor with it
+            var form = StartAndWaitForSpeed();
+            try
+            {
+                Assert.True(SerialComm.WriteSingleRegister(1, 2226, 1, drive.Port));
+                Assert.Equal("已停止", Tuning.WaitWhileRunning(form, 5));
+                Assert.Equal("开始", Ui.Run(() => Ui.Field<Button>(form, "btnSwitch").Text));
+                Assert.Equal(0, Speed(1));
+            }
+            finally
+            {
+                if (!drive.Port.IsOpen)
+                    drive.Port.Open();
+                SerialComm.WriteSingleRegister(1, 2226, 0, drive.Port);
+            }
+            Ui.Run(() => form.Close());
+
+            // the window closed while the motor turns
+            form = StartAndWaitForSpeed();
+            Ui.Run(() => form.Close());
+            Assert.Equal(0, Speed(1));
+        }
+    }
+
     public class TorqueRippleTests : IClassFixture<Drive>
     {
         readonly Drive drive;
@@ -139,15 +216,7 @@ namespace ServoPro.Tests
         [Fact]
         public void SpectrumPeaksAtTheDriveHarmonicsBeforeThePhaseSweep()
         {
-            var form = Ui.Run(() =>
-            {
-                var f = new TorqueForm(drive.Port);
-                f.Show();
-                Ui.Field<ComboBox>(f, "cmbServoModel").Text = "SV-Demo";
-                Ui.Field<ComboBox>(f, "cmbMotorModel").Text = "M1";
-                Ui.Call(f, "btnSwitch_Click", null, EventArgs.Empty);
-                return f;
-            });
+            var form = Tuning.StartTorque(drive);
             // the phase sweep begins once the first harmonic's amplitude is written
             short[] amplitude = { 0 };
             for (int i = 0; i < 300 && amplitude[0] == 0; i++)
