@@ -367,6 +367,9 @@ namespace ServoPro.Bootload
         {
             byte[] TempBuffer = new byte[1024];
             Temp.AddRange(TempBuffer.Take(CommPort.Read(TempBuffer, 0, Math.Min(CommPort.BytesToRead, TempBuffer.Length))));
+            // A reply starts with its command echo: bytes left over before one are dropped.
+            while (Temp.Count > 0 && Temp[0] != 0x81 && Temp[0] != 0x82)
+                Temp.RemoveAt(0);
             if (Temp.Count < 4)
                 return;
             TempBuffer = Temp.ToArray();

@@ -124,6 +124,7 @@ namespace ServoPro.Tests
             {
                 other.Kill();
                 other.WaitForExit();
+                File.Delete("/dev/ttyUSB8");
                 MainFrm.SerialPortUse = drive.Port;
                 MainFrm.SlaveId.Clear();
                 MainFrm.SlaveId.Add(1);
