@@ -111,6 +111,24 @@ namespace ServoPro.Tests
             Assert.Equal(Ui.Run(() => Ui.Field<TextBox>(osc, "txtDriver1TrigTime").Text), Ui.Run(() => Ui.Field<TextBox>(play, "txtDriver1TrigTime").Text));
             Assert.Equal(File.ReadAllLines(file)[4].Split(',')[1], Ui.Run(() => Ui.Field<TextBox>(play, "txtSampleTime").Text));
             Assert.Equal(999, PlaceThenClearCursor(play, 1e6));
+            // computed channel 1 at cursor 1 follows a change of its first operand
+            Ui.Run(() =>
+            {
+                play.GetType().GetField("CursorX", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(play, 7.5 * Ui.Field<double>(play, "SamplePeriod"));
+                Ui.Call(play, "PlaceCursor1", null, EventArgs.Empty);
+                Ui.Field<CheckBox>(play, "chkChl9Show").Checked = true;
+                var operand = Ui.Field<ComboBox>(play, "cmbCh9Ch1");
+                operand.SelectedIndex = (operand.SelectedIndex + 1) % operand.Items.Count;
+                Assert.Equal(Ui.Field<double[][]>(play, "ChlYDisplayData")[8][7].ToString("f2"), Convert.ToString(Ui.Field<DataGridView>(play, "dgvMeasure")[1, 9].Value));
+            });
+            Ui.Run(() => play.Close());
+
+            // channels 1 and 2 (one unit, one axis pair) between 3 and 4 only: the narrow axis holds them
+            string[] lines = File.ReadAllLines(file);
+            File.WriteAllLines(file, lines.Select((l, i) => i < 10 ? l : string.Join(",", l.Split(',').Select((v, c) => c < 2 ? (3 + i % 2).ToString() : v))));
+            play = Ui.Run(() => { var f = new PlayOscFrm(file); f.Show(); return f; });
+            var scale = Ui.Field<ZedGraphControl>(play, "zedGraphControl1").GraphPane.YAxisList[0].Scale;
+            Assert.True(Ui.Run(() => scale.Min <= 3 && scale.Max >= 4), Ui.Run(() => scale.Min + ".." + scale.Max));
             Ui.Run(() => { play.Close(); osc.Close(); });
         }
     }
@@ -251,6 +269,37 @@ namespace ServoPro.Tests
             Assert.Equal(3000, Ui.Run(() => axis.Max));
             Assert.Equal(5, Ui.Run(() => axis.Min));
             Ui.Run(() => osc.Close());
+        }
+
+        [Fact]
+        public void WindowKeepsPollingItsDriveWhenAnotherOpens()
+        {
+            MainFrm.SlaveId.Clear();
+            MainFrm.SlaveId.AddRange(new byte[] { 1, 2 });
+            try
+            {
+                // drive 1 records no signal: its realtime values are 0
+                for (int i = 0; i < 4; i++)
+                    Assert.True(SerialComm.WriteSingleRegister(1, 420 + i, 0, drive.Port));
+                var osc = Ui.Dock(() => new RealTimeOsc());
+                Ui.Run(() =>
+                {
+                    Ui.Field<ComboBox>(osc, "cmbDataOrigin").SelectedIndex = 1;
+                    Ui.Call(osc, "btnDriver1Set_Click", null, EventArgs.Empty);
+                    Ui.Call(osc, "tlsStart_Click", null, EventArgs.Empty);
+                });
+                var other = Ui.Dock(() => new RealTimeOsc());
+                System.Threading.Thread.Sleep(2000);
+                Ui.Run(() => { Ui.Call(osc, "timer1_Tick", null, EventArgs.Empty); Ui.Call(osc, "tlsStop_Click", null, EventArgs.Empty); });
+                var data = Ui.Field<System.Collections.Generic.Queue<double>[]>(osc, "ChlYData");
+                Assert.True(Ui.Run(() => data[3].Skip(data[3].Count - 10).Any(v => v != 0)));
+                Ui.Run(() => { other.Close(); osc.Close(); });
+            }
+            finally
+            {
+                MainFrm.SlaveId.Clear();
+                MainFrm.SlaveId.Add(1);
+            }
         }
     }
 }
