@@ -39,6 +39,13 @@ namespace ServoPro.Tests
             return data;
         }
 
+        /// <summary>A right click at time x, then Place Cursor1 (on the UI thread).</summary>
+        static void PlaceCursor1(Form form, double x)
+        {
+            form.GetType().GetField("CursorX", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, x);
+            Ui.Call(form, "PlaceCursor1", null, EventArgs.Empty);
+        }
+
         /// <summary>
         /// A right click at time x places cursor 1 there; after 清除光标 the measurement stays empty when a channel is
         /// shown again. Returns the cursor's track bar value.
@@ -47,8 +54,7 @@ namespace ServoPro.Tests
         {
             return Ui.Run(() =>
             {
-                form.GetType().GetField("CursorX", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, x);
-                Ui.Call(form, "PlaceCursor1", null, EventArgs.Empty);
+                PlaceCursor1(form, x);
                 int value = Ui.Field<TrackBar>(form, "trbCursor1").Value;
                 Ui.Call(form, "ClearCursors", null, EventArgs.Empty);
                 var show = Ui.Field<CheckBox>(form, "chkChl1Show");
@@ -114,8 +120,7 @@ namespace ServoPro.Tests
             // computed channel 1 at cursor 1 follows a change of its first operand
             Ui.Run(() =>
             {
-                play.GetType().GetField("CursorX", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(play, 7.5 * Ui.Field<double>(play, "SamplePeriod"));
-                Ui.Call(play, "PlaceCursor1", null, EventArgs.Empty);
+                PlaceCursor1(play, 7.5 * Ui.Field<double>(play, "SamplePeriod"));
                 Ui.Field<CheckBox>(play, "chkChl9Show").Checked = true;
                 var operand = Ui.Field<ComboBox>(play, "cmbCh9Ch1");
                 operand.SelectedIndex = (operand.SelectedIndex + 1) % operand.Items.Count;

@@ -167,7 +167,7 @@ namespace ServoPro.Tests
 
             // compare marks exactly the cell that differs
             string other = Path.Combine(Path.GetTempPath(), "servopro_para_test2.csv");
-            File.WriteAllLines(other, lines.Select(l => l.StartsWith("P1-01,") ? string.Join(",", l.Split(',').Select((f, i) => i == 2 ? "21" : f)) : l));
+            File.WriteAllLines(other, SetField(lines, "P1-01", 2, "21"));
             var compare = Ui.Run(() => { var f = new CompareParaFrm(file, other); f.Show(); return f; });
             var left = Ui.Field<DataGridView>(compare, "dgvDataL");
             var marked = Ui.Run(() => left.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
