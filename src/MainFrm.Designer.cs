@@ -76,7 +76,7 @@ namespace ServoPro
             this.tlsJog = new System.Windows.Forms.ToolStripButton();
             this.tlsOsc = new System.Windows.Forms.ToolStripButton();
             this.tslUserLogin = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.tlsRealTimeOsc = new System.Windows.Forms.ToolStripButton();
             this.tslDropdownButton = new System.Windows.Forms.ToolStripDropDownButton();
             this.tslPI = new System.Windows.Forms.ToolStripMenuItem();
             this.tslTorque = new System.Windows.Forms.ToolStripMenuItem();
@@ -305,7 +305,7 @@ namespace ServoPro
             this.tlsJog,
             this.tlsOsc,
             this.tslUserLogin,
-            this.toolStripButton1,
+            this.tlsRealTimeOsc,
             this.tslDropdownButton});
             this.toolStrip1.Location = new System.Drawing.Point(0, 27);
             this.toolStrip1.Name = "toolStrip1";
@@ -376,14 +376,14 @@ namespace ServoPro
             this.tslUserLogin.Text = "登录";
             this.tslUserLogin.Click += new System.EventHandler(this.tslUserLogin_Click);
             // 
-            // toolStripButton1
+            // tlsRealTimeOsc
             // 
-            this.toolStripButton1.Image = global::ServoPro.Properties.Resources.oscilloscope;
-            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(92, 24);
-            this.toolStripButton1.Text = "实时示波器";
-            this.toolStripButton1.Click += new System.EventHandler(this.button1_Click);
+            this.tlsRealTimeOsc.Image = global::ServoPro.Properties.Resources.oscilloscope;
+            this.tlsRealTimeOsc.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tlsRealTimeOsc.Name = "tlsRealTimeOsc";
+            this.tlsRealTimeOsc.Size = new System.Drawing.Size(92, 24);
+            this.tlsRealTimeOsc.Text = "实时示波器";
+            this.tlsRealTimeOsc.Click += new System.EventHandler(this.tlsRealTimeOsc_Click);
             // 
             // tslDropdownButton
             // 
@@ -530,7 +530,7 @@ namespace ServoPro
         private OpenFileDialog openFileDialog1;
         private ToolStripMenuItem menuUser;
         private ToolStripStatusLabel tssSlaveID;
-        private ToolStripButton toolStripButton1;
+        private ToolStripButton tlsRealTimeOsc;
         private ToolStripDropDownButton tslDropdownButton;
         private ToolStripMenuItem tslPI;
         private ToolStripMenuItem tslTorque;

@@ -38,7 +38,7 @@ namespace ServoPro
         public static List<byte> SlaveId = new List<byte>();
         public static SerialPort SerialPortUse;
         public static bool IsConnect = false;
-        public static bool IsConnect1 = false;
+        public static bool IsSlaveFound = false;
         public static byte[] Station_Add = new byte[6];
         public static byte Station_Add_Show = 0x00;
         public static XmlNode Root;
@@ -192,7 +192,7 @@ namespace ServoPro
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void tlsRealTimeOsc_Click(object sender, EventArgs e)
         {
             if (RealTimeOscForm != null)
             {
@@ -313,7 +313,7 @@ namespace ServoPro
             tssConState.Text = "未连接";
             tssConState.BackColor = Color.Red;
             IsConnect = false;
-            IsConnect1 = false;
+            IsSlaveFound = false;
             // All six station slots are cleared so a later auto search starts with no station
             // marked as found.
             for (int i = 0; i < 6; i++)
@@ -451,9 +451,9 @@ namespace ServoPro
                 ConCounter = 0;
                 for (int j = 0; j < SlaveId.Count; j++)
                 {
-                    // IsConnect1 is reset per slave so that one slave's success does not end the
+                    // IsSlaveFound is reset per slave so that one slave's success does not end the
                     // baud search for the next slave.
-                    IsConnect1 = false;
+                    IsSlaveFound = false;
                      for (int m = 0; m < BaudRateTemp.Length; m++)
                      {
                          Application.DoEvents();
@@ -469,11 +469,11 @@ namespace ServoPro
                                  // Records which station answered, in the same slot as its index
                                  // in SlaveId.
                                  Station_Add[j] = SlaveId.ElementAt(j);
-                                 IsConnect1 = true;                     
+                                 IsSlaveFound = true;                     
                                  break;
                              }
                          }
-                         if (IsConnect1)
+                         if (IsSlaveFound)
                              break;
                      }
                      if (IsConnect)
@@ -611,7 +611,7 @@ namespace ServoPro
             }
             // Without a port, the bootloader gets an empty name, baud rate 0 and false, so it
             // knows no link settings are available.
-            BootloadFrm = new Bootload.BootloadFrm(SerialPortUse == null ? "" : SerialPortUse.PortName, SerialPortUse == null ? 0 : SerialPortUse.BaudRate, SerialPortUse == null ? false : true);
+            BootloadFrm = new Bootload.BootloadFrm(SerialPortUse == null ? "" : SerialPortUse.PortName, SerialPortUse == null ? 0 : SerialPortUse.BaudRate, SerialPortUse != null);
             BootloadFrm.MyChange += new ChangeMainFrmCon(ChangeConStatus);
             BootloadFrm.Show(dockPanel1);
         }

@@ -62,7 +62,7 @@ namespace ServoPro
             var strErrorMessage = string.Format("出现应用程序未处理的异常：{0}\r\n", DateTime.Now);
             // ThreadExceptionEventArgs may carry no exception; the args object itself is logged
             // then.
-            strErrorMessage = exception != null ? strErrorMessage + string.Format("异常类型：{0}\r\n异常消息：{1}\r\n异常信息：{2}\r\n", exception.GetType().Name.ToString(), exception.Message, exception.StackTrace)
+            strErrorMessage = exception != null ? strErrorMessage + string.Format("异常类型：{0}\r\n异常消息：{1}\r\n异常信息：{2}\r\n", exception.GetType().Name, exception.Message, exception.StackTrace)
                 : string.Format("应用程序线程错误:{0}", e);
             WriteLog(strErrorMessage);
             MessageBox.Show("发生错误，请查看程序日志！", "Error", MessageBoxButtons.OK,

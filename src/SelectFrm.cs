@@ -26,8 +26,8 @@ namespace ServoPro
             #region 获取产品型号目录
             //获取产品型号路径
 
-            string FileDi = Path.Combine(Application.StartupPath, "Type");
-            if (Directory.Exists(FileDi) == false)
+            string TypeFolder = Path.Combine(Application.StartupPath, "Type");
+            if (Directory.Exists(TypeFolder) == false)
             {
                 MessageBox.Show("不存在产品目录！", "Error",
                          MessageBoxButtons.OK,
@@ -36,7 +36,7 @@ namespace ServoPro
             }
 
             // Nested folders are listed too; combo item i always matches FilePaths[i].
-            FilePaths = Directory.GetDirectories(FileDi, "*", SearchOption.AllDirectories);
+            FilePaths = Directory.GetDirectories(TypeFolder, "*", SearchOption.AllDirectories);
          
             for (int i = 0; i < FilePaths.Length; i++)
             {
