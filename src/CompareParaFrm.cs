@@ -1,18 +1,8 @@
 using System;
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
 using System.IO;
-using System.Linq.Expressions;
-using System.Runtime.CompilerServices;
-using System.Runtime.Serialization.Formatters;
-using System.Runtime.Versioning;
-using System.Security.Permissions;
 using System.Text;
 using System.Windows.Forms;
-using ZedGraph;
-using MathNet.Numerics;
-using MathNet.Numerics.LinearAlgebra;
 
 namespace ServoPro
 {
@@ -50,22 +40,22 @@ namespace ServoPro
             // Lines[1] holds the product type that is compared; Lines[2] holds the column headers,
             // and rows start at Lines[3]. A file shorter than three lines throws here.
             string[] Lines = File.ReadAllLines(FilePath, Encoding.Default);
-            string[] arr7 = Lines[2].Split(',');
-            for (int i = 0; i < arr7.Length; i++)
+            string[] Headers = Lines[2].Split(',');
+            for (int i = 0; i < Headers.Length; i++)
             {
-                DesDgvTable.Columns[i].HeaderText = arr7[i];
+                DesDgvTable.Columns[i].HeaderText = Headers[i];
             }
             for (int i = 0; i < Lines.Length - 3; i++)
             {
-                string[] arr4 = Lines[i + 3].Split(',');
+                string[] Fields = Lines[i + 3].Split(',');
                 // Field 8 is the privilege level. A row is shown only when its level is at or
                 // above MainFrm.UserPrivilege, and a non-numeric field throws.
-                if (int.Parse(arr4[8]) >= MainFrm.UserPrivilege)
+                if (int.Parse(Fields[8]) >= MainFrm.UserPrivilege)
                 {
                     int index = DesDgvTable.Rows.Add();
-                    for (int j = 0; j < arr4.Length; j++)
+                    for (int j = 0; j < Fields.Length; j++)
                     {
-                        DesDgvTable[j, index].Value = arr4[j];
+                        DesDgvTable[j, index].Value = Fields[j];
                     }
                 }
             }
