@@ -56,10 +56,10 @@ namespace ServoPro
             catch { }
             // This assumes the header line has no more fields than the grid has columns (14). Any
             // extra field would index past the end.
-            string[] _HeaderName = FileLines[2].Split(',');
-            for(int i=0;i<_HeaderName .Length;i++)
+            string[] HeaderNames = FileLines[2].Split(',');
+            for(int i=0;i<HeaderNames.Length;i++)
             {
-                dgvData.Columns[i].HeaderText = _HeaderName[i];
+                dgvData.Columns[i].HeaderText = HeaderNames[i];
             }
             for (int i = 0; i < FileLines.Length - 3; i++)
             {
@@ -115,11 +115,11 @@ namespace ServoPro
             // The index is read here on the UI thread because the worker thread must not touch the
             // combo box. If no drive exists, the index is -1 and ElementAt throws.
             int DriverNoIndex = tlscmbDriverNo.SelectedIndex;
-            Thread F = new Thread(() =>
+            Thread SendThread = new Thread(() =>
             {
                 SendDgvData(DriverNoIndex);
             });
-            F.Start();
+            SendThread.Start();
         }
         private bool CheckValue(int RowIndex)
         {
@@ -204,10 +204,9 @@ namespace ServoPro
         }
         private void SendDgvData(int DriverIndex)
         {
-            MethodInvoker mi = new MethodInvoker(ShowProgress);
             // The progress dialog is opened through BeginInvoke and is modal. ShowBar is assigned
             // only when ShowProgress runs on the UI thread, so the closing call reads it there.
-            this.BeginInvoke(mi);
+            this.BeginInvoke(new MethodInvoker(ShowProgress));
             for (int i = 0; i < dgvData.Rows.Count; i++)
             {
                 string[] sendValue = GainValueFromDgv(i).Split(';');
@@ -244,8 +243,7 @@ namespace ServoPro
                 }
             }
             this.Invoke(new Action(() => ShowBar(true)));
-            string Msg = "下发完毕！";
-            this.Invoke(new ShowMessageBox(MessageBoxShow_F), Msg);
+            this.Invoke(new ShowMessageBox(MessageBoxShow_F), "下发完毕！");
         }
         private delegate string AbtainMsgDelegate(int index);
         private string GainValueFromDgv(int RowIndex)
@@ -313,27 +311,24 @@ namespace ServoPro
             }
             tl = tl.TrimEnd(',');
             SwFile.WriteLine(tl);
-            Thread F = new Thread(() =>
+            Thread WriteThread = new Thread(() =>
             {
                 WriteFile(dgvData.Rows.Count);
             });
-            F.Start();
+            WriteThread.Start();
         }
         private void WriteFile(int RowsCount)
         {
-            MethodInvoker mi = new MethodInvoker(ShowProgress);
-            this.BeginInvoke(mi);
+            this.BeginInvoke(new MethodInvoker(ShowProgress));
             for (int i = 0, k = 0; i < RowsCount || HiddenRows.Contains(k); k++)
             {
-                string Str = HiddenRows.Contains(k) ? FileLines[k + 3] : RowInforStr(i++);
-                SwFile.WriteLine(Str);
+                SwFile.WriteLine(HiddenRows.Contains(k) ? FileLines[k + 3] : RowInforStr(i++));
             }
             // The writer is closed only on the normal path. An exception in a row leaves the file
             // open and partly written.
             SwFile.Close();
             this.Invoke(new Action(() => ShowBar(true)));
-            string Msg = "保存完毕！";
-            this.Invoke(new ShowMessageBox(MessageBoxShow_F), Msg);
+            this.Invoke(new ShowMessageBox(MessageBoxShow_F), "保存完毕！");
         }
         private delegate string AbtainRowInfo(int index);
         private string RowInforStr(int RowIndex)
@@ -363,10 +358,9 @@ namespace ServoPro
                 MessageBox.Show("软件未与驱动器连接，请连接驱动器后重试！","Warning",MessageBoxButtons.OK,MessageBoxIcon.Warning);
                 return;
             }
-            // Node is not used. The address to write comes from Parameters/Root/EnableEEAddr in
-            // the main configuration.
+            // The address to write comes from Parameters/Root/EnableEEAddr in the main
+            // configuration.
             XmlNode RootNode = MainFrm.Root.SelectSingleNode("Parameters");
-            XmlNode Node = RootNode.SelectSingleNode("DriverID");
             int addr = int.Parse(RootNode.SelectSingleNode("Root").SelectSingleNode("EnableEEAddr").InnerText);
             // Writing 1 to that address commits the drive's current values to nonvolatile memory.
             // This runs on the UI thread and blocks it until the write returns.
