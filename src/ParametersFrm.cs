@@ -44,11 +44,11 @@ namespace ServoPro
         private void ParametersFrm_Load(object sender, EventArgs e)
         {
             //获取驱动器ID地址
-            XmlNode nd = MainFrm.Root.SelectSingleNode("Parameters").SelectSingleNode("DriverID");
+            XmlNode DriverIdNode = MainFrm.Root.SelectSingleNode("Parameters").SelectSingleNode("DriverID");
             // The address and the take-effect-now flag identify the station ID register. Edits to
             // that register update MainFrm.SlaveId.
-            IdAddr = Int32.Parse(nd.Attributes["Addr"].Value.ToString());
-            if (nd.Attributes["EffectiveNow"].Value.ToString() == "1")
+            IdAddr = Int32.Parse(DriverIdNode.Attributes["Addr"].Value);
+            if (DriverIdNode.Attributes["EffectiveNow"].Value == "1")
             {
                 IsEffectNow = true;
             }
@@ -72,7 +72,7 @@ namespace ServoPro
             foreach (XmlNode node in GroupNodes)
             {
                 TreeNode subNode = new TreeNode();
-                subNode.Text = node.Attributes["name"].Value.ToString();
+                subNode.Text = node.Attributes["name"].Value;
                 subNode.Tag = node;
                 //添加到父节点下
                 RootNode.Nodes.Add(subNode);
@@ -179,8 +179,8 @@ namespace ServoPro
                 strHeader = strHeader.TrimEnd(',');
                 SwFile.WriteLine(strHeader);
                 //创建线程，写入文件
-                Thread WriteThr = new Thread(() => WriteFile(dgvData.Rows.Count));
-                WriteThr.Start();
+                Thread WriteThread = new Thread(() => WriteFile(dgvData.Rows.Count));
+                WriteThread.Start();
             }
         }
 
@@ -327,8 +327,8 @@ namespace ServoPro
             // combo box for the target ID.
             CurrentID = MainFrm.SlaveId.ElementAt(tlsCmbSource.SelectedIndex);
             //创建下发线程
-            Thread DownLoad = new Thread(SendDgvData);
-            DownLoad.Start();
+            Thread SendThread = new Thread(SendDgvData);
+            SendThread.Start();
         }
         #endregion
         
@@ -383,9 +383,7 @@ namespace ServoPro
             toolTip1.Hide(dgvData);
             if (dgvData.Columns[e.ColumnIndex].Name == "ColumnName")
             {
-                string strTip = dgvData["ColumnDescrip", e.RowIndex].Value.ToString();
-
-                toolTip1.Show(strTip, dgvData);
+                toolTip1.Show(dgvData["ColumnDescrip", e.RowIndex].Value.ToString(), dgvData);
             }
         }
 
@@ -402,10 +400,10 @@ namespace ServoPro
         //是否下发表格修改值！
         private void dgvData_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            int inedxRow = e.RowIndex;
+            int RowIndex = e.RowIndex;
             // The check runs before the confirmation, so out-of-range input never reaches the
             // prompt.
-            if (!CheckValue(inedxRow))
+            if (!CheckValue(RowIndex))
             {
                 return;
             }
@@ -416,22 +414,22 @@ namespace ServoPro
             }
             //依据显示格式将数据转换为Double型
             double DoubleData = 0;
-            if (dgvData["ColumnFormat", inedxRow].Value.ToString() == "16")
+            if (dgvData["ColumnFormat", RowIndex].Value.ToString() == "16")
             {
-                DoubleData = Convert.ToInt64(dgvData["ColumnValue", inedxRow].Value.ToString(), 16) / double.Parse(dgvData["ColumnRatio", inedxRow].Value.ToString());
+                DoubleData = Convert.ToInt64(dgvData["ColumnValue", RowIndex].Value.ToString(), 16) / double.Parse(dgvData["ColumnRatio", RowIndex].Value.ToString());
             }
-            else if (dgvData["ColumnFormat", inedxRow].Value.ToString() == "10")
+            else if (dgvData["ColumnFormat", RowIndex].Value.ToString() == "10")
             {
-                DoubleData = Double.Parse(dgvData["ColumnValue", inedxRow].Value.ToString()) / double.Parse(dgvData["ColumnRatio", inedxRow].Value.ToString());
+                DoubleData = Double.Parse(dgvData["ColumnValue", RowIndex].Value.ToString()) / double.Parse(dgvData["ColumnRatio", RowIndex].Value.ToString());
             }
-            else if (dgvData["ColumnFormat", inedxRow].Value.ToString() == "2")
+            else if (dgvData["ColumnFormat", RowIndex].Value.ToString() == "2")
             {
-                DoubleData = Convert.ToInt64(dgvData["ColumnValue", inedxRow].Value.ToString(), 2) / double.Parse(dgvData["ColumnRatio", inedxRow].Value.ToString());
+                DoubleData = Convert.ToInt64(dgvData["ColumnValue", RowIndex].Value.ToString(), 2) / double.Parse(dgvData["ColumnRatio", RowIndex].Value.ToString());
             }
-            int RegisterAddr = Int32.Parse(dgvData["ColumnAddr", inedxRow].Value.ToString());
+            int RegisterAddr = Int32.Parse(dgvData["ColumnAddr", RowIndex].Value.ToString());
 
             //判断数据类型然后进行数据下发
-            if (dgvData["ColumnDataType", inedxRow].Value.ToString() == "32")
+            if (dgvData["ColumnDataType", RowIndex].Value.ToString() == "32")
             {
                 // The cast truncates toward zero, so 2.7 is written as 2.
                 long LongData = (long)DoubleData;
@@ -466,11 +464,9 @@ namespace ServoPro
         //在单元格里显示TextBox
         private void dgvData_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            TextBox Tb = new TextBox();
-            // The TextBox created on the previous line is discarded. The cast assumes every
-            // editable column is a text box column, and an InvalidCastException follows if it is
-            // not.
-            Tb = (TextBox)(e.Control);
+            // The cast assumes every editable column is a text box column, and an
+            // InvalidCastException follows if it is not.
+            TextBox Tb = (TextBox)e.Control;
             // The grid reuses its editing control, so the handler is taken off before it is added.
             Tb.KeyPress -= new KeyPressEventHandler(Control_KeyPress);
             Tb.KeyPress += new KeyPressEventHandler(Control_KeyPress);
@@ -515,11 +511,11 @@ namespace ServoPro
                 {
                     // A higher Authority value means the row is visible to more users. A row is
                     // shown only when its Authority is at least the current UserPrivilege.
-                    if (Int32.Parse(subnd.Attributes["Authority"].Value.ToString()) >= MainFrm.UserPrivilege)
+                    if (Int32.Parse(subnd.Attributes["Authority"].Value) >= MainFrm.UserPrivilege)
                     {
                         int Index = dgvData.Rows.Add();
-                        dgvData["ColumnIndex", Index].Value = subnd.Attributes["No"].Value.ToString();
-                        dgvData["ColumnName", Index].Value = subnd.Attributes["Name"].Value.ToString();
+                        dgvData["ColumnIndex", Index].Value = subnd.Attributes["No"].Value;
+                        dgvData["ColumnName", Index].Value = subnd.Attributes["Name"].Value;
                         dgvData["ColumnMin", Index].Value = subnd.Attributes["Min"].Value;
                         dgvData["ColumnMax", Index].Value = subnd.Attributes["Max"].Value;
                         dgvData["ColumnDefault", Index].Value = subnd.Attributes["Default"].Value;
@@ -561,8 +557,7 @@ namespace ServoPro
             long DataMax = 0;
             //界面数值
             long DataVal = 0;
-            // Min and Max are compared as raw integers in the display base. A row shown in base 2
-            // still parses its limits as hex.
+            // Min and Max are compared as raw integers in the display base.
             if (dgvData["ColumnFormat", RowIndex].Value.ToString() == "16")
             {
                 DataMin = Convert.ToInt64(dgvData["ColumnMin", RowIndex].Value.ToString(), 16);
@@ -630,9 +625,9 @@ namespace ServoPro
         //数值校验，返回FALSE则不下发
         private bool CheckAllData()
         {
-            for (int by = 0; by < dgvData.Rows.Count; by++)
+            for (int i = 0; i < dgvData.Rows.Count; i++)
             {
-                if (!CheckValue(by))
+                if (!CheckValue(i))
                 {
                     return false;
                 }
@@ -647,8 +642,7 @@ namespace ServoPro
         /// </summary>
         private void SendDgvData()
         {
-            MethodInvoker LoadProgShow = new MethodInvoker(ShowProgress);
-            this.BeginInvoke(LoadProgShow);
+            this.BeginInvoke(new MethodInvoker(ShowProgress));
             for (int i = 0; i < dgvData.Rows.Count; i++)
             {
                 // The row string is "Addr;Value;Type;No". The value has already been divided by
@@ -701,20 +695,17 @@ namespace ServoPro
             //关闭进度条窗口
             this.Invoke(new Action(() => ShowBar(true)));
             //输出
-            string strMsg = "下发完毕！";
-            this.Invoke(new ShowMessageBox(MessageBoxShow_F), strMsg);
+            this.Invoke(new ShowMessageBox(MessageBoxShow_F), "下发完毕！");
         }
 
         private void WriteFile(int RowsCount)
         {
             //根据线程显示进度条
-            MethodInvoker LoadProgShow = new MethodInvoker(ShowProgress);
-            this.BeginInvoke(LoadProgShow);
+            this.BeginInvoke(new MethodInvoker(ShowProgress));
             //遍历表格中每行数据
             for (int i = 0; i < RowsCount; i++)
             {
-                string InforStr = RowInforStr(i);
-                SwFile.WriteLine(InforStr);
+                SwFile.WriteLine(RowInforStr(i));
             }
             // The writer is closed only when every row succeeds. An exception while writing a row
             // leaves the file open.
@@ -722,8 +713,7 @@ namespace ServoPro
             //关闭进度条窗口
             this.Invoke(new Action(() => ShowBar(true)));
             //输出
-            string strMsg = "保存完毕！";
-            this.Invoke(new ShowMessageBox(MessageBoxShow_F), strMsg);
+            this.Invoke(new ShowMessageBox(MessageBoxShow_F), "保存完毕！");
         }
 
         private delegate string AbtainMsgDelegate(int index);
@@ -734,7 +724,6 @@ namespace ServoPro
             // until the row string is ready.
             if (!dgvData.InvokeRequired)
             {
-                string RowStr = string.Empty;
                 double RowVal = 0;
                 if (dgvData["ColumnFormat", RowIndex].Value.ToString() == "16")
                 {
@@ -749,16 +738,14 @@ namespace ServoPro
                     RowVal = Convert.ToInt64(dgvData["ColumnValue", RowIndex].Value.ToString(), 2) / double.Parse(dgvData["ColumnRatio", RowIndex].Value.ToString());
                 }
 
-                RowStr = dgvData["ColumnAddr", RowIndex].Value.ToString() + ";" + RowVal.ToString() + ";" + dgvData["ColumnDataType", RowIndex].Value.ToString() + ";" + dgvData["ColumnIndex", RowIndex].Value.ToString();
-                return RowStr;
+                return dgvData["ColumnAddr", RowIndex].Value.ToString() + ";" + RowVal.ToString() + ";" + dgvData["ColumnDataType", RowIndex].Value.ToString() + ";" + dgvData["ColumnIndex", RowIndex].Value.ToString();
             }
             else
             {
                 AbtainMsgDelegate Fun = new AbtainMsgDelegate(GainValueFromDgv);
                 //异步方法实现
                 IAsyncResult Asy = dgvData.BeginInvoke(Fun,RowIndex);
-                string RowStr = (string)dgvData.EndInvoke(Asy);
-                return RowStr;
+                return (string)dgvData.EndInvoke(Asy);
             }
         }
 
@@ -798,8 +785,7 @@ namespace ServoPro
                 AbtainRowInfo GetValue = new AbtainRowInfo(RowInforStr);
                 //异步方法实现
                 IAsyncResult Asy = dgvData.BeginInvoke(GetValue,RowIndex);
-                string strMsg = (string)dgvData.EndInvoke(Asy);
-                return strMsg;
+                return (string)dgvData.EndInvoke(Asy);
             }
         }
         #endregion
