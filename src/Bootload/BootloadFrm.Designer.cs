@@ -220,7 +220,7 @@ namespace ServoPro.Bootload
             this.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Name = "BootloadFrm";
             this.Text = "Bootload";
-            this.Load += new System.EventHandler(this.BootloadFrm1_Load);
+            this.Load += new System.EventHandler(this.BootloadFrm_Load);
             this.gbxSerialPort.ResumeLayout(false);
             this.gbxSerialPort.PerformLayout();
             this.gbxCAN.ResumeLayout(false);

@@ -51,7 +51,7 @@ namespace ServoPro.Bootload
         /// </summary>
         private System.Timers.Timer Timer;
         private SerialPortStream CommPort;
-        private Thread TestThread;
+        private Thread BurnThread;
         /// <summary>
         /// CAN通讯接口
         /// </summary>
@@ -69,7 +69,7 @@ namespace ServoPro.Bootload
         /// <summary>
         /// Index of the HEX line being sent.
         /// </summary>
-        private int TempNumber = 0;
+        private int LineIndex = 0;
         /// <summary>
         /// 超时标准
         /// </summary>
@@ -80,10 +80,9 @@ namespace ServoPro.Bootload
         private Boolean IsPortComm = true; //true ==串口   false==CAN 
 
         /// <summary>
-        /// Serial receive handler appends every 1024-byte read buffer here and nothing clears it,
-        /// so it grows for as long as data arrives.
+        /// Serial receive handler gathers a reply here until its four bytes are in.
         /// </summary>
-        List<byte> Temp = new List<byte>();
+        List<byte> ReplyBytes = new List<byte>();
 
         /// <summary>
         /// Handshake frames sent over serial are appended here on every retry.
@@ -107,7 +106,7 @@ namespace ServoPro.Bootload
             InitializeComponent();
         }
 
-        private void BootloadFrm1_Load(object sender, EventArgs e)
+        private void BootloadFrm_Load(object sender, EventArgs e)
         {
            
             // AutoReset so each Set wakes exactly one WaitOne in the burn thread.
@@ -286,10 +285,10 @@ namespace ServoPro.Bootload
 
                 // The file is read once per start, so edits made during a burn are not seen.
                 HEXString = File.ReadAllText(openFileDialog1.FileName);
-                TestThread = new Thread(TestThreadMethod);
+                BurnThread = new Thread(BurnThreadMethod);
 
-                TestThread.IsBackground = true;
-                TestThread.Start();
+                BurnThread.IsBackground = true;
+                BurnThread.Start();
             }
             else
             {
@@ -341,7 +340,7 @@ namespace ServoPro.Bootload
                 }
                 try
                 {
-                    TestThread.Abort();
+                    BurnThread.Abort();
                 }
                 catch
                 {
@@ -361,36 +360,36 @@ namespace ServoPro.Bootload
         /// <summary>
         /// Serial reply layout: byte 0 is the command echo (0x81 handshake, 0x82 data), byte 1
         /// the status, then the CRC high byte and low byte. A reply split across receive events
-        /// is gathered in Temp until its four bytes are in.
+        /// is gathered in ReplyBytes until its four bytes are in.
         /// </summary>
         private void CommPort_DataReceived(object sender, RJCP.IO.Ports.SerialDataReceivedEventArgs e)
         {
-            byte[] TempBuffer = new byte[1024];
-            Temp.AddRange(TempBuffer.Take(CommPort.Read(TempBuffer, 0, Math.Min(CommPort.BytesToRead, TempBuffer.Length))));
+            byte[] ReadBuffer = new byte[1024];
+            ReplyBytes.AddRange(ReadBuffer.Take(CommPort.Read(ReadBuffer, 0, Math.Min(CommPort.BytesToRead, ReadBuffer.Length))));
             // A reply starts with its command echo: bytes left over before one are dropped.
-            while (Temp.Count > 0 && Temp[0] != 0x81 && Temp[0] != 0x82)
-                Temp.RemoveAt(0);
-            if (Temp.Count < 4)
+            while (ReplyBytes.Count > 0 && ReplyBytes[0] != 0x81 && ReplyBytes[0] != 0x82)
+                ReplyBytes.RemoveAt(0);
+            if (ReplyBytes.Count < 4)
                 return;
-            TempBuffer = Temp.ToArray();
-            Temp.Clear();
+            ReadBuffer = ReplyBytes.ToArray();
+            ReplyBytes.Clear();
             CommPort.DiscardInBuffer();
 
             byte checkH = 0, checkL = 0;
-            SerialComm.CRC16(TempBuffer.Take(2).ToArray(), out checkH, out checkL);
-            if (TempBuffer[2] != checkH || TempBuffer[3] != checkL)
+            SerialComm.CRC16(ReadBuffer.Take(2).ToArray(), out checkH, out checkL);
+            if (ReadBuffer[2] != checkH || ReadBuffer[3] != checkL)
                 return;
-            switch (TempBuffer[0])
+            switch (ReadBuffer[0])
             {
                 case 0x81:
                     {
-                        if (TempBuffer[1] == 1)
+                        if (ReadBuffer[1] == 1)
                         {
                             ReviceShankeHandSign = true;
                             EventWaitHandle.Set();
                             
                         }
-                        else if (TempBuffer[1] == 0xFF)
+                        else if (ReadBuffer[1] == 0xFF)
                         {
                             ReviceErrSign = true;
                             EventWaitHandle.Set();
@@ -400,7 +399,7 @@ namespace ServoPro.Bootload
                     break;
                 case 0x82:
                     {
-                        switch (TempBuffer[1])
+                        switch (ReadBuffer[1])
                         {
                             case 2:
                                 {
@@ -436,9 +435,9 @@ namespace ServoPro.Bootload
         private void CANComm_ReviceDataEvent(byte[] Result)
         {
             byte checkH = 0, checkL = 0;
-            SerialComm.CRC16(Result.Take(Result.Count() - 2).Skip(1).ToArray(), out checkH, out checkL);
+            SerialComm.CRC16(Result.Take(Result.Length - 2).Skip(1).ToArray(), out checkH, out checkL);
 
-            if (Result[Result.Count()-2] == checkH && Result[Result.Count() - 1] == checkL)
+            if (Result[Result.Length - 2] == checkH && Result[Result.Length - 1] == checkL)
             {
                 switch (Result[1])
                 {
@@ -498,7 +497,7 @@ namespace ServoPro.Bootload
         /// Burn sequence: repeat the handshake until it is acknowledged, then send each HEX record
         /// and wait for its acknowledgement before moving on to the next one.
         /// </summary>
-        private void TestThreadMethod()
+        private void BurnThreadMethod()
         {
             TimerCount = 0;
             TimeOutSign = false;
@@ -601,74 +600,73 @@ namespace ServoPro.Bootload
 
             for (int i = 0; i < HEXData.Count; )
             {
-                TempNumber = i;
-                List<byte> Temp = new List<byte>() { 0x02 };
+                LineIndex = i;
+                List<byte> Record = new List<byte>() { 0x02 };
                 // Drops the record's own two-hex-digit checksum; a CRC16 is sent in its place.
-                string temp = HEXData[i].Remove(HEXData[i].Count() - 2, 2);
-                for (int k = 0; k < temp.Count(); k = k + 2)
+                string RecordHex = HEXData[i].Remove(HEXData[i].Length - 2, 2);
+                for (int k = 0; k < RecordHex.Length; k = k + 2)
                 {
                     // An odd-length record or a non-hex character makes byte.Parse throw here on
                     // the burn thread.
-                    Temp.Add(byte.Parse(temp.Substring(k, 2), NumberStyles.AllowHexSpecifier));
+                    Record.Add(byte.Parse(RecordHex.Substring(k, 2), NumberStyles.AllowHexSpecifier));
                 }
                     
 
                 checkH = 0;
                 checkL = 0;
-                SerialComm.CRC16(Temp.ToArray(), out checkH, out checkL);
-                Temp.AddRange(new byte[] { checkH, checkL });
+                SerialComm.CRC16(Record.ToArray(), out checkH, out checkL);
+                Record.AddRange(new byte[] { checkH, checkL });
 
 
 
-                // Frame length split into low byte (SendH) and high byte (SendL), for example 22
-                // bytes gives SendH 22 and SendL 0.
-                byte SendH = (byte)(Temp.Count % 256);
-                byte SendL = (byte)(Temp.Count / 256);
+                // Frame length split into low byte and high byte, for example 22 bytes gives
+                // LengthLow 22 and LengthHigh 0.
+                byte LengthLow = (byte)(Record.Count % 256);
+                byte LengthHigh = (byte)(Record.Count / 256);
 
-                List<List<byte>> SendTemp = new List<List<byte>>();
-                List<byte> TempSend = new List<byte>();
+                List<List<byte>> Frames = new List<List<byte>>();
+                List<byte> FirstFrame = new List<byte>();
 
 
                 if (!IsPortComm)
                 {
                     // First CAN frame: 0x1n high length nibble, low length byte and the first 6
                     // payload bytes; this assumes the frame has at least 6 bytes.
-                    TempSend.AddRange(new byte[] { (byte)(0x10 + SendL), SendH });
-                    TempSend.AddRange(Temp.GetRange(0, 6));
+                    FirstFrame.AddRange(new byte[] { (byte)(0x10 + LengthHigh), LengthLow });
+                    FirstFrame.AddRange(Record.GetRange(0, 6));
 
                 }
                 else
                 {
-                    TempSend.AddRange(Temp);
+                    FirstFrame.AddRange(Record);
                 }
 
-                SendTemp.Add(TempSend);
+                Frames.Add(FirstFrame);
 
 
                 if (!IsPortComm)
                 {
                     // Pads the rest to a multiple of 7 so each following frame carries exactly 7
                     // bytes, for example 16 left plus 5 zeros gives 3 frames.
-                    if ((Temp.Count - 6) % 7 != 0)
+                    if ((Record.Count - 6) % 7 != 0)
                     {
-                        int k = 7 - (Temp.Count - 6) % 7;
+                        int k = 7 - (Record.Count - 6) % 7;
                         for (int j = 0; j < k; j++)
                         {
-                            Temp.Add(0);
+                            Record.Add(0);
                         }
                     }
 
                     // Following frames carry 0x20 plus a sequence number starting at 2; from the
                     // 15th frame on, the sum passes 0x2F.
-                    int countA = 0x02;
+                    int FrameNumber = 0x02;
 
-                    for (int k = 6; k < Temp.Count; k = k + 7)
+                    for (int k = 6; k < Record.Count; k = k + 7)
                     {
-                        List<byte> SendTemp1 = new List<byte>();
-                        SendTemp1 = new List<byte>() { (byte)(0x20 + countA) };
-                        SendTemp1.AddRange(Temp.GetRange(k, 7));
-                        SendTemp.Add(SendTemp1);
-                        countA++;
+                        List<byte> Frame = new List<byte>() { (byte)(0x20 + FrameNumber) };
+                        Frame.AddRange(Record.GetRange(k, 7));
+                        Frames.Add(Frame);
+                        FrameNumber++;
                     }
                 }
                 int n = 0;
@@ -686,15 +684,15 @@ namespace ServoPro.Bootload
                     // cannot wake the wait below before a reply.
                     TimerCount = 0;
                     EventWaitHandle.Reset();
-                    foreach (List<byte> temmp in SendTemp)
+                    foreach (List<byte> Frame in Frames)
                     {
                         if (IsPortComm)
                         {
-                            CommPort.Write(temmp.ToArray(), 0, temmp.Count);
+                            CommPort.Write(Frame.ToArray(), 0, Frame.Count);
                         }
                         else
                         {
-                            CANComm.CanFrameSend = new CANComm.CanFrame() { ID = 0x07A5, Data = temmp.ToArray() };
+                            CANComm.CanFrameSend = new CANComm.CanFrame() { ID = 0x07A5, Data = Frame.ToArray() };
                             CANComm.SendCan();
                             // Gap between CAN frames of one record so the receiver keeps up.
                             Thread.Sleep(10);
