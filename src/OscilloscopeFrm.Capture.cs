@@ -15,10 +15,8 @@ namespace ServoPro
             short[] DataStatus = new short[1];
 
             // 刷新采样状态及最大值
-            MethodInvoker method1;
-            method1 = new MethodInvoker(ShowProgress1);
             // BeginInvoke does not wait, so the progress window opens while polling starts.
-            this.BeginInvoke(method1);
+            this.BeginInvoke(new MethodInvoker(ShowReadyProgress));
 
             // 驱动器1
             while (!DataReady[0])
@@ -50,10 +48,9 @@ namespace ServoPro
             }
 
             // Invoke waits for the UI thread, so the bar is updated before completion is reported.
-            this.Invoke(ShowBar1, true);
+            this.Invoke(ShowReadyBar, true);
 
-            CallBackDelegate ShowOver = new CallBackDelegate(RequestThreadOver);
-            this.Invoke(ShowOver);
+            this.Invoke(new CallBackDelegate(RequestThreadOver));
         }
 
         // 刷新完成的委托
@@ -63,8 +60,6 @@ namespace ServoPro
             tlsStart.Enabled = true;
             tlsStop.Enabled = false;
 
-            // The DataReady flags are never cleared in this code, so after the first capture this
-            // check stays true, and later polls finish at once.
             if (DataReady[0] || DataReady[1])
             {
                 // RunWorkerAsync throws if the worker is still busy from an earlier run.
@@ -76,9 +71,7 @@ namespace ServoPro
         private void RequireDataThread(BackgroundWorker worker)
         {
             // 刷新采样状态及最大值
-            MethodInvoker method;
-            method = new MethodInvoker(ShowProgress);
-            this.BeginInvoke(method);
+            this.BeginInvoke(new MethodInvoker(ShowProgress));
 
             // 读取驱动器1
             if (DataReady[0])
@@ -107,10 +100,8 @@ namespace ServoPro
         {
             // 读数据
             int Count = 4;
-            byte TargetID = ID;
             for (int i = 0; i < Count; i++)
             {
-                int Chl = i;
                 int CurAddress = ChlDataAddr[i];
 
                 bool ReadResult = false;
@@ -123,17 +114,17 @@ namespace ServoPro
                     int CurChlAdd = CurAddress + j * PointStep;
 
                     short[] CurData = new short[PointStep];
-                    if (SerialComm.ReadRegister(TargetID, CurChlAdd, PointStep, ref CurData, MainFrm.SerialPortUse))
+                    if (SerialComm.ReadRegister(ID, CurChlAdd, PointStep, ref CurData, MainFrm.SerialPortUse))
                     {
                         for (int k = 0; k < PointStep; k++)
                         {
                             if (!IsDriver2)
                             {
-                                ChlYData[Chl][k + j * PointStep] = CurData[k];
+                                ChlYData[i][k + j * PointStep] = CurData[k];
                             }
                             else
                             {
-                                ChlYData[Chl + 4][k + j * PointStep] = CurData[k];
+                                ChlYData[i + 4][k + j * PointStep] = CurData[k];
                             }
                         }
                         ReadResult = true;

@@ -59,53 +59,53 @@ namespace ServoPro
 			}
 			if (this.ChlCurve[10] != null && this.ChlCurve[11] != null)
 			{
-				int num;
-				int num2;
+				int First;
+				int Last;
 				// Orders the cursor indices so the loop always runs from the lower to the higher
 				// one, whichever cursor is on the left.
 				if (this.Cursor2XIndex > this.Cursor1XIndex)
 				{
-					num = this.Cursor1XIndex;
-					num2 = this.Cursor2XIndex;
+					First = this.Cursor1XIndex;
+					Last = this.Cursor2XIndex;
 				}
 				else
 				{
-					num = this.Cursor2XIndex;
-					num2 = this.Cursor1XIndex;
+					First = this.Cursor2XIndex;
+					Last = this.Cursor1XIndex;
 				}
 				if (this.ChlShow[ChlIndex].Checked)
 				{
 					// Min and max both start from the first sample in the range, so a range of one
 					// sample reports that sample as both.
-					double num3 = this.ChlYDisplayData[ChlIndex][num];
-					double num4 = this.ChlYDisplayData[ChlIndex][num];
-					double num5 = 0.0;
-					double num6 = 0.0;
+					double Min = this.ChlYDisplayData[ChlIndex][First];
+					double Max = this.ChlYDisplayData[ChlIndex][First];
+					double Sum = 0.0;
+					double SquareSum = 0.0;
 					// The range includes both ends. Cursors at 10 and 14 cover 5 samples, and the
-					// mean and RMS divide by num2 - num + 1 = 5, so the divisor is never zero.
-					for (int i = num; i <= num2; i++)
+					// mean and RMS divide by Last - First + 1 = 5, so the divisor is never zero.
+					for (int i = First; i <= Last; i++)
 					{
-						if (num3 > this.ChlYDisplayData[ChlIndex][i])
+						if (Min > this.ChlYDisplayData[ChlIndex][i])
 						{
-							num3 = this.ChlYDisplayData[ChlIndex][i];
+							Min = this.ChlYDisplayData[ChlIndex][i];
 						}
-						if (num4 < this.ChlYDisplayData[ChlIndex][i])
+						if (Max < this.ChlYDisplayData[ChlIndex][i])
 						{
-							num4 = this.ChlYDisplayData[ChlIndex][i];
+							Max = this.ChlYDisplayData[ChlIndex][i];
 						}
-						num5 += this.ChlYDisplayData[ChlIndex][i];
+						Sum += this.ChlYDisplayData[ChlIndex][i];
 						// Squares each sample for RMS. With samples 3 and -4, RMS = sqrt((9 + 16)
 						// / 2) ≈ 3.54.
-						num6 += Math.Abs(this.ChlYDisplayData[ChlIndex][i]) * Math.Abs(this.ChlYDisplayData[ChlIndex][i]);
+						SquareSum += Math.Abs(this.ChlYDisplayData[ChlIndex][i]) * Math.Abs(this.ChlYDisplayData[ChlIndex][i]);
 					}
 					// Row 0 carries X values only, so it has no min, max or mean to show.
 					this.dgvMeasure[4, 0].Value = "-";
 					this.dgvMeasure[5, 0].Value = "-";
 					this.dgvMeasure[6, 0].Value = "-";
-					this.dgvMeasure[4, ChlIndex + 1].Value = num4.ToString("f2");
-					this.dgvMeasure[5, ChlIndex + 1].Value = num3.ToString("f2");
-					this.dgvMeasure[6, ChlIndex + 1].Value = (num5 / (double)(num2 - num + 1)).ToString("f2");
-					this.dgvMeasure[7, ChlIndex + 1].Value = Math.Sqrt(num6 / (double)(num2 - num + 1)).ToString("f2");
+					this.dgvMeasure[4, ChlIndex + 1].Value = Max.ToString("f2");
+					this.dgvMeasure[5, ChlIndex + 1].Value = Min.ToString("f2");
+					this.dgvMeasure[6, ChlIndex + 1].Value = (Sum / (Last - First + 1)).ToString("f2");
+					this.dgvMeasure[7, ChlIndex + 1].Value = Math.Sqrt(SquareSum / (Last - First + 1)).ToString("f2");
 				}
 			}
 		}
@@ -295,24 +295,24 @@ namespace ServoPro
 			this.ChlList[ChlIndex].Clear();
 			for (int i = 0; i < this.TotalPoints; i++)
 			{
-				int num = this.ChlCacu[(ChlIndex - 8) * 2].SelectedIndex;
-				int num2 = this.ChlCacu[(ChlIndex - 8) * 2 + 1].SelectedIndex;
+				int ChannelA = this.ChlCacu[(ChlIndex - 8) * 2].SelectedIndex;
+				int ChannelB = this.ChlCacu[(ChlIndex - 8) * 2 + 1].SelectedIndex;
 				// The sum is built from ChlYData and not from the display data, so source and
 				// result arrays never alias.
-				this.ChlYDisplayData[ChlIndex][i] = this.ChlYData[num][i] + this.ChlYData[num2][i] * (double)this.ComputeSign[this.ChlSign[ChlIndex - 8].SelectedIndex];
+				this.ChlYDisplayData[ChlIndex][i] = this.ChlYData[ChannelA][i] + this.ChlYData[ChannelB][i] * this.ComputeSign[this.ChlSign[ChlIndex - 8].SelectedIndex];
 				this.ChlList[ChlIndex].Add(this.ChlXData[i], this.ChlYDisplayData[ChlIndex][i]);
 			}
 			// Channel 9 uses left axis 4 and channel 10 uses right axis 4. Auto scaling is
 			// switched on so that AxisChange can fit the new data.
 			if (ChlIndex == 8)
 			{
-				((Axis)this.MyPane.YAxisList[4]).Scale.MaxAuto = true;
-				((Axis)this.MyPane.YAxisList[4]).Scale.MinAuto = true;
+				this.MyPane.YAxisList[4].Scale.MaxAuto = true;
+				this.MyPane.YAxisList[4].Scale.MinAuto = true;
 			}
 			else
 			{
-				((Axis)this.MyPane.Y2AxisList[4]).Scale.MaxAuto = true;
-				((Axis)this.MyPane.Y2AxisList[4]).Scale.MinAuto = true;
+				this.MyPane.Y2AxisList[4].Scale.MaxAuto = true;
+				this.MyPane.Y2AxisList[4].Scale.MinAuto = true;
 			}
 			this.zedGraphControl1.AxisChange();
 			this.zedGraphControl1.Invalidate();
@@ -321,22 +321,22 @@ namespace ServoPro
 			// btnYOriginal_Click.
 			if (ChlIndex == 8)
 			{
-				this.YMax[ChlIndex] = ((Axis)this.MyPane.YAxisList[4]).Scale.Max;
-				this.YMin[ChlIndex] = ((Axis)this.MyPane.YAxisList[4]).Scale.Min;
-				((Axis)this.MyPane.YAxisList[4]).Scale.Max = this.YMax[ChlIndex];
-				((Axis)this.MyPane.YAxisList[4]).Scale.Min = this.YMin[ChlIndex];
+				this.YMax[ChlIndex] = this.MyPane.YAxisList[4].Scale.Max;
+				this.YMin[ChlIndex] = this.MyPane.YAxisList[4].Scale.Min;
+				this.MyPane.YAxisList[4].Scale.Max = this.YMax[ChlIndex];
+				this.MyPane.YAxisList[4].Scale.Min = this.YMin[ChlIndex];
 				// The zoom step is one StepCount-th of the range. A range of -10 to 10 with
 				// StepCount 20 gives a step of 1.
-				this.YStep[8] = (this.YMax[8] - this.YMin[8]) / (double)this.StepCount;
+				this.YStep[8] = (this.YMax[8] - this.YMin[8]) / this.StepCount;
 				this.YMaxCurrent[8] = this.YMax[8];
 				this.YMinCurrent[8] = this.YMin[8];
 				return;
 			}
-			this.YMax[ChlIndex] = ((Axis)this.MyPane.Y2AxisList[4]).Scale.Max;
-			this.YMin[ChlIndex] = ((Axis)this.MyPane.Y2AxisList[4]).Scale.Min;
-			((Axis)this.MyPane.Y2AxisList[4]).Scale.Max = this.YMax[ChlIndex];
-			((Axis)this.MyPane.Y2AxisList[4]).Scale.Min = this.YMin[ChlIndex];
-			this.YStep[9] = (this.YMax[9] - this.YMin[9]) / (double)this.StepCount;
+			this.YMax[ChlIndex] = this.MyPane.Y2AxisList[4].Scale.Max;
+			this.YMin[ChlIndex] = this.MyPane.Y2AxisList[4].Scale.Min;
+			this.MyPane.Y2AxisList[4].Scale.Max = this.YMax[ChlIndex];
+			this.MyPane.Y2AxisList[4].Scale.Min = this.YMin[ChlIndex];
+			this.YStep[9] = (this.YMax[9] - this.YMin[9]) / this.StepCount;
 			this.YMaxCurrent[9] = this.YMax[9];
 			this.YMinCurrent[9] = this.YMin[9];
 		}
@@ -514,11 +514,11 @@ namespace ServoPro
 			{
 				this.dgvMeasure.Rows[9].Visible = true;
 				this.CaculateChls(8);
-				((Axis)this.MyPane.YAxisList[4]).IsVisible = true;
+				this.MyPane.YAxisList[4].IsVisible = true;
 			}
 			else
 			{
-				((Axis)this.MyPane.YAxisList[4]).IsVisible = false;
+				this.MyPane.YAxisList[4].IsVisible = false;
 				this.dgvMeasure.Rows[9].Visible = false;
 			}
 			this.ShowSingleCurve(8, this.chkChl9Show.Checked);
@@ -530,12 +530,12 @@ namespace ServoPro
 			{
 				this.dgvMeasure.Rows[10].Visible = true;
 				this.CaculateChls(9);
-				((Axis)this.MyPane.Y2AxisList[4]).IsVisible = true;
+				this.MyPane.Y2AxisList[4].IsVisible = true;
 			}
 			else
 			{
 				this.dgvMeasure.Rows[10].Visible = false;
-				((Axis)this.MyPane.Y2AxisList[4]).IsVisible = false;
+				this.MyPane.Y2AxisList[4].IsVisible = false;
 			}
 			this.ShowSingleCurve(9, this.chkChl10Show.Checked);
 			this.MeasureCurves(9);
@@ -569,15 +569,15 @@ namespace ServoPro
 			// both at index ch / 2. Channel 3, for example, maps to index 1.
 			if (ch % 2 == 0)
 			{
-				int num = ch / 2;
-				this.YMaxCurrent[ch] = ((Axis)this.MyPane.YAxisList[num]).Scale.Max;
-				this.YMinCurrent[ch] = ((Axis)this.MyPane.YAxisList[num]).Scale.Min;
+				int AxisIndex = ch / 2;
+				this.YMaxCurrent[ch] = this.MyPane.YAxisList[AxisIndex].Scale.Max;
+				this.YMinCurrent[ch] = this.MyPane.YAxisList[AxisIndex].Scale.Min;
 			}
 			else
 			{
-				int num2 = (ch - 1) / 2;
-				this.YMaxCurrent[ch] = ((Axis)this.MyPane.Y2AxisList[num2]).Scale.Max;
-				this.YMinCurrent[ch] = ((Axis)this.MyPane.Y2AxisList[num2]).Scale.Min;
+				int AxisIndex = (ch - 1) / 2;
+				this.YMaxCurrent[ch] = this.MyPane.Y2AxisList[AxisIndex].Scale.Max;
+				this.YMinCurrent[ch] = this.MyPane.Y2AxisList[AxisIndex].Scale.Min;
 			}
 			this.zedGraphControl1.AxisChange();
 			this.zedGraphControl1.Invalidate();
@@ -600,10 +600,10 @@ namespace ServoPro
 			this.ShowBar = new OscilloscopeFrm.ShowProgBar(progressFrm.ProgressOver);
 			progressFrm.ShowDialog();
 		}
-		private void ShowProgress1()
+		private void ShowReadyProgress()
 		{
 			this.ShowStatus = new ProgressFrm("数据准备中......");
-			this.ShowBar1 = new OscilloscopeFrm.ShowProgBar(this.ShowStatus.ProgressOver);
+			this.ShowReadyBar = new OscilloscopeFrm.ShowProgBar(this.ShowStatus.ProgressOver);
 			this.ShowStatus.Show();
 		}
 		private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -642,20 +642,20 @@ namespace ServoPro
 		}
 		private void btnYOriginal_Click(object sender, EventArgs e)
 		{
-			int num = this.SelChlIndex();
+			int ch = this.SelChlIndex();
 			// Restores the axis limits saved for the channel, using the same even/odd mapping of
 			// left and right axes.
-			if (num % 2 == 0)
+			if (ch % 2 == 0)
 			{
-				int index = num / 2;
-				((Axis)this.MyPane.YAxisList[index]).Scale.Max = this.YMax[num];
-				((Axis)this.MyPane.YAxisList[index]).Scale.Min = this.YMin[num];
+				int AxisIndex = ch / 2;
+				this.MyPane.YAxisList[AxisIndex].Scale.Max = this.YMax[ch];
+				this.MyPane.YAxisList[AxisIndex].Scale.Min = this.YMin[ch];
 			}
 			else
 			{
-				int index2 = (num - 1) / 2;
-				((Axis)this.MyPane.Y2AxisList[index2]).Scale.Max = this.YMax[num];
-				((Axis)this.MyPane.Y2AxisList[index2]).Scale.Min = this.YMin[num];
+				int AxisIndex = (ch - 1) / 2;
+				this.MyPane.Y2AxisList[AxisIndex].Scale.Max = this.YMax[ch];
+				this.MyPane.Y2AxisList[AxisIndex].Scale.Min = this.YMin[ch];
 			}
 			this.zedGraphControl1.AxisChange();
 			this.zedGraphControl1.Invalidate();

@@ -18,7 +18,7 @@ namespace ServoPro
         private int SamplePeriod = 1;
 
         private ShowProgBar ShowBar;
-        private ShowProgBar ShowBar1;
+        private ShowProgBar ShowReadyBar;
 
         private double PointBetweenPointTime;
         private int TotalPoints;
