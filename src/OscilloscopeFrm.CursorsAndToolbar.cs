@@ -327,7 +327,7 @@ namespace ServoPro
             // no unit from an earlier call.
             for (int i = 0; i < 4; i++)
             {
-                Cunal_Uint[i] = null;
+                ChannelUnit[i] = null;
             }
 
             for (int i = 0; i < 4; i++)
@@ -345,17 +345,17 @@ namespace ServoPro
                         SingleChlValue = kvp.Key;
                         // The unit is taken from this drive's name of the channel.
                         string ChannelName = ChlName[i + DriverIDIndex * 4].Text;
-                        int index1 = ChannelName.IndexOf(SymbolsEnglish[0]);
-                        int index2 = ChannelName.IndexOf(SymbolsEnglish[1]);
+                        int OpenIndex = ChannelName.IndexOf(SymbolsEnglish[0]);
+                        int CloseIndex = ChannelName.IndexOf(SymbolsEnglish[1]);
                         // Both indexes are equal only when both are -1, meaning the name has no
                         // brackets.
-                        if (index1 == index2)
+                        if (OpenIndex == CloseIndex)
                         {
-                            Cunal_Uint[i] = null;
+                            ChannelUnit[i] = null;
                         }
                         else
                         {
-                            Cunal_Uint[i] = ChannelName.Substring(index1 + 1, index2 - index1 - 1);
+                            ChannelUnit[i] = ChannelName.Substring(OpenIndex + 1, CloseIndex - OpenIndex - 1);
                         }
                     }
                 }
@@ -601,30 +601,30 @@ namespace ServoPro
                 // reader that parses these files depends on this exact order.
                 SwFile.WriteLine("采样周期," + (SamplePeriod * PWMPeriod));                              // 保存当次波形点间时间
 
-                string WriteLineString1 = string.Empty;                                                 // 驱动器1或驱动器1_2的触发方式
-                string WriteLineString2 = string.Empty;                                                 // 驱动器1或驱动器1_2的触发电平
-                string WriteLineString3 = string.Empty;                                                 // 驱动器1或驱动器1_2的触发时间
-                string WriteLineString4 = string.Empty;                                                 // 驱动器1或驱动器1_2的触发通道
+                string TriggerWayLine = string.Empty;                                                 // 驱动器1或驱动器1_2的触发方式
+                string TriggerValueLine = string.Empty;                                                 // 驱动器1或驱动器1_2的触发电平
+                string TriggerTimeLine = string.Empty;                                                 // 驱动器1或驱动器1_2的触发时间
+                string TriggerChlLine = string.Empty;                                                 // 驱动器1或驱动器1_2的触发通道
                 if (Driver_Cnt == 2)
                 {
-                    WriteLineString1 = cmbDriver1TrigWay.Text + "," + cmbDriver2TrigWay.Text;
-                    WriteLineString2 = txtDriver1TrigValue.Text + "," + txtDriver2TrigValue.Text;
-                    WriteLineString3 = txtDriver1TrigTime.Text + "," + txtDriver2TrigTime.Text;
-                    WriteLineString4 = cmbDriver1TrigChl.Text + "," + cmbDriver2TrigChl.Text;
+                    TriggerWayLine = cmbDriver1TrigWay.Text + "," + cmbDriver2TrigWay.Text;
+                    TriggerValueLine = txtDriver1TrigValue.Text + "," + txtDriver2TrigValue.Text;
+                    TriggerTimeLine = txtDriver1TrigTime.Text + "," + txtDriver2TrigTime.Text;
+                    TriggerChlLine = cmbDriver1TrigChl.Text + "," + cmbDriver2TrigChl.Text;
                 }
                 else
                 {
                     // With one drive, the label text fills the first column so every trigger line
                     // still has two fields.
-                    WriteLineString1 = label77.Text + "," + cmbDriver1TrigWay.Text;
-                    WriteLineString2 = label120.Text + "," + txtDriver1TrigValue.Text;
-                    WriteLineString3 = label121.Text + "," + txtDriver1TrigTime.Text;
-                    WriteLineString4 = label76.Text + "," + cmbDriver1TrigChl.Text;
+                    TriggerWayLine = label77.Text + "," + cmbDriver1TrigWay.Text;
+                    TriggerValueLine = label120.Text + "," + txtDriver1TrigValue.Text;
+                    TriggerTimeLine = label121.Text + "," + txtDriver1TrigTime.Text;
+                    TriggerChlLine = label76.Text + "," + cmbDriver1TrigChl.Text;
                 }
-                SwFile.WriteLine(WriteLineString1);                                                     // 保存触发方式
-                SwFile.WriteLine(WriteLineString2);                                                     // 保存触发电平
-                SwFile.WriteLine(WriteLineString3);                                                     // 保存触发时间
-                SwFile.WriteLine(WriteLineString4);                                                     // 保存触发通道
+                SwFile.WriteLine(TriggerWayLine);                                                     // 保存触发方式
+                SwFile.WriteLine(TriggerValueLine);                                                     // 保存触发电平
+                SwFile.WriteLine(TriggerTimeLine);                                                     // 保存触发时间
+                SwFile.WriteLine(TriggerChlLine);                                                     // 保存触发通道
 
                 // 通道显示个数
                 int CurrentChlCount = 4;
@@ -700,14 +700,14 @@ namespace ServoPro
                 ChlCount = 4;
             }
 
-            FFTFrm ff;
+            FFTFrm FFTForm;
 
             // 依据用户权限决定是否询问截取光标内片段
             if (MainFrm.UserPrivilege >= 3)
             {
                 // A rate of 1000 / spacing assumes the spacing is in milliseconds: a spacing of
                 // 0.5 gives 2000. A spacing of 0 gives infinity.
-                ff = new FFTFrm(1000d / PointBetweenPointTime, ChlCount, ChlYData, Cursor1XIndex, Cursor2XIndex, false);
+                FFTForm = new FFTFrm(1000d / PointBetweenPointTime, ChlCount, ChlYData, Cursor1XIndex, Cursor2XIndex, false);
             }
             else
             {
@@ -715,16 +715,16 @@ namespace ServoPro
                                     MessageBoxButtons.YesNo, MessageBoxIcon.Question)
                                     == DialogResult.Yes)
                 {
-                    ff = new FFTFrm(1000d / PointBetweenPointTime, ChlCount, ChlYData, Cursor1XIndex, Cursor2XIndex, true);
+                    FFTForm = new FFTFrm(1000d / PointBetweenPointTime, ChlCount, ChlYData, Cursor1XIndex, Cursor2XIndex, true);
 
                 }
                 else
                 {
-                    ff = new FFTFrm(1000d / PointBetweenPointTime, ChlCount, ChlYData, Cursor1XIndex, Cursor2XIndex, false);
+                    FFTForm = new FFTFrm(1000d / PointBetweenPointTime, ChlCount, ChlYData, Cursor1XIndex, Cursor2XIndex, false);
                 }
             }
 
-            ff.Show();
+            FFTForm.Show();
         }
 
         // 全屏或还原

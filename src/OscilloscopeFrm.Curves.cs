@@ -171,7 +171,7 @@ namespace ServoPro
 
             /*******以下if判断，使得单位相同的曲线使用相同的坐标范围*******/
             //1st chl
-            if (string.Equals(Cunal_Uint[0], Cunal_Uint[1]))
+            if (string.Equals(ChannelUnit[0], ChannelUnit[1]))
             {
                 if (YMax[0] > YMax[1])
                 {
@@ -183,7 +183,7 @@ namespace ServoPro
                 }
             }
 
-            if (string.Equals(Cunal_Uint[0], Cunal_Uint[2]))
+            if (string.Equals(ChannelUnit[0], ChannelUnit[2]))
             {
                 if (YMax[0] > YMax[2])
                 {
@@ -195,7 +195,7 @@ namespace ServoPro
                 }
             }
 
-            if (string.Equals(Cunal_Uint[0], Cunal_Uint[3]))
+            if (string.Equals(ChannelUnit[0], ChannelUnit[3]))
             {
                 if (YMax[0] > YMax[3])
                 {
@@ -208,7 +208,7 @@ namespace ServoPro
             }
 
             //2nd chl
-            if (string.Equals(Cunal_Uint[1], Cunal_Uint[0]))
+            if (string.Equals(ChannelUnit[1], ChannelUnit[0]))
             {
                 if (YMax[1] > YMax[0])
                 {
@@ -220,7 +220,7 @@ namespace ServoPro
                 }
             }
 
-            if (string.Equals(Cunal_Uint[1], Cunal_Uint[2]))
+            if (string.Equals(ChannelUnit[1], ChannelUnit[2]))
             {
                 if (YMax[1] > YMax[2])
                 {
@@ -232,7 +232,7 @@ namespace ServoPro
                 }
             }
 
-            if (string.Equals(Cunal_Uint[1], Cunal_Uint[3]))
+            if (string.Equals(ChannelUnit[1], ChannelUnit[3]))
             {
                 if (YMax[1] > YMax[3])
                 {
@@ -245,7 +245,7 @@ namespace ServoPro
             }
 
             //3rd chl
-            if (string.Equals(Cunal_Uint[2], Cunal_Uint[0]))
+            if (string.Equals(ChannelUnit[2], ChannelUnit[0]))
             {
                 if (YMax[2] > YMax[0])
                 {
@@ -257,7 +257,7 @@ namespace ServoPro
                 }
             }
 
-            if (string.Equals(Cunal_Uint[2], Cunal_Uint[1]))
+            if (string.Equals(ChannelUnit[2], ChannelUnit[1]))
             {
                 if (YMax[2] > YMax[1])
                 {
@@ -269,7 +269,7 @@ namespace ServoPro
                 }
             }
 
-            if (string.Equals(Cunal_Uint[2], Cunal_Uint[3]))
+            if (string.Equals(ChannelUnit[2], ChannelUnit[3]))
             {
                 if (YMax[2] > YMax[3])
                 {
@@ -282,7 +282,7 @@ namespace ServoPro
             }
 
             //1st chl
-            if (string.Equals(Cunal_Uint[0], Cunal_Uint[1]))
+            if (string.Equals(ChannelUnit[0], ChannelUnit[1]))
             {
                 if (YMin[0] > YMin[1])
                 {
@@ -294,7 +294,7 @@ namespace ServoPro
                 }
             }
 
-            if (string.Equals(Cunal_Uint[0], Cunal_Uint[2]))
+            if (string.Equals(ChannelUnit[0], ChannelUnit[2]))
             {
                 if (YMin[0] > YMin[2])
                 {
@@ -306,7 +306,7 @@ namespace ServoPro
                 }
             }
 
-            if (string.Equals(Cunal_Uint[0], Cunal_Uint[3]))
+            if (string.Equals(ChannelUnit[0], ChannelUnit[3]))
             {
                 if (YMin[0] > YMin[3])
                 {
@@ -319,7 +319,7 @@ namespace ServoPro
             }
 
             //2nd chl
-            if (string.Equals(Cunal_Uint[1], Cunal_Uint[0]))
+            if (string.Equals(ChannelUnit[1], ChannelUnit[0]))
             {
                 if (YMin[1] > YMin[0])
                 {
@@ -331,7 +331,7 @@ namespace ServoPro
                 }
             }
 
-            if (string.Equals(Cunal_Uint[1], Cunal_Uint[2]))
+            if (string.Equals(ChannelUnit[1], ChannelUnit[2]))
             {
                 if (YMin[1] > YMin[2])
                 {
@@ -343,7 +343,7 @@ namespace ServoPro
                 }
             }
 
-            if (string.Equals(Cunal_Uint[1], Cunal_Uint[3]))
+            if (string.Equals(ChannelUnit[1], ChannelUnit[3]))
             {
                 if (YMin[1] > YMin[3])
                 {
@@ -356,7 +356,7 @@ namespace ServoPro
             }
 
             //3rd chl
-            if (string.Equals(Cunal_Uint[2], Cunal_Uint[0]))
+            if (string.Equals(ChannelUnit[2], ChannelUnit[0]))
             {
                 if (YMin[2] > YMin[0])
                 {
@@ -368,7 +368,7 @@ namespace ServoPro
                 }
             }
 
-            if (string.Equals(Cunal_Uint[2], Cunal_Uint[1]))
+            if (string.Equals(ChannelUnit[2], ChannelUnit[1]))
             {
                 if (YMin[2] > YMin[1])
                 {
@@ -380,7 +380,7 @@ namespace ServoPro
                 }
             }
 
-            if (string.Equals(Cunal_Uint[2], Cunal_Uint[3]))
+            if (string.Equals(ChannelUnit[2], ChannelUnit[3]))
             {
                 if (YMin[2] > YMin[3])
                 {

@@ -24,7 +24,7 @@ namespace ServoPro
         private int TotalPoints;
         private int PointStep;
         private int TriggerAddr, DataReadyAddr, SampleValueAddr, TriggerTimeAddr, TriggerChlAddr, SampleTimeAddr, TriggerWayAddr;
-        private string[] Cunal_Uint = new string[4];
+        private string[] ChannelUnit = new string[4];
         public double PWMPeriod;
         private int[] NameSetAddr = new int[4];
         private int[] ChlDataAddr = new int[4];

@@ -69,7 +69,7 @@ namespace ServoPro
         private readonly Color Chl10Color = Color.Cyan;
         private readonly Color Cursor1Color = Color.Black;
         private readonly Color Cursor2Color = Color.Tomato;
-        string[] Cunal_Uint = new string[8];
+        string[] ChannelUnit = new string[8];
         List<double> MaxAxis = new List<double>();
         List<double> MaxAxis2 = new List<double>();
         List<double> AvgList = new List<double>();
@@ -214,7 +214,7 @@ namespace ServoPro
             string regextail = @")";
             for (int i = 0; i < 4; i++)
             {
-                Cunal_Uint[i] = null;
+                ChannelUnit[i] = null;
             }
             // The unit is the text inside the first "(" and ")" of a channel name, so "Speed(rpm)"
             // gives "rpm". A name with neither bracket gets -1 for both indexes, so the two are
@@ -227,11 +227,11 @@ namespace ServoPro
                 int indexAfterStr = ChlName[i].Text.IndexOf(regextail);
                 if (indexBeforeStr == indexAfterStr)
                 {
-                    Cunal_Uint[i] = null;
+                    ChannelUnit[i] = null;
                 }
                 else
                 {
-                    Cunal_Uint[i] = ChlName[i].Text.Substring((indexBeforeStr + 1), (indexAfterStr - indexBeforeStr - 1));
+                    ChannelUnit[i] = ChlName[i].Text.Substring((indexBeforeStr + 1), (indexAfterStr - indexBeforeStr - 1));
                 }
             }
             // Drive 1's trigger setting is the first of the last Driver_Cnt fields: one drive's
@@ -939,7 +939,7 @@ namespace ServoPro
             // the smaller min of the pair, so they share a scale. Two channels with no unit (both
             // null) also count as equal. For example, maxima 100 and 250 for two "rpm" channels
             // both become 250.
-            if (String.Equals(Cunal_Uint[0], Cunal_Uint[1]))
+            if (String.Equals(ChannelUnit[0], ChannelUnit[1]))
             {
                 if (YMax[0] > YMax[1])
                 {
@@ -950,7 +950,7 @@ namespace ServoPro
                     YMax[0] = YMax[1];
                 }
             }
-            if (String.Equals(Cunal_Uint[0], Cunal_Uint[2]))
+            if (String.Equals(ChannelUnit[0], ChannelUnit[2]))
             {
                 if (YMax[0] > YMax[2])
                 {
@@ -961,7 +961,7 @@ namespace ServoPro
                     YMax[0] = YMax[2];
                 }
             }
-            if (String.Equals(Cunal_Uint[0], Cunal_Uint[3]))
+            if (String.Equals(ChannelUnit[0], ChannelUnit[3]))
             {
                 if (YMax[0] > YMax[3])
                 {
@@ -972,7 +972,7 @@ namespace ServoPro
                     YMax[0] = YMax[3];
                 }
             }
-            if (String.Equals(Cunal_Uint[1], Cunal_Uint[0]))
+            if (String.Equals(ChannelUnit[1], ChannelUnit[0]))
             {
                 if (YMax[1] > YMax[0])
                 {
@@ -983,7 +983,7 @@ namespace ServoPro
                     YMax[1] = YMax[0];
                 }
             }
-            if (String.Equals(Cunal_Uint[1], Cunal_Uint[2]))
+            if (String.Equals(ChannelUnit[1], ChannelUnit[2]))
             {
                 if (YMax[1] > YMax[2])
                 {
@@ -994,7 +994,7 @@ namespace ServoPro
                     YMax[1] = YMax[2];
                 }
             }
-            if (String.Equals(Cunal_Uint[1], Cunal_Uint[3]))
+            if (String.Equals(ChannelUnit[1], ChannelUnit[3]))
             {
                 if (YMax[1] > YMax[3])
                 {
@@ -1005,7 +1005,7 @@ namespace ServoPro
                     YMax[1] = YMax[3];
                 }
             }
-            if (String.Equals(Cunal_Uint[2], Cunal_Uint[0]))
+            if (String.Equals(ChannelUnit[2], ChannelUnit[0]))
             {
                 if (YMax[2] > YMax[0])
                 {
@@ -1016,7 +1016,7 @@ namespace ServoPro
                     YMax[2] = YMax[0];
                 }
             }
-            if (String.Equals(Cunal_Uint[2], Cunal_Uint[1]))
+            if (String.Equals(ChannelUnit[2], ChannelUnit[1]))
             {
                 if (YMax[2] > YMax[1])
                 {
@@ -1027,7 +1027,7 @@ namespace ServoPro
                     YMax[2] = YMax[1];
                 }
             }
-            if (String.Equals(Cunal_Uint[2], Cunal_Uint[3]))
+            if (String.Equals(ChannelUnit[2], ChannelUnit[3]))
             {
                 if (YMax[2] > YMax[3])
                 {
@@ -1038,7 +1038,7 @@ namespace ServoPro
                     YMax[2] = YMax[3];
                 }
             }
-            if (String.Equals(Cunal_Uint[0], Cunal_Uint[1]))
+            if (String.Equals(ChannelUnit[0], ChannelUnit[1]))
             {
                 if (YMin[0] > YMin[1])
                 {
@@ -1049,7 +1049,7 @@ namespace ServoPro
                     YMin[1] = YMin[0];
                 }
             }
-            if (String.Equals(Cunal_Uint[0], Cunal_Uint[2]))
+            if (String.Equals(ChannelUnit[0], ChannelUnit[2]))
             {
                 if (YMin[0] > YMin[2])
                 {
@@ -1060,7 +1060,7 @@ namespace ServoPro
                     YMin[2] = YMin[0];
                 }
             }
-            if (String.Equals(Cunal_Uint[0], Cunal_Uint[3]))
+            if (String.Equals(ChannelUnit[0], ChannelUnit[3]))
             {
                 if (YMin[0] > YMin[3])
                 {
@@ -1071,7 +1071,7 @@ namespace ServoPro
                     YMin[3] = YMin[0];
                 }
             }
-            if (String.Equals(Cunal_Uint[1], Cunal_Uint[0]))
+            if (String.Equals(ChannelUnit[1], ChannelUnit[0]))
             {
                 if (YMin[1] > YMin[0])
                 {
@@ -1082,7 +1082,7 @@ namespace ServoPro
                     YMin[0] = YMin[1];
                 }
             }
-            if (String.Equals(Cunal_Uint[1], Cunal_Uint[2]))
+            if (String.Equals(ChannelUnit[1], ChannelUnit[2]))
             {
                 if (YMin[1] > YMin[2])
                 {
@@ -1093,7 +1093,7 @@ namespace ServoPro
                     YMin[2] = YMin[1];
                 }
             }
-            if (String.Equals(Cunal_Uint[1], Cunal_Uint[3]))
+            if (String.Equals(ChannelUnit[1], ChannelUnit[3]))
             {
                 if (YMin[1] > YMin[3])
                 {
@@ -1104,7 +1104,7 @@ namespace ServoPro
                     YMin[3] = YMin[1];
                 }
             }
-            if (String.Equals(Cunal_Uint[2], Cunal_Uint[0]))
+            if (String.Equals(ChannelUnit[2], ChannelUnit[0]))
             {
                 if (YMin[2] > YMin[0])
                 {
@@ -1115,7 +1115,7 @@ namespace ServoPro
                     YMin[0] = YMin[2];
                 }
             }
-            if (String.Equals(Cunal_Uint[2], Cunal_Uint[1]))
+            if (String.Equals(ChannelUnit[2], ChannelUnit[1]))
             {
                 if (YMin[2] > YMin[1])
                 {
@@ -1126,7 +1126,7 @@ namespace ServoPro
                     YMin[1] = YMin[2];
                 }
             }
-            if (String.Equals(Cunal_Uint[2], Cunal_Uint[3]))
+            if (String.Equals(ChannelUnit[2], ChannelUnit[3]))
             {
                 if (YMin[2] > YMin[3])
                 {

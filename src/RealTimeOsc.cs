@@ -54,7 +54,7 @@ namespace ServoPro
         private int StepCount = 20;
         private double[] YMaxCurrent = new double[10];
         private double[] YMinCurrent = new double[10];
-        private string[] Cunal_Uint = new string[4] ;
+        private string[] ChannelUnit = new string[4] ;
         private readonly Color Chl1Color = Color.Red;
         private readonly Color Chl2Color = Color.Blue;
         private readonly Color Chl3Color = Color.DarkGreen;
@@ -768,7 +768,7 @@ namespace ServoPro
             String uint_End = ")";
             for (int i = 0; i < 4; i++)
             {
-                Cunal_Uint[i] = null;
+                ChannelUnit[i] = null;
             }
             for (int i = 0; i < 4; i++)
             {
@@ -784,9 +784,9 @@ namespace ServoPro
                         // IndexOf returns -1 for both when the name has no parentheses, so
                         // equality means "no unit". For "Speed(rpm)" the unit is "rpm".
                         if (uintIndexSTart == uintIndexEnd)
-                            Cunal_Uint[i] = null;
+                            ChannelUnit[i] = null;
                         else
-                            Cunal_Uint[i] = ChlName[i].Text.Substring(uintIndexSTart + 1, uintIndexEnd - uintIndexSTart - 1);
+                            ChannelUnit[i] = ChlName[i].Text.Substring(uintIndexSTart + 1, uintIndexEnd - uintIndexSTart - 1);
                     }
                 }
             }
@@ -1325,7 +1325,7 @@ namespace ServoPro
                 // equal share one Y range: the larger Max wins. Channels with no unit all have
                 // null, and string.Equals(null, null) is true, so unit-less channels are merged
                 // with each other too.
-                if (string.Equals(Cunal_Uint[0], Cunal_Uint[1]) == true)
+                if (string.Equals(ChannelUnit[0], ChannelUnit[1]) == true)
                 {
                     if (YMax[0] > YMax[1])
                     {
@@ -1336,7 +1336,7 @@ namespace ServoPro
                         YMax[0] = YMax[1];
                     }
                 }
-                if (string.Equals(Cunal_Uint[0], Cunal_Uint[2]) == true)
+                if (string.Equals(ChannelUnit[0], ChannelUnit[2]) == true)
                 {
                     if (YMax[0] > YMax[2])
                     {
@@ -1347,7 +1347,7 @@ namespace ServoPro
                         YMax[0] = YMax[2];
                     }
                 }
-                if (string.Equals(Cunal_Uint[0], Cunal_Uint[3]) == true)
+                if (string.Equals(ChannelUnit[0], ChannelUnit[3]) == true)
                 {
                     if (YMax[0] > YMax[3])
                     {
@@ -1358,7 +1358,7 @@ namespace ServoPro
                         YMax[0] = YMax[3];
                     }
                 }
-                if (string.Equals(Cunal_Uint[1], Cunal_Uint[0]) == true)
+                if (string.Equals(ChannelUnit[1], ChannelUnit[0]) == true)
                 {
                     if (YMax[1] > YMax[0])
                     {
@@ -1369,7 +1369,7 @@ namespace ServoPro
                         YMax[1] = YMax[0];
                     }
                 }
-                if (string.Equals(Cunal_Uint[1], Cunal_Uint[2]) == true)
+                if (string.Equals(ChannelUnit[1], ChannelUnit[2]) == true)
                 {
                     if (YMax[1] > YMax[2])
                     {
@@ -1380,7 +1380,7 @@ namespace ServoPro
                         YMax[1] = YMax[2];
                     }
                 }
-                if (string.Equals(Cunal_Uint[1], Cunal_Uint[3]) == true)
+                if (string.Equals(ChannelUnit[1], ChannelUnit[3]) == true)
                 {
                     if (YMax[1] > YMax[3])
                     {
@@ -1391,7 +1391,7 @@ namespace ServoPro
                         YMax[1] = YMax[3];
                     }
                 }
-                if (string.Equals(Cunal_Uint[2], Cunal_Uint[0]) == true)
+                if (string.Equals(ChannelUnit[2], ChannelUnit[0]) == true)
                 {
                     if (YMax[2] > YMax[0])
                     {
@@ -1402,7 +1402,7 @@ namespace ServoPro
                         YMax[2] = YMax[0];
                     }
                 }
-                if (string.Equals(Cunal_Uint[2], Cunal_Uint[1]) == true)
+                if (string.Equals(ChannelUnit[2], ChannelUnit[1]) == true)
                 {
                     if (YMax[2] > YMax[1])
                     {
@@ -1413,7 +1413,7 @@ namespace ServoPro
                         YMax[2] = YMax[1];
                     }
                 }
-                if (string.Equals(Cunal_Uint[2], Cunal_Uint[3]) == true)
+                if (string.Equals(ChannelUnit[2], ChannelUnit[3]) == true)
                 {
                     if (YMax[2] > YMax[3])
                     {
@@ -1426,7 +1426,7 @@ namespace ServoPro
                 }
                 // Same unit matching for the minima: the smaller Min wins, so a shared axis covers
                 // every matched channel.
-                if (string.Equals(Cunal_Uint[0], Cunal_Uint[1]) == true)
+                if (string.Equals(ChannelUnit[0], ChannelUnit[1]) == true)
                 {
                     if (YMin[0] > YMin[1])
                     {
@@ -1437,7 +1437,7 @@ namespace ServoPro
                         YMin[1] = YMin[0];
                     }
                 }
-                if (string.Equals(Cunal_Uint[0], Cunal_Uint[2]) == true)
+                if (string.Equals(ChannelUnit[0], ChannelUnit[2]) == true)
                 {
                     if (YMin[0] > YMin[2])
                     {
@@ -1448,7 +1448,7 @@ namespace ServoPro
                         YMin[2] = YMin[0];
                     }
                 }
-                if (string.Equals(Cunal_Uint[0], Cunal_Uint[3]) == true)
+                if (string.Equals(ChannelUnit[0], ChannelUnit[3]) == true)
                 {
                     if (YMin[0] > YMin[3])
                     {
@@ -1459,7 +1459,7 @@ namespace ServoPro
                         YMin[3] = YMin[0];
                     }
                 }
-                if (string.Equals(Cunal_Uint[1], Cunal_Uint[0]) == true)
+                if (string.Equals(ChannelUnit[1], ChannelUnit[0]) == true)
                 {
                     if (YMin[1] > YMin[0])
                     {
@@ -1470,7 +1470,7 @@ namespace ServoPro
                         YMin[0] = YMin[1];
                     }
                 }
-                if (string.Equals(Cunal_Uint[1], Cunal_Uint[2]) == true)
+                if (string.Equals(ChannelUnit[1], ChannelUnit[2]) == true)
                 {
                     if (YMin[1] > YMin[2])
                     {
@@ -1481,7 +1481,7 @@ namespace ServoPro
                         YMin[2] = YMin[1];
                     }
                 }
-                if (string.Equals(Cunal_Uint[1], Cunal_Uint[3]) == true)
+                if (string.Equals(ChannelUnit[1], ChannelUnit[3]) == true)
                 {
                     if (YMin[1] > YMin[3])
                     {
@@ -1492,7 +1492,7 @@ namespace ServoPro
                         YMin[3] = YMin[1];
                     }
                 }
-                if (string.Equals(Cunal_Uint[2], Cunal_Uint[0]) == true)
+                if (string.Equals(ChannelUnit[2], ChannelUnit[0]) == true)
                 {
                     if (YMin[2] > YMin[0])
                     {
@@ -1503,7 +1503,7 @@ namespace ServoPro
                         YMin[0] = YMin[2];
                     }
                 }
-                if (string.Equals(Cunal_Uint[2], Cunal_Uint[1]) == true)
+                if (string.Equals(ChannelUnit[2], ChannelUnit[1]) == true)
                 {
                     if (YMin[2] > YMin[1])
                     {
@@ -1514,7 +1514,7 @@ namespace ServoPro
                         YMin[1] = YMin[2];
                     }
                 }
-                if (string.Equals(Cunal_Uint[2], Cunal_Uint[3]) == true)
+                if (string.Equals(ChannelUnit[2], ChannelUnit[3]) == true)
                 {
                     if (YMin[2] > YMin[3])
                     {
