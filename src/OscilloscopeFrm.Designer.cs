@@ -1600,8 +1600,8 @@ namespace ServoPro
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.Name = "OscilloscopeFrm";
             this.Text = "示波器";
-            this.Load += new System.EventHandler(this.OscilliscopeFrm_Load);
-            this.Resize += new System.EventHandler(this.OscilliscopeFrm_Resize);
+            this.Load += new System.EventHandler(this.OscilloscopeFrm_Load);
+            this.Resize += new System.EventHandler(this.OscilloscopeFrm_Resize);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.tabPage12.ResumeLayout(false);

@@ -124,12 +124,12 @@ namespace ServoPro
         void MyZoomEvent(ZedGraphControl control, ZoomState oldState, ZoomState newState)
         {
         }
-        private void OscilliscopeFrm_Resize(object sender, EventArgs e)
+        private void OscilloscopeFrm_Resize(object sender, EventArgs e)
         {
             // The scales and layout depend on the control's size, so they are recomputed on every
             // resize.
             zedGraphControl1.AxisChange();
-            ((Control)zedGraphControl1).Invalidate();
+            zedGraphControl1.Invalidate();
         }
         private void splitContainer21_Resize(object sender, EventArgs e)
         {
@@ -161,7 +161,7 @@ namespace ServoPro
         /// before DataInit parses it. DataInit sets PointBetweenPointTime before ZedGraphInit uses
         /// it for the X axis span.
         /// </summary>
-        private void OscilliscopeFrm_Load(object sender, EventArgs e)
+        private void OscilloscopeFrm_Load(object sender, EventArgs e)
         {
             ReadConfig();
             TabControlInit();
@@ -340,46 +340,46 @@ namespace ServoPro
             this.trbCursor2.Maximum = this.TotalPoints - 1;
             // Row 0 of the measurement table always holds the time axis.
             this.dgvMeasure.Rows.Add();
-            this.dgvMeasure[0, 0].Value = (object)"时间";
+            this.dgvMeasure[0, 0].Value = "时间";
 
             // Rows for channels 1–4 are added only when their show box is already checked at load
             // time.
             if (chkChl1Show.Checked)
             {
                 this.dgvMeasure.Rows.Add();
-                this.dgvMeasure[0, 1].Value = (object)("通道" + 1 +" "+ this.ChlName[0].Text);
+                this.dgvMeasure[0, 1].Value = "通道" + 1 +" "+ this.ChlName[0].Text;
             }
             if (chkChl2Show.Checked)
             {
                 this.dgvMeasure.Rows.Add();
-                this.dgvMeasure[0, 2].Value = (object)("通道" + 2+" " + this.ChlName[1].Text);
+                this.dgvMeasure[0, 2].Value = "通道" + 2+" " + this.ChlName[1].Text;
             }
             if (chkChl3Show.Checked)
             {
                 this.dgvMeasure.Rows.Add();
-                this.dgvMeasure[0, 3].Value = (object)("通道" + 3 + " " + this.ChlName[2].Text);
+                this.dgvMeasure[0, 3].Value = "通道" + 3 + " " + this.ChlName[2].Text;
             }
             if (chkChl4Show.Checked)
             {
                 this.dgvMeasure.Rows.Add();
-                this.dgvMeasure[0, 4].Value = (object)("通道" + 4+" " + this.ChlName[3].Text);
+                this.dgvMeasure[0, 4].Value = "通道" + 4+" " + this.ChlName[3].Text;
             }
             // Rows for channels 5–8 are always created but hidden. They correspond to the second
             // drive's pickers, ChlName[4]–ChlName[7].
             for (int i = 5; i < 9; i++)
             {
                 this.dgvMeasure.Rows.Add();
-                this.dgvMeasure[0, i].Value = (object)("通道" + i+" " + this.ChlName[i-1].Text);
+                this.dgvMeasure[0, i].Value = "通道" + i+" " + this.ChlName[i-1].Text;
                 dgvMeasure.Rows[i].Visible = false;
             }
             // Rows for the two computed channels are always added and are hidden when their show
             // box is unchecked.
             this.dgvMeasure.Rows.Add();
-            this.dgvMeasure[0, 9].Value = (object)"计算1";
+            this.dgvMeasure[0, 9].Value = "计算1";
             if (!chkChl9Show.Checked)
                 this.dgvMeasure.Rows[9].Visible = false;
             dgvMeasure.Rows.Add();
-            dgvMeasure[0, 10].Value = (object)"计算2";
+            dgvMeasure[0, 10].Value = "计算2";
             if (!chkChl10Show.Checked)
                 dgvMeasure.Rows[10].Visible = false;
             // This is set only after every picker and table row exists. It is the last step of
@@ -495,7 +495,7 @@ namespace ServoPro
             // AxisChange recomputes scale ranges and layout after the axis changes. Invalidate
             // then forces a repaint.
             this.zedGraphControl1.AxisChange();
-            ((Control)this.zedGraphControl1).Invalidate();
+            this.zedGraphControl1.Invalidate();
         }
         private void DataInit()
         {
