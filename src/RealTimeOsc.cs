@@ -211,7 +211,7 @@ namespace ServoPro
         /// fills txtSampleTime, which DataInit parses. ZedGraphInit sizes the X axis from the
         /// period DataInit sets.
         /// </summary>
-        private void OscilliscopeFrm_Load(object sender, System.EventArgs e)
+        private void RealTimeOsc_Load(object sender, System.EventArgs e)
         {
             ReadConfig();
             TabControlInit();
@@ -220,7 +220,7 @@ namespace ServoPro
             EnalbeDrive2(false);
         }
 
-        private void OscilliscopeFrm_Resize(object sender, System.EventArgs e)
+        private void RealTimeOsc_Resize(object sender, System.EventArgs e)
         {
             // The button text is the only record of the full-screen state. It must match the
             // strings set in tlsFull_Click.
@@ -764,29 +764,29 @@ namespace ServoPro
             // The drive address is the SlaveId at the selected combo position, narrowed to a byte.
             DriverID = (byte)MainFrm.SlaveId.ElementAt(cmbDataOrigin.SelectedIndex);  //去站号
             int[] nSelect = new int[4];
-            String uint_Start = "(";
-            String uint_End = ")";
+            String UnitStart = "(";
+            String UnitEnd = ")";
             for (int i = 0; i < 4; i++)
             {
                 ChannelUnit[i] = null;
             }
             for (int i = 0; i < 4; i++)
             {
-                foreach (KeyValuePair<int, string> EvenFrm in DicChlSelName) //字典值存在判断 有键，有值
+                foreach (KeyValuePair<int, string> kvp in DicChlSelName) //字典值存在判断 有键，有值
                 {
                     // Maps each selected name back to its register code. If two entries share a
                     // name, the last match wins. If nothing matches, the code stays 0.
-                    if (EvenFrm.Value == ChlName[i].Text)
+                    if (kvp.Value == ChlName[i].Text)
                     {
-                        nSelect[i] = EvenFrm.Key;
-                        int uintIndexSTart = ChlName[i].Text.IndexOf(uint_Start);
-                        int uintIndexEnd = ChlName[i].Text.IndexOf(uint_End);
+                        nSelect[i] = kvp.Key;
+                        int UnitIndexStart = ChlName[i].Text.IndexOf(UnitStart);
+                        int UnitIndexEnd = ChlName[i].Text.IndexOf(UnitEnd);
                         // IndexOf returns -1 for both when the name has no parentheses, so
                         // equality means "no unit". For "Speed(rpm)" the unit is "rpm".
-                        if (uintIndexSTart == uintIndexEnd)
+                        if (UnitIndexStart == UnitIndexEnd)
                             ChannelUnit[i] = null;
                         else
-                            ChannelUnit[i] = ChlName[i].Text.Substring(uintIndexSTart + 1, uintIndexEnd - uintIndexSTart - 1);
+                            ChannelUnit[i] = ChlName[i].Text.Substring(UnitIndexStart + 1, UnitIndexEnd - UnitIndexStart - 1);
                     }
                 }
             }
@@ -936,34 +936,31 @@ namespace ServoPro
                 SwFile.WriteLine("驱动器个数,"+1);
                 SwFile.WriteLine("总点数" + "," + TotalPoints);
                 SwFile.WriteLine("采样周期" + "," + PointBetweenPointTime);
-                string uint1=String.Empty;
-                string uint2 = String.Empty;
-                string uint3 = String.Empty;
-                string uint4 = String.Empty;
-                SwFile.WriteLine(uint1);
-                SwFile.WriteLine(uint2);
-                SwFile.WriteLine(uint3);
-                SwFile.WriteLine(uint4);
+                // The four trigger lines (way, value, time, channel) stay empty.
+                SwFile.WriteLine(String.Empty);
+                SwFile.WriteLine(String.Empty);
+                SwFile.WriteLine(String.Empty);
+                SwFile.WriteLine(String.Empty);
                 int Driver1ChlNum = 4;
-                string stringTem = String.Empty;
+                string ChlNameLine = String.Empty;
                 for (int j = 0; j < Driver1ChlNum; j++)
                 {
-                    stringTem += ChlName[j].Text + ",";
+                    ChlNameLine += ChlName[j].Text + ",";
                 }
-                stringTem = stringTem.TrimEnd(',');
-                SwFile.WriteLine(stringTem);
+                ChlNameLine = ChlNameLine.TrimEnd(',');
+                SwFile.WriteLine(ChlNameLine);
                 for (int i = 0; i < TotalPoints; i++)
                 {
-                    string tempString = String.Empty;
+                    string DataLine = String.Empty;
                     for (int j = 0; j < Driver1ChlNum; j++)
                     {
                         // Rows past the data held in a queue are written as 0 by
                         // ElementAtOrDefault. A short capture is therefore padded to TotalPoints
                         // rows.
-                        tempString = tempString + ChlYData[j].ElementAtOrDefault(i) + ",";
+                        DataLine = DataLine + ChlYData[j].ElementAtOrDefault(i) + ",";
                     }
-                    tempString = tempString.TrimEnd(',');
-                    SwFile.WriteLine(tempString);
+                    DataLine = DataLine.TrimEnd(',');
+                    SwFile.WriteLine(DataLine);
                 }
                 SwFile.Close();//写入后必须flush（刷新)，才能真正的写入文本。
                 pro.Close();
@@ -1062,28 +1059,28 @@ namespace ServoPro
 
         private void tlsResetY_Click(object sender, System.EventArgs e)
         {
-            ChangeYFrm y = new ChangeYFrm(1);
-            if (y.ShowDialog() == DialogResult.OK)
+            ChangeYFrm yFrm = new ChangeYFrm(1);
+            if (yFrm.ShowDialog() == DialogResult.OK)
             {
-                int i = y.ChannelIndex;
+                int i = yFrm.ChannelIndex;
                 // ChangeYFrm numbers channels 0..: even numbers are left axes (i / 2) and odd
                 // numbers are right axes ((i - 1) / 2). Index 3 gives Y2AxisList[1], which is
                 // channel 4.
                 if (i % 2 == 0)
                 {
-                    int t = i / 2;
-                    MyPane.YAxisList[t].Scale.Max = y.ChannelMax;
-                    MyPane.YAxisList[t].Scale.Min = y.ChannelMin;
+                    int AxisIndex = i / 2;
+                    MyPane.YAxisList[AxisIndex].Scale.Max = yFrm.ChannelMax;
+                    MyPane.YAxisList[AxisIndex].Scale.Min = yFrm.ChannelMin;
                 }
                 else
                 {
-                    int t = (i - 1) / 2;
-                    MyPane.Y2AxisList[t].Scale.Max = y.ChannelMax;
-                    MyPane.Y2AxisList[t].Scale.Min = y.ChannelMin;
+                    int AxisIndex = (i - 1) / 2;
+                    MyPane.Y2AxisList[AxisIndex].Scale.Max = yFrm.ChannelMax;
+                    MyPane.Y2AxisList[AxisIndex].Scale.Min = yFrm.ChannelMin;
                 }
                 // Stored so btnYOriginal_Click can restore this range later.
-                YMax[i] = y.ChannelMax;
-                YMin[i] = y.ChannelMin;
+                YMax[i] = yFrm.ChannelMax;
+                YMin[i] = yFrm.ChannelMin;
                 zedGraphControl1.AxisChange();
                 zedGraphControl1.Invalidate();
             }
@@ -2107,14 +2104,14 @@ namespace ServoPro
             if (ChlList[ChlIndex] == null) return;
             ChlList[ChlIndex].Clear();
             ChlYData[ChlIndex].Clear();
-            int num;
+            int Count;
             // Rebuilds at most TotalPoints samples from the front of each source queue. Before the
             // window fills, only ChlXTime samples exist.
-            if (ChlXTime < TotalPoints) num = (int)ChlXTime;
-            else num = TotalPoints;
+            if (ChlXTime < TotalPoints) Count = (int)ChlXTime;
+            else Count = TotalPoints;
             int ChlA;
             int ChlB;
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < Count; i++)
             {
                 ChlA = ChlCacu[(ChlIndex - 8) * 2].SelectedIndex;
                 ChlB = ChlCacu[(ChlIndex - 8) * 2 + 1].SelectedIndex;
@@ -2320,7 +2317,7 @@ namespace ServoPro
             }
             else
             {
-                int ChlTemp = (ChlIndex - 1) / 2;
+                int AxisIndex = (ChlIndex - 1) / 2;
                
             }
             zedGraphControl1.AxisChange();
@@ -2344,9 +2341,9 @@ namespace ServoPro
             }
             else
             {
-               int ChlTemp = (ChlIndex - 1) / 2;
-                YMaxCurrent[ChlTemp * 2 + 1] = MyPane.Y2AxisList[ChlTemp].Scale.Max;
-                YMinCurrent[ChlTemp * 2 + 1] = MyPane.Y2AxisList[ChlTemp].Scale.Min;
+               int AxisIndex = (ChlIndex - 1) / 2;
+                YMaxCurrent[AxisIndex * 2 + 1] = MyPane.Y2AxisList[AxisIndex].Scale.Max;
+                YMinCurrent[AxisIndex * 2 + 1] = MyPane.Y2AxisList[AxisIndex].Scale.Min;
             }
             zedGraphControl1.AxisChange();
             zedGraphControl1.Invalidate();
@@ -2375,9 +2372,9 @@ namespace ServoPro
             }
             else
             {
-                int ChannelTemp = (ChlIndex - 1) / 2;
-                MyPane.Y2AxisList[ChannelTemp].Scale.Max = YMax[ChannelTemp * 2 + 1];
-                MyPane.Y2AxisList[ChannelTemp].Scale.Min = YMin[ChannelTemp * 2 + 1];
+                int AxisIndex = (ChlIndex - 1) / 2;
+                MyPane.Y2AxisList[AxisIndex].Scale.Max = YMax[AxisIndex * 2 + 1];
+                MyPane.Y2AxisList[AxisIndex].Scale.Min = YMin[AxisIndex * 2 + 1];
             }
 
             zedGraphControl1.AxisChange();
@@ -3837,8 +3834,8 @@ namespace ServoPro
             this.Name = "RealTimeOsc";
             this.Text = "实时示波器";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RealTimeOsc_FormClosing);
-            this.Load += new System.EventHandler(this.OscilliscopeFrm_Load);
-            this.Resize += new System.EventHandler(this.OscilliscopeFrm_Resize);
+            this.Load += new System.EventHandler(this.RealTimeOsc_Load);
+            this.Resize += new System.EventHandler(this.RealTimeOsc_Resize);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.tabControl1.ResumeLayout(false);
