@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using WeifenLuo.WinFormsUI.Docking;
-using ZedGraph;
 
 namespace ServoPro
 {

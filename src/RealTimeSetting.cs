@@ -9,7 +9,7 @@ namespace ServoPro
         /// <summary>
         /// 传递数据
         /// </summary>
-        public delegate void ChangeText(string Name1, string Name2, string Name3, string Name4, string Name5, string Name6);
+        public delegate void ChangeText(string Source, string Channel1, string Channel2, string Channel3, string Channel4, string Interval);
         /// <summary>
         /// Raised by OK with the drive text, the four channel texts and the interval in ms as text,
         /// e.g. "1".
@@ -38,8 +38,7 @@ namespace ServoPro
         {
             for (int i = 0; i < MainFrm.SlaveId.Count; i++)
             {
-                string Temp = "驱动器" + (i + 1).ToString() + "     站号" + MainFrm.SlaveId[i].ToString();
-                cmbDataOrigin.Items.Add(Temp);
+                cmbDataOrigin.Items.Add("驱动器" + (i + 1).ToString() + "     站号" + MainFrm.SlaveId[i].ToString());
             }
             // Add must supply at least four items and SlaveId must hold one entry before load, or
             // these indexes throw.
