@@ -111,25 +111,25 @@ namespace ServoPro
                 this.Close();
                 return;
             }
-            string strKeys1 = ",";
+            string Separator = ",";
             // Header lines 2 to 4 (drive count, points, period) may be "label,value" or a bare
             // value. Only the text after the first comma is parsed, so "Points,2000" and "2000"
             // both give 2000.
-            int xIndex1 = FileLines[2].IndexOf(strKeys1);
-            int len1 = FileLines[2].Length;
-            if (xIndex1 != -1)
+            int CommaIndex = FileLines[2].IndexOf(Separator);
+            int LineLength = FileLines[2].Length;
+            if (CommaIndex != -1)
             {
-                Driver_Cnt = Int32.Parse(FileLines[2].Substring(xIndex1 + 1, len1 - xIndex1 - 1));
+                Driver_Cnt = Int32.Parse(FileLines[2].Substring(CommaIndex + 1, LineLength - CommaIndex - 1));
             }
             else
             {
                 Driver_Cnt = Int32.Parse(FileLines[2]);
             }
-            xIndex1 = FileLines[3].IndexOf(strKeys1);
-            len1 = FileLines[3].Length;
-            if (xIndex1 != -1)
+            CommaIndex = FileLines[3].IndexOf(Separator);
+            LineLength = FileLines[3].Length;
+            if (CommaIndex != -1)
             {
-                TotalPoints = Int32.Parse(FileLines[3].Substring(xIndex1 + 1, len1 - xIndex1 - 1));
+                TotalPoints = Int32.Parse(FileLines[3].Substring(CommaIndex + 1, LineLength - CommaIndex - 1));
             }
             else
             {
@@ -137,11 +137,11 @@ namespace ServoPro
             }
             // Line 4 holds the sample period. The X axis, the cursor times and the FFT rate all
             // treat it as milliseconds.
-            xIndex1 = FileLines[4].IndexOf(strKeys1);
-            len1 = FileLines[4].Length;
-            if (xIndex1 != -1)
+            CommaIndex = FileLines[4].IndexOf(Separator);
+            LineLength = FileLines[4].Length;
+            if (CommaIndex != -1)
             {
-                SamplePeriod = Double.Parse(FileLines[4].Substring(xIndex1 + 1, len1 - xIndex1 - 1));
+                SamplePeriod = Double.Parse(FileLines[4].Substring(CommaIndex + 1, LineLength - CommaIndex - 1));
             }
             else
             {
@@ -205,10 +205,10 @@ namespace ServoPro
             // names, one comma-separated field per driver or channel. Sample rows start at line
             // 10.
             string[] chlNames = FileLines[9].Split(',');
-            string[] dirver_TrigWay = FileLines[5].Split(',');
-            string[] dirver_TrigValue = FileLines[6].Split(',');
-            string[] dirver_TrigTime = FileLines[7].Split(',');
-            string[] dirver_TrigChl = FileLines[8].Split(',');
+            string[] TrigWays = FileLines[5].Split(',');
+            string[] TrigValues = FileLines[6].Split(',');
+            string[] TrigTimes = FileLines[7].Split(',');
+            string[] TrigChls = FileLines[8].Split(',');
             txtSampleTime.Text = FileLines[4].Substring(FileLines[4].IndexOf(',') + 1);
             string regexhead = @"(";
             string regextail = @")";
@@ -236,19 +236,19 @@ namespace ServoPro
             }
             // Drive 1's trigger setting is the first of the last Driver_Cnt fields: one drive's
             // lines are "label,value" (a realtime file's are empty), two drives' "drive 1,drive 2".
-            int Driver1Field = dirver_TrigWay.Length - Driver_Cnt;
-            txtDriver1TrigChl.Text = dirver_TrigChl[Driver1Field];
-            txtDriver1TrigTime.Text = dirver_TrigTime[Driver1Field];
-            txtDriver1TrigValue.Text = dirver_TrigValue[Driver1Field];
-            txtDriver1TrigWay.Text = dirver_TrigWay[Driver1Field];
+            int Driver1Field = TrigWays.Length - Driver_Cnt;
+            txtDriver1TrigChl.Text = TrigChls[Driver1Field];
+            txtDriver1TrigTime.Text = TrigTimes[Driver1Field];
+            txtDriver1TrigValue.Text = TrigValues[Driver1Field];
+            txtDriver1TrigWay.Text = TrigWays[Driver1Field];
             // Driver_Cnt comes from the file's drive count; the second-driver fields, channels 5
             // to 8 and their axes stay hidden unless it is 2.
             if (Driver_Cnt == 2)
             {
-                txtDriver2TrigChl.Text = dirver_TrigChl[1];
-                txtDriver2TrigTime.Text = dirver_TrigTime[1];
-                txtDriver2TrigValue.Text = dirver_TrigValue[1];
-                txtDriver2TrigWay.Text = dirver_TrigWay[1];
+                txtDriver2TrigChl.Text = TrigChls[1];
+                txtDriver2TrigTime.Text = TrigTimes[1];
+                txtDriver2TrigValue.Text = TrigValues[1];
+                txtDriver2TrigWay.Text = TrigWays[1];
                 for (int i = 0; i < 4; i++)
                 {
                     ChlCacu[i].Items.Clear();
@@ -1741,15 +1741,15 @@ namespace ServoPro
             // example 4 to YAxisList[2]. Odd numbers map to right axis (i-1)/2.
             if (i % 2 == 0)
             {
-                int p = i / 2;
-                YMaxCurrent[i] = MyPane.YAxisList[p].Scale.Max;
-                YMinCurrent[i] = MyPane.YAxisList[p].Scale.Min;
+                int AxisIndex = i / 2;
+                YMaxCurrent[i] = MyPane.YAxisList[AxisIndex].Scale.Max;
+                YMinCurrent[i] = MyPane.YAxisList[AxisIndex].Scale.Min;
             }
             else
             {
-                int p = (i - 1) / 2;
-                YMaxCurrent[i] = MyPane.Y2AxisList[p].Scale.Max;
-                YMinCurrent[i] = MyPane.Y2AxisList[p].Scale.Min;
+                int AxisIndex = (i - 1) / 2;
+                YMaxCurrent[i] = MyPane.Y2AxisList[AxisIndex].Scale.Max;
+                YMinCurrent[i] = MyPane.Y2AxisList[AxisIndex].Scale.Min;
             }
             zedGraphControl1.AxisChange();
             zedGraphControl1.Invalidate();
@@ -1818,17 +1818,17 @@ namespace ServoPro
             int i = SelChlIndex();
             if (i % 2 == 0)
             {
-                int p = i / 2;
+                int AxisIndex = i / 2;
                 // Restores the limits saved in YMax and YMin, using the same even-left / odd-right
                 // axis mapping.
-                MyPane.YAxisList[p].Scale.Max = YMax[i];
-                MyPane.YAxisList[p].Scale.Min = YMin[i];
+                MyPane.YAxisList[AxisIndex].Scale.Max = YMax[i];
+                MyPane.YAxisList[AxisIndex].Scale.Min = YMin[i];
             }
             else
             {
-                int p = (i - 1) / 2;
-                MyPane.Y2AxisList[p].Scale.Max = YMax[i];
-                MyPane.Y2AxisList[p].Scale.Min = YMin[i];
+                int AxisIndex = (i - 1) / 2;
+                MyPane.Y2AxisList[AxisIndex].Scale.Max = YMax[i];
+                MyPane.Y2AxisList[AxisIndex].Scale.Min = YMin[i];
             }
             zedGraphControl1.AxisChange();
             zedGraphControl1.Invalidate();
@@ -1889,15 +1889,15 @@ namespace ServoPro
                 int index = ChangeY.ChannelIndex;
                 if (index % 2 == 0)
                 {
-                    int p = index / 2;
-                    MyPane.YAxisList[p].Scale.Max = ChangeY.ChannelMax;
-                    MyPane.YAxisList[p].Scale.Min = ChangeY.ChannelMin;
+                    int AxisIndex = index / 2;
+                    MyPane.YAxisList[AxisIndex].Scale.Max = ChangeY.ChannelMax;
+                    MyPane.YAxisList[AxisIndex].Scale.Min = ChangeY.ChannelMin;
                 }
                 else
                 {
-                    int p = (index - 1) / 2;
-                    MyPane.Y2AxisList[p].Scale.Max = ChangeY.ChannelMax;
-                    MyPane.Y2AxisList[p].Scale.Min = ChangeY.ChannelMin;
+                    int AxisIndex = (index - 1) / 2;
+                    MyPane.Y2AxisList[AxisIndex].Scale.Max = ChangeY.ChannelMax;
+                    MyPane.Y2AxisList[AxisIndex].Scale.Min = ChangeY.ChannelMin;
                 }
                 // Saving the new limits makes them the target of the "restore Y" button.
                 YMax[index] = ChangeY.ChannelMax;
