@@ -105,7 +105,7 @@ namespace ServoPro
                     foreach (XmlNode Input in InputGroup.SelectNodes("Data"))
                     {
                         int index = dgvIOInput.Rows.Add();
-                        dgvIOInput["ColumnAddr", index].Value = int.Parse(Input.Attributes["Addr"].Value.ToString());
+                        dgvIOInput["ColumnAddr", index].Value = int.Parse(Input.Attributes["Addr"].Value);
                         dgvIOInput["ColumnName", index].Value = Input.Attributes["Name"].Value;
                         dgvIOInput["ColumnPin", index].Value = Input.Attributes["Pin"].Value;
                         dgvIOInput["ColumnType", index].Value = Input.Attributes["Type"].Value;
@@ -128,7 +128,7 @@ namespace ServoPro
                     foreach (XmlNode Driver in DriverGroup.SelectNodes("Data"))
                     {
                         int index = dgvDriver.Rows.Add();
-                        dgvDriver["ColumnAddrDriver", index].Value = (int)int.Parse(Driver.Attributes["Addr"].Value.ToString());
+                        dgvDriver["ColumnAddrDriver", index].Value = int.Parse(Driver.Attributes["Addr"].Value);
                         dgvDriver["ColumnNameDriver", index].Value = Driver.Attributes["Name"].Value;
                         dgvDriver["ColumnUnitDriver", index].Value = Driver.Attributes["Unit"].Value;
                         dgvDriver["ColumnTypeDriver", index].Value = Driver.Attributes["Type"].Value;
@@ -150,7 +150,7 @@ namespace ServoPro
                     foreach (XmlNode OutPro in OutGroup.SelectNodes("Data"))
                     {
                         int index = dgvOut.Rows.Add();
-                        dgvOut["ColumnAddrOut", index].Value = int.Parse(OutPro.Attributes["Addr"].Value.ToString());
+                        dgvOut["ColumnAddrOut", index].Value = int.Parse(OutPro.Attributes["Addr"].Value);
                         dgvOut["ColumnNameOut", index].Value = OutPro.Attributes["Name"].Value;
                         dgvOut["ColumnPinOut", index].Value = OutPro.Attributes["Pin"].Value;
                         dgvOut["ColumnTypeOut", index].Value = OutPro.Attributes["Type"].Value;
@@ -170,17 +170,17 @@ namespace ServoPro
                 {//指向能够指定控件的第一个节点
                     // PaserRightMove holds the number of bits to drop, and RightMove stores the
                     // divisor 2^n. For example, n = 4 gives 16.
-                    int index = int.Parse(WarnGroup.SelectSingleNode("PaserRightMove").InnerText);
-                    RightMove = (int)Math.Pow(2, index);
+                    int Shift = int.Parse(WarnGroup.SelectSingleNode("PaserRightMove").InnerText);
+                    RightMove = (int)Math.Pow(2, Shift);
                     foreach (XmlNode WarnPro in WarnGroup.SelectNodes("Data"))
                     {
-                        int index1 = dgvWarning.Rows.Add();
-                        dgvWarning["ColumnAddrWarning", index1].Value = int.Parse(WarnPro.Attributes["Addr"].Value.ToString());
-                        dgvWarning["ColumnNameWarning", index1].Value = WarnPro.Attributes["Name"].Value;
-                        dgvWarning["ColumnTypeWarning", index1].Value = WarnPro.Attributes["Type"].Value;
-                        dgvWarning["ColumnSymbolWarning", index1].Value = WarnPro.Attributes["Symbol"].Value;
-                        dgvWarning["ColumnFormatWarning", index1].Value = WarnPro.Attributes["Show"].Value;
-                        dgvWarning["ColumnRatioWarning", index1].Value = WarnPro.Attributes["Ratio"].Value;
+                        int index = dgvWarning.Rows.Add();
+                        dgvWarning["ColumnAddrWarning", index].Value = int.Parse(WarnPro.Attributes["Addr"].Value);
+                        dgvWarning["ColumnNameWarning", index].Value = WarnPro.Attributes["Name"].Value;
+                        dgvWarning["ColumnTypeWarning", index].Value = WarnPro.Attributes["Type"].Value;
+                        dgvWarning["ColumnSymbolWarning", index].Value = WarnPro.Attributes["Symbol"].Value;
+                        dgvWarning["ColumnFormatWarning", index].Value = WarnPro.Attributes["Show"].Value;
+                        dgvWarning["ColumnRatioWarning", index].Value = WarnPro.Attributes["Ratio"].Value;
                     }
                     dgvWarning.Sort(dgvWarning.Columns["ColumnAddrWarning"], System.ComponentModel.ListSortDirection.Ascending);
                 }
@@ -224,8 +224,7 @@ namespace ServoPro
                         case 1:
                             for (int i = 0; i < InputList.Count; i++)
                             {
-                                SectionInfo ReadInformation = InputList[i];
-                                if (ReadAndShow(MainFrm.SlaveId.ElementAt(tlsCmbSource.SelectedIndex), dgvIOInput, "ColumnValue", "ColumnAddr", "ColumnType", "ColumnSymbol", "ColumnFormat", "ColumnRatio", ReadInformation))
+                                if (ReadAndShow(MainFrm.SlaveId.ElementAt(tlsCmbSource.SelectedIndex), dgvIOInput, "ColumnValue", "ColumnAddr", "ColumnType", "ColumnSymbol", "ColumnFormat", "ColumnRatio", InputList[i]))
                                 {
                                     if (FailCnt >= 1)
                                     {
@@ -242,8 +241,7 @@ namespace ServoPro
                         case 2:
                             for (int i = 0; i < OutputList.Count; i++)
                             {
-                                SectionInfo ReadInformation = OutputList[i];
-                                if (ReadAndShow(MainFrm.SlaveId.ElementAt(tlsCmbSource.SelectedIndex), dgvOut, "ColumnValueOut", "ColumnAddrOut", "ColumnTypeOut", "ColumnSymbolOut", "ColumnFormatOut", "ColumnRatioOut", ReadInformation))
+                                if (ReadAndShow(MainFrm.SlaveId.ElementAt(tlsCmbSource.SelectedIndex), dgvOut, "ColumnValueOut", "ColumnAddrOut", "ColumnTypeOut", "ColumnSymbolOut", "ColumnFormatOut", "ColumnRatioOut", OutputList[i]))
                                 {
                                     if (FailCnt >= 1)
                                     {
@@ -260,8 +258,7 @@ namespace ServoPro
                         case 3:
                             for (int i = 0; i < DriverList.Count; i++)
                             {
-                                SectionInfo ReadInformation = DriverList[i];
-                                if (ReadAndShow(MainFrm.SlaveId.ElementAt(tlsCmbSource.SelectedIndex), dgvDriver, "ColumnValueDriver", "ColumnAddrDriver", "ColumnTypeDriver", "ColumnSymbolDriver", "ColumnFormatDriver", "ColumnRatioDriver", ReadInformation))
+                                if (ReadAndShow(MainFrm.SlaveId.ElementAt(tlsCmbSource.SelectedIndex), dgvDriver, "ColumnValueDriver", "ColumnAddrDriver", "ColumnTypeDriver", "ColumnSymbolDriver", "ColumnFormatDriver", "ColumnRatioDriver", DriverList[i]))
                                 {
                                     if (FailCnt >= 1)
                                     {
@@ -278,8 +275,7 @@ namespace ServoPro
                         case 4:
                             for (int i = 0; i < WarningList.Count; i++)
                             {
-                                SectionInfo ReadInformation = WarningList[i];
-                                if (ReadAndShowWarning(MainFrm.SlaveId.ElementAt(tlsCmbSource.SelectedIndex), dgvWarning, "ColumnValueWarning", "ColumnAddrWarning", "ColumnTypeWarning", "ColumnSymbolWarning", "ColumnFormatWarning", "ColumnRatioWarning", ReadInformation))
+                                if (ReadAndShowWarning(MainFrm.SlaveId.ElementAt(tlsCmbSource.SelectedIndex), dgvWarning, "ColumnValueWarning", "ColumnAddrWarning", "ColumnTypeWarning", "ColumnSymbolWarning", "ColumnFormatWarning", "ColumnRatioWarning", WarningList[i]))
                                 {
                                     if (FailCnt >= 1)
                                     {
@@ -543,7 +539,7 @@ namespace ServoPro
                         }
                         else
                         {
-                            TempValue = (int)IntValue * ratio;
+                            TempValue = IntValue * ratio;
                         }
                     }
                     else
