@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using MathNet.Numerics.IntegralTransforms;
-using System.Numerics;
 
 namespace ServoPro.TestFrm
 {

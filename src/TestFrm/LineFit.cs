@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using System.Windows.Forms;
-using WeifenLuo.WinFormsUI.Docking;
-using ServoPro.TestFrm;
 
 namespace ServoPro.TestFrm
 {

@@ -47,7 +47,7 @@ namespace ServoPro.TestFrm
             this.ClientSize = new System.Drawing.Size(791, 490);
             this.Controls.Add(this.chartControl1);
             this.Name = "StepAndWaveChartForm";
-            this.Load += new System.EventHandler(this.WaveAnalysis_Load);
+            this.Load += new System.EventHandler(this.StepAndWaveChartForm_Load);
             this.ResumeLayout(false);
 
         }

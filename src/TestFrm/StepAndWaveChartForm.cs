@@ -18,7 +18,7 @@ namespace ServoPro.TestFrm
             TestItem = testitem;
         }
 
-        private void WaveAnalysis_Load(object sender, EventArgs e)
+        private void StepAndWaveChartForm_Load(object sender, EventArgs e)
         {
             this.Text = Result.File;
             this.chartControl1.Focus();
@@ -33,30 +33,30 @@ namespace ServoPro.TestFrm
         {
             GraphPane myPane = chartControl1.GraphPane;
             myPane.CurveList.Clear();
-            List<double> x1 = new List<double>();
-            List<double> x11 = new List<double>();
-            List<double> x2 = new List<double>();
-            List<double> k = new List<double>();
+            List<double> StepCommand = new List<double>();
+            List<double> SineCommand = new List<double>();
+            List<double> Actual = new List<double>();
+            List<double> SampleIndex = new List<double>();
             // ActuallyData is indexed by the CommandData index, so it must have at least as many
             // samples as CommandData.
             for (int i=0;i<Result.CommandData.Count;i++)
             {
                 if (TestItem == "阶跃测试")
                 {
-                    x1.Add((double)Result.CommandData[i]);
+                    StepCommand.Add(Result.CommandData[i]);
                 }
                 else 
                 {
-                    x11.Add((double)Result.CommandData[i]);
+                    SineCommand.Add(Result.CommandData[i]);
                 }
-                x2.Add((double)Result.ActuallyData[i]);
-                k.Add((double)i);
+                Actual.Add(Result.ActuallyData[i]);
+                SampleIndex.Add(i);
             }
-            // Only one of x1 and x11 is filled, so one of the two command curves is always empty.
+            // Only one of StepCommand and SineCommand is filled, so one of the two command curves is always empty.
             // Red shows a step and green shows a sine.
-            myPane.AddCurve("指令值", k.ToArray(), x1.ToArray(), Color.Red);
-            myPane.AddCurve("指令值", k.ToArray(), x11.ToArray(), Color.Green);
-            myPane.AddCurve("实际值", k.ToArray(), x2.ToArray(), Color.Blue);
+            myPane.AddCurve("指令值", SampleIndex.ToArray(), StepCommand.ToArray(), Color.Red);
+            myPane.AddCurve("指令值", SampleIndex.ToArray(), SineCommand.ToArray(), Color.Green);
+            myPane.AddCurve("实际值", SampleIndex.ToArray(), Actual.ToArray(), Color.Blue);
 
             if (TestItem == "阶跃测试")
             {

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Windows.Forms;
-using WeifenLuo.WinFormsUI.Docking;
 
 
 namespace ServoPro.TestFrm
