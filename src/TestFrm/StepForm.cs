@@ -709,7 +709,7 @@ namespace ServoPro.TestFrm
 
             LastResult.Clear(); //清除微调结果集
 
-            double temp;
+            double BestStableTime;
             do
             {
                 kpParameter = OptimalResults.Parameters[0];
@@ -725,10 +725,10 @@ namespace ServoPro.TestFrm
                 // The best (lowest) settling time so far under the chosen standard, across all
                 // fine-tuning tests; a test that never settled (-1) counts as the slowest, and one
                 // as the latest test ends the loop.
-                temp = LastResult.Min(t => t.StableTime[ChooseStandard] == -1 ? int.MaxValue : t.StableTime[ChooseStandard]);
+                BestStableTime = LastResult.Min(t => t.StableTime[ChooseStandard] == -1 ? int.MaxValue : t.StableTime[ChooseStandard]);
 
                 Times++;
-            } while (temp / LastResult[LastResult.Count - 1].StableTime[ChooseStandard] > 0.6);
+            } while (BestStableTime / LastResult[LastResult.Count - 1].StableTime[ChooseStandard] > 0.6);
 
             //确认最优结果
             List<int> resultValue = StepOptimal(LastResult, true);
@@ -1167,14 +1167,14 @@ namespace ServoPro.TestFrm
             }
 
             /*求稳定时间*/
-            int Timetemp = 0;
-            // Timetemp is the last local extremum in the capture. A band violation found after it
+            int LastExtremum = 0;
+            // LastExtremum is the last local extremum in the capture. A band violation found after it
             // is not used as the start of settling.
             for (int i = result.ActuallyData.Count - 2; i > 0; i--)                                     /*从时间最长的往前搜索，找到第一个局部极值点*/
             {
                 if ((result.ActuallyData[i] >= result.ActuallyData[(i + 1)] && result.ActuallyData[i] >= result.ActuallyData[(i - 1)]) || (result.ActuallyData[i] <= result.ActuallyData[(i + 1)] && result.ActuallyData[i] <= result.ActuallyData[(i - 1)]))
                 {
-                    Timetemp = i;
+                    LastExtremum = i;
                     break;
                 }
             }
@@ -1197,14 +1197,14 @@ namespace ServoPro.TestFrm
                         // the 20‰ standard gives ±20 around the target.
                         if (Math.Abs(result.ActuallyData[iDesend] - result.CommandData[result.CommandData.Count - 1]) > Math.Abs(result.CommandData[result.CommandData.Count - 1] - result.CommandData[1]) * 0.001 * result.StabilityStandard[StandardMark])   /*判断第iDesend点的值是否超出 StabilityStandard[StandardMark] 的精度标准*/
                         {
-                            int Temptemp = 0;
+                            int InBandExtrema = 0;
                             bool IsTimeOut = false;
                             // A lone out-of-band sample does not settle the matter. The search
                             // looks further back at local extrema, and up to 5 in-band extrema
                             // stop the check for this sample.
                             for (int iHold = iDesend - 1; iHold > result.OverTimeRecord - 1; iHold--)        //从当前点向前搜索局部极值点，最多统计5个符合精度的极值点
                             {
-                                if (Temptemp == 5)
+                                if (InBandExtrema == 5)
                                 {
                                     break;
                                 }
@@ -1215,7 +1215,7 @@ namespace ServoPro.TestFrm
                                         // An out-of-band extremum before the last extremum sets
                                         // settling to start at the sample after iDesend. Otherwise
                                         // the standard is marked as not met.
-                                        if (iDesend < Timetemp)
+                                        if (iDesend < LastExtremum)
                                         {
                                             result.StableTimePoint[StandardMark] = iDesend + 1;  //进入稳定时间的第一个数据点
 
@@ -1231,7 +1231,7 @@ namespace ServoPro.TestFrm
                                     }
                                     else
                                     {
-                                        Temptemp++;
+                                        InBandExtrema++;
                                     }
                                 }
                             }
@@ -1249,13 +1249,13 @@ namespace ServoPro.TestFrm
             result.RiseTime = result.RiseTimePoint - result.StartTimePoint;
 
             //得到稳定时间
-            foreach (int temp in result.StableTimePoint)
+            foreach (int TimePoint in result.StableTimePoint)
             {
-                if (temp != -1)
+                if (TimePoint != -1)
                 {
                     // Settling time is in samples from the 10 % start point, not from the command
                     // edge. -1 is carried over unchanged.
-                    result.StableTime.Add(temp - result.StartTimePoint);
+                    result.StableTime.Add(TimePoint - result.StartTimePoint);
                 }
                 else
                 {
@@ -1679,15 +1679,15 @@ namespace ServoPro.TestFrm
                         // Data starts at row 9: header rows 1 to 5 with blanks, the label on 7 and
                         // the titles on 8.
                         int mark = 9;
-                        int iTempLine = 6;
+                        int StandardColumn = 6;
                         List<int> StableStandard = new List<int>();
                         // Reads settling standards from the title row, from column 6 up to the
                         // "开始时间点" title, by taking the number before "‰".
-                        while ((string)Data[8, iTempLine] != "开始时间点")   //以时间点判断是定值
+                        while ((string)Data[8, StandardColumn] != "开始时间点")   //以时间点判断是定值
                         {
-                            string TempStr = (string)Data[8, iTempLine];
-                            StableStandard.Add(int.Parse(TempStr.Split(new char[] { '‰' }, StringSplitOptions.RemoveEmptyEntries)[0]));
-                            iTempLine++;
+                            string StandardTitle = (string)Data[8, StandardColumn];
+                            StableStandard.Add(int.Parse(StandardTitle.Split(new char[] { '‰' }, StringSplitOptions.RemoveEmptyEntries)[0]));
+                            StandardColumn++;
                         }
 
                         cmbResult.Items.Clear();
@@ -1786,11 +1786,11 @@ namespace ServoPro.TestFrm
                     result.CommandData = new List<short>();
                     result.ActuallyData = new List<short>();
 
-                    foreach (var Temp in AllData)
+                    foreach (var Line in AllData)
                     {
-                        string[] TempStr = Temp.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-                        result.CommandData.Add(short.Parse(TempStr[0]));
-                        result.ActuallyData.Add(short.Parse(TempStr[1]));
+                        string[] Fields = Line.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                        result.CommandData.Add(short.Parse(Fields[0]));
+                        result.ActuallyData.Add(short.Parse(Fields[1]));
                     }
                 }
                 catch
