@@ -798,11 +798,11 @@ namespace ServoPro.TestFrm
             }
             // The score for a phase point is the sample variance of the speed channel. A lower
             // value means a steadier speed at that compensation phase.
-            List<double> temp = SpeedValue.Select(t => (double)t).ToList();
+            List<double> Speeds = SpeedValue.Select(t => (double)t).ToList();
 
             return new AngleReslut()
             {
-                Variance = Statistics.Variance(temp),
+                Variance = Statistics.Variance(Speeds),
                 Speed = SpeedValue,
                 Torque = TorqueCurrent,
                 FFTResult = FFTResult
@@ -834,67 +834,67 @@ namespace ServoPro.TestFrm
             // the catch leaves its cell empty.
             for (int i = 0; i < 360 / AnglePerCycle + 1; i++)
             {
-                string temp1 = "";
+                string Harmonic1Variance = "";
                 try
                 {
-                    temp1 = AngleResluts[0][i * AnglePerCycle].Variance.ToString();
+                    Harmonic1Variance = AngleResluts[0][i * AnglePerCycle].Variance.ToString();
                 }
                 catch
                 {
 
                 }
 
-                string temp2 = "";
+                string Harmonic2Variance = "";
                 try
                 {
-                    temp2 = AngleResluts[1][i * AnglePerCycle].Variance.ToString();
+                    Harmonic2Variance = AngleResluts[1][i * AnglePerCycle].Variance.ToString();
                 }
                 catch
                 {
 
                 }
 
-                string temp3 = "";
+                string Harmonic3Variance = "";
                 try
                 {
-                    temp3 = AngleResluts[2][i * AnglePerCycle].Variance.ToString();
+                    Harmonic3Variance = AngleResluts[2][i * AnglePerCycle].Variance.ToString();
                 }
                 catch
                 {
 
                 }
 
-                string temp4 = "";
+                string Harmonic4Variance = "";
                 try
                 {
-                    temp4 = AngleResluts[3][i * AnglePerCycle].Variance.ToString();
+                    Harmonic4Variance = AngleResluts[3][i * AnglePerCycle].Variance.ToString();
                 }
                 catch
                 {
 
                 }
 
-                string temp5 = "";
+                string Harmonic5Variance = "";
                 try
                 {
-                    temp5 = AngleResluts[4][i * AnglePerCycle].Variance.ToString();
+                    Harmonic5Variance = AngleResluts[4][i * AnglePerCycle].Variance.ToString();
                 }
                 catch
                 {
 
                 }
 
-                string temp6 = "";
+                string Harmonic6Variance = "";
                 try
                 {
-                    temp6 = AngleResluts[5][i * AnglePerCycle].Variance.ToString();
+                    Harmonic6Variance = AngleResluts[5][i * AnglePerCycle].Variance.ToString();
                 }
                 catch
                 {
 
                 }
 
-                Write.Rows.Add((i * AnglePerCycle).ToString(), temp1, temp2, temp3, temp4, temp5, temp6);
+                Write.Rows.Add((i * AnglePerCycle).ToString(), Harmonic1Variance, Harmonic2Variance, Harmonic3Variance, Harmonic4Variance, Harmonic5Variance, Harmonic6Variance);
             }
 
             ExcelIO.Initialization(Application.StartupPath + "/Result/转矩脉动/" + ServoModel + "-" + MotorModel + "/" + CreateFileTime + "/VarianceData.xlsx");
@@ -916,30 +916,30 @@ namespace ServoPro.TestFrm
                 Write.Columns.Add();
             }
 
-            List<string> TempList = new List<string>();
+            List<string> HeaderCells = new List<string>();
 
             for (int x = 0; x < 6; x++)
             {
                 for (int i = 0; i < 361; i += AnglePerCycle)
                 {
-                    TempList.Add("频率:" + (x + 1) * 25 + "角度:" + i + "转矩");
-                    TempList.Add("频率:" + (x + 1) * 25 + "角度:" + i + "FFT");
-                    TempList.Add("频率:" + (x + 1) * 25 + "角度:" + i + "速度");
+                    HeaderCells.Add("频率:" + (x + 1) * 25 + "角度:" + i + "转矩");
+                    HeaderCells.Add("频率:" + (x + 1) * 25 + "角度:" + i + "FFT");
+                    HeaderCells.Add("频率:" + (x + 1) * 25 + "角度:" + i + "速度");
                 }
             }
-            Write.Rows.Add(TempList.ToArray());
+            Write.Rows.Add(HeaderCells.ToArray());
 
 
             // The row count comes from phase 0 of the first harmonic that was actually swept. If
-            // no harmonic was swept, t equals Count and no data row is written.
-            int t = 0;
-            for (; t < AngleResluts.Count; t++)
+            // no harmonic was swept, FirstSwept equals Count and no data row is written.
+            int FirstSwept = 0;
+            for (; FirstSwept < AngleResluts.Count; FirstSwept++)
             {
-                if (AngleResluts[t].Count > 0) break;
+                if (AngleResluts[FirstSwept].Count > 0) break;
             }
-            for (int x = 0; t < AngleResluts.Count && x < Math.Max(Math.Max(AngleResluts[t][0].Speed.Count, AngleResluts[t][0].FFTResult.Count), AngleResluts[t][0].Torque.Count); x++)
+            for (int x = 0; FirstSwept < AngleResluts.Count && x < Math.Max(Math.Max(AngleResluts[FirstSwept][0].Speed.Count, AngleResluts[FirstSwept][0].FFTResult.Count), AngleResluts[FirstSwept][0].Torque.Count); x++)
             {
-                List<string> RowTempList = new List<string>();
+                List<string> RowCells = new List<string>();
                 for (int i = 0; i < 6; i++)
                 {
                     for (int j = 0; j < 361; j += AnglePerCycle)
@@ -949,31 +949,31 @@ namespace ServoPro.TestFrm
                         // the columns keep their positions.
                         try
                         {
-                            RowTempList.Add(AngleResluts[i][j].Torque[x].ToString());
+                            RowCells.Add(AngleResluts[i][j].Torque[x].ToString());
                         }
                         catch
                         {
-                            RowTempList.Add("");
+                            RowCells.Add("");
                         }
                         try
                         {
-                            RowTempList.Add(AngleResluts[i][j].FFTResult[x].ToString());
+                            RowCells.Add(AngleResluts[i][j].FFTResult[x].ToString());
                         }
                         catch
                         {
-                            RowTempList.Add("");
+                            RowCells.Add("");
                         }
                         try
                         {
-                            RowTempList.Add(AngleResluts[i][j].Speed[x].ToString());
+                            RowCells.Add(AngleResluts[i][j].Speed[x].ToString());
                         }
                         catch
                         {
-                            RowTempList.Add("");
+                            RowCells.Add("");
                         }
                     }
                 }
-                Write.Rows.Add(RowTempList.ToArray());
+                Write.Rows.Add(RowCells.ToArray());
             }
             ExcelIO.Initialization(Application.StartupPath + "/Result/转矩脉动/" + ServoModel + "-" + MotorModel + "/" + CreateFileTime + "/SpeedData.xlsx");
             if (!ExcelIO.FindSheet("Sheet1"))
