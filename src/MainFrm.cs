@@ -316,7 +316,7 @@ namespace ServoPro
             IsSlaveFound = false;
             // All six station slots are cleared so a later auto search starts with no station
             // marked as found.
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < Station_Add.Length; i++)
             {
                 Station_Add[i] = 0x00;
             }
