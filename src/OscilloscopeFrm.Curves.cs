@@ -461,7 +461,7 @@ namespace ServoPro
                                 // the step is 3.7, Max stays 37 and Min becomes 37 - 37.0037 =
                                 // -0.0037.
                                 MyPane.YAxisList[i].Scale.MajorStep = (MyPane.YAxisList[i].Scale.Max - MyPane.YAxisList[i].Scale.Min) / 10;
-                                MyPane.YAxisList[i].Scale.Max = MyPane.YAxisList[i].Scale.MajorStep * (double)Math.Floor(MyPane.YAxisList[i].Scale.Max / MyPane.YAxisList[i].Scale.MajorStep);
+                                MyPane.YAxisList[i].Scale.Max = MyPane.YAxisList[i].Scale.MajorStep * Math.Floor(MyPane.YAxisList[i].Scale.Max / MyPane.YAxisList[i].Scale.MajorStep);
                                 // The span is 10.001 steps rather than 10, so the lowest gridline
                                 // at Max minus ten steps falls just inside the range instead of on
                                 // its edge.
@@ -527,7 +527,7 @@ namespace ServoPro
                             else
                             {
                                 MyPane.Y2AxisList[i].Scale.MajorStep = (MyPane.Y2AxisList[i].Scale.Max - MyPane.Y2AxisList[i].Scale.Min) / 10;
-                                MyPane.Y2AxisList[i].Scale.Max = MyPane.Y2AxisList[i].Scale.MajorStep * (double)Math.Floor(MyPane.Y2AxisList[i].Scale.Max / MyPane.Y2AxisList[i].Scale.MajorStep);
+                                MyPane.Y2AxisList[i].Scale.Max = MyPane.Y2AxisList[i].Scale.MajorStep * Math.Floor(MyPane.Y2AxisList[i].Scale.Max / MyPane.Y2AxisList[i].Scale.MajorStep);
                                 MyPane.Y2AxisList[i].Scale.Min = MyPane.Y2AxisList[i].Scale.Max - MyPane.Y2AxisList[i].Scale.MajorStep * 10.001;
                             }
                             //变零线       

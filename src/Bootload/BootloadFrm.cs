@@ -371,25 +371,25 @@ namespace ServoPro.Bootload
                 ReplyBytes.RemoveAt(0);
             if (ReplyBytes.Count < 4)
                 return;
-            ReadBuffer = ReplyBytes.ToArray();
+            byte[] Reply = ReplyBytes.ToArray();
             ReplyBytes.Clear();
             CommPort.DiscardInBuffer();
 
             byte checkH = 0, checkL = 0;
-            SerialComm.CRC16(ReadBuffer.Take(2).ToArray(), out checkH, out checkL);
-            if (ReadBuffer[2] != checkH || ReadBuffer[3] != checkL)
+            SerialComm.CRC16(Reply.Take(2).ToArray(), out checkH, out checkL);
+            if (Reply[2] != checkH || Reply[3] != checkL)
                 return;
-            switch (ReadBuffer[0])
+            switch (Reply[0])
             {
                 case 0x81:
                     {
-                        if (ReadBuffer[1] == 1)
+                        if (Reply[1] == 1)
                         {
                             ReviceShankeHandSign = true;
                             EventWaitHandle.Set();
                             
                         }
-                        else if (ReadBuffer[1] == 0xFF)
+                        else if (Reply[1] == 0xFF)
                         {
                             ReviceErrSign = true;
                             EventWaitHandle.Set();
@@ -399,7 +399,7 @@ namespace ServoPro.Bootload
                     break;
                 case 0x82:
                     {
-                        switch (ReadBuffer[1])
+                        switch (Reply[1])
                         {
                             case 2:
                                 {
