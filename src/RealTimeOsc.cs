@@ -871,6 +871,9 @@ namespace ServoPro
             }
             ChlXData.Clear();
             ChlXTime = 0;
+            // A new capture centres on no earlier capture's axes: its first refresh records the
+            // centres that its later refreshes keep.
+            MaxAxis.Clear(); AvgList.Clear(); MaxAxis2.Clear(); AvgList2.Clear();
             SetControlInit();
             tlsStart.Enabled = false;
             tlsStop.Enabled = true;
@@ -1542,8 +1545,6 @@ namespace ServoPro
                 MyPane.YAxisList[1].Scale.Min = YMin[2];
                 MyPane.Y2AxisList[1].Scale.Min = YMin[3];
 
-                // Each refresh records its centres afresh for the zoom handler.
-                this.MaxAxis.Clear(); this.AvgList.Clear(); this.MaxAxis2.Clear(); this.AvgList2.Clear();
                 for (int t = 0; t < 2; t++)
                 {
                     #region y轴
@@ -1578,10 +1579,10 @@ namespace ServoPro
                                     MyPane.YAxisList[i].Scale.Max = MyPane.YAxisList[i].Scale.MajorStep * (Math.Floor(MyPane.YAxisList[i].Scale.Max / MyPane.YAxisList[i].Scale.MajorStep));
                                     MyPane.YAxisList[i].Scale.Min = MyPane.YAxisList[i].Scale.Max - (MyPane.YAxisList[i].Scale.MajorStep * 10.001);
                                 }
-                                // The lists were emptied above, so AvgList[i] has no entry
-                                // here, the indexer throws, and the empty catch skips the
-                                // centring. The MinorStep line and the two Add calls below still
-                                // run; the zoom handler centres on what they record.
+                                // AvgList[i] is the centre the previous refresh recorded for
+                                // this axis. On a capture's first refresh it has no entry, the
+                                // indexer throws, and the empty catch skips the centring. The
+                                // MinorStep line and the two Add calls below still run.
                                 if (((MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2) > AvgList[i])
                                 {
                                     // Slides the whole range one major step at a time until its
@@ -1685,6 +1686,11 @@ namespace ServoPro
                     }
                     #endregion
                 }
+                // This refresh's entries were added after the previous refresh's, which the
+                // centring read; only this refresh's stay, one per axis, for the next refresh and
+                // the zoom handler.
+                this.MaxAxis.RemoveRange(0, this.MaxAxis.Count - MyPane.YAxisList.Count); this.AvgList.RemoveRange(0, this.AvgList.Count - MyPane.YAxisList.Count);
+                this.MaxAxis2.RemoveRange(0, this.MaxAxis2.Count - MyPane.Y2AxisList.Count); this.AvgList2.RemoveRange(0, this.AvgList2.Count - MyPane.Y2AxisList.Count);
             #endregion
             
         }
