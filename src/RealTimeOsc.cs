@@ -871,8 +871,7 @@ namespace ServoPro
             }
             ChlXData.Clear();
             ChlXTime = 0;
-            // A new capture centres on no earlier capture's axes: its first refresh records the
-            // centres that its later refreshes keep.
+            // A new capture takes no earlier capture's centres, though it starts from that capture's axes.
             MaxAxis.Clear(); AvgList.Clear(); MaxAxis2.Clear(); AvgList2.Clear();
             SetControlInit();
             tlsStart.Enabled = false;
@@ -1579,8 +1578,8 @@ namespace ServoPro
                                     MyPane.YAxisList[i].Scale.Max = MyPane.YAxisList[i].Scale.MajorStep * (Math.Floor(MyPane.YAxisList[i].Scale.Max / MyPane.YAxisList[i].Scale.MajorStep));
                                     MyPane.YAxisList[i].Scale.Min = MyPane.YAxisList[i].Scale.Max - (MyPane.YAxisList[i].Scale.MajorStep * 10.001);
                                 }
-                                // AvgList[i] is the centre the previous refresh recorded for
-                                // this axis. On a capture's first refresh it has no entry, the
+                                // AvgList[i] is the centre the capture's first refresh recorded
+                                // for this axis. On that first refresh it has no entry, the
                                 // indexer throws, and the empty catch skips the centring. The
                                 // MinorStep line and the two Add calls below still run.
                                 if (((MyPane.YAxisList[i].Scale.Max + MyPane.YAxisList[i].Scale.Min) / 2) > AvgList[i])
@@ -1686,11 +1685,11 @@ namespace ServoPro
                     }
                     #endregion
                 }
-                // This refresh's entries were added after the previous refresh's, which the
-                // centring read; only this refresh's stay, one per axis, for the next refresh and
-                // the zoom handler.
-                this.MaxAxis.RemoveRange(0, this.MaxAxis.Count - MyPane.YAxisList.Count); this.AvgList.RemoveRange(0, this.AvgList.Count - MyPane.YAxisList.Count);
-                this.MaxAxis2.RemoveRange(0, this.MaxAxis2.Count - MyPane.Y2AxisList.Count); this.AvgList2.RemoveRange(0, this.AvgList2.Count - MyPane.Y2AxisList.Count);
+                // This refresh's entries were added after the ones the capture's first refresh
+                // recorded, which the centring read; only those first ones stay, one per axis, for
+                // the next refresh and the zoom handler.
+                this.MaxAxis.RemoveRange(MyPane.YAxisList.Count, this.MaxAxis.Count - MyPane.YAxisList.Count); this.AvgList.RemoveRange(MyPane.YAxisList.Count, this.AvgList.Count - MyPane.YAxisList.Count);
+                this.MaxAxis2.RemoveRange(MyPane.Y2AxisList.Count, this.MaxAxis2.Count - MyPane.Y2AxisList.Count); this.AvgList2.RemoveRange(MyPane.Y2AxisList.Count, this.AvgList2.Count - MyPane.Y2AxisList.Count);
             #endregion
             
         }

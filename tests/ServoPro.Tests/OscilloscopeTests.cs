@@ -237,24 +237,26 @@ namespace ServoPro.Tests
             Assert.True(SerialComm.ReadRegister(1, 420, 4, ref selectors, drive.Port));
             Assert.Equal(new short[] { 1, 2, 3, 4 }, selectors);
 
-            // a sample time in fractions of a millisecond; the first refresh lays out the Y axes, and over twenty more,
-            // driven here before the timer's, an axis whose top is above 0 keeps its centre
+            // a sample time in fractions of a millisecond; the first refresh with samples lays out the Y axes, as the window's
+            // timer would, and over thousands more, driven here before the timer's, every axis keeps its centre within half
+            // a major step of that layout's
             var pane = Ui.Field<ZedGraphControl>(osc, "zedGraphControl1").GraphPane;
             Ui.Run(() =>
             {
                 Ui.Field<TextBox>(osc, "txtSampleTime").Text = "7.5";
                 Ui.Call(osc, "tlsStart_Click", null, EventArgs.Empty);
-                System.Threading.Thread.Sleep(1000);
-                Ui.Call(osc, "timer1_Tick", null, EventArgs.Empty);
-                var axes = pane.YAxisList.Take(2).Concat<Axis>(pane.Y2AxisList.Take(2)).Where(a => a.Scale.Max > 0).ToList();
-                Assert.NotEmpty(axes);
-                var centres = axes.Select(a => (a.Scale.Max + a.Scale.Min) / 2).ToList();
-                for (int n = 0; n < 20; n++)
+                for (int wait = 0; wait < 100 && Ui.Field<double>(osc, "ChlXTime") == 0; wait++)
                 {
                     System.Threading.Thread.Sleep(50);
                     Ui.Call(osc, "timer1_Tick", null, EventArgs.Empty);
+                }
+                var axes = pane.YAxisList.Take(2).Concat<Axis>(pane.Y2AxisList.Take(2)).ToList();
+                var centres = axes.Select(a => (a.Scale.Max + a.Scale.Min) / 2).ToList();
+                for (int n = 0; n < 5000; n++)
+                {
+                    Ui.Call(osc, "RefreshCurves");
                     for (int i = 0; i < axes.Count; i++)
-                        Assert.InRange((axes[i].Scale.Max + axes[i].Scale.Min) / 2 - centres[i], -axes[i].Scale.MajorStep, axes[i].Scale.MajorStep);
+                        Assert.InRange((axes[i].Scale.Max + axes[i].Scale.Min) / 2 - centres[i], -axes[i].Scale.MajorStep / 2, axes[i].Scale.MajorStep / 2);
                 }
             });
             // more samples than the window's 100
